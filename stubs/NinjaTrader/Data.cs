@@ -1,0 +1,14 @@
+// Stands in for NinjaTrader 8: the bar data types of NinjaTrader.Data and the add-on base.
+namespace NinjaTrader.Data
+{
+	public class Bars
+	{
+		public int Count { get; set; }
+		public bool IsFirstBarOfSession { get; set; }
+	}
+}
+
+namespace NinjaTrader.NinjaScript.AddOns
+{
+	public abstract class AddOnBase { }
+}

@@ -1,0 +1,208 @@
+// Stands in for NinjaTrader 8: the NinjaScript base types that the platform's assemblies hold.
+// Plain stand-in: only what the project's files call; the platform itself drives these objects.
+using System;
+using System.Collections.Generic;
+using System.Windows.Media;
+using NinjaTrader.Cbi;
+using NinjaTrader.Data;
+using NinjaTrader.Gui;
+
+namespace NinjaTrader.NinjaScript
+{
+	public enum State { SetDefaults, Configure, Active, DataLoaded, Historical, Transition, Realtime, Terminated, Finalized }
+	public enum Calculate { OnBarClose, OnEachTick, OnPriceChange }
+	public enum MaximumBarsLookBack { TwoHundredFiftySix, Infinite }
+	public enum EntryHandling { AllEntries, UniqueEntries }
+	public enum OrderFillResolution { Standard, High }
+	public enum StartBehavior { AdoptAccountPosition, ImmediatelySubmit, ImmediatelySubmitSynchronizeAccount, WaitUntilFlat, WaitUntilFlatSynchronizeAccount }
+	public enum RealtimeErrorHandling { IgnoreAllErrors, StopCancelClose, StopCancelCloseIgnoreRejects }
+	public enum StopTargetHandling { PerEntryExecution, ByStrategyPosition }
+
+	public interface ISeries<T>
+	{
+		T this[int barsAgo] { get; }
+		int Count { get; }
+	}
+
+	/// <summary>Values kept per bar of the owner, read by bars ago.</summary>
+	public class Series<T> : ISeries<T>
+	{
+		private readonly NinjaScriptBase owner;
+		private readonly List<T> values = new List<T>();
+
+		public Series(NinjaScriptBase owner) { this.owner = owner; }
+		public Series(NinjaScriptBase owner, MaximumBarsLookBack maximumBarsLookBack) : this(owner) { }
+
+		public T this[int barsAgo]
+		{
+			get { int i = owner.CurrentBar - barsAgo; return i >= 0 && i < values.Count ? values[i] : default(T); }
+			set { int i = owner.CurrentBar - barsAgo; while (values.Count <= i) values.Add(default(T)); values[i] = value; }
+		}
+
+		public int Count { get { return values.Count; } }
+	}
+
+	public class PriceSeries : Series<double>
+	{
+		public PriceSeries(NinjaScriptBase owner) : base(owner) { }
+	}
+
+	public class NinjaScriptPropertyAttribute : Attribute { }
+
+	public abstract class NinjaScriptBase
+	{
+		private readonly List<Plot> plots = new List<Plot>();
+		private readonly List<Series<double>> values = new List<Series<double>>();
+		private readonly List<Line> lines = new List<Line>();
+		private readonly List<Series<Brush>> plotBrushes = new List<Series<Brush>>();
+		private ISeries<double> input;
+
+		protected NinjaScriptBase()
+		{
+			Close = new PriceSeries(this); Open = new PriceSeries(this); High = new PriceSeries(this); Low = new PriceSeries(this);
+			Median = new PriceSeries(this); Typical = new PriceSeries(this); Weighted = new PriceSeries(this); Volume = new PriceSeries(this);
+			Time = new Series<DateTime>(this);
+			Closes = new[] { Close }; Opens = new[] { Open }; Highs = new[] { High }; Lows = new[] { Low }; Times = new[] { Time };
+			CurrentBars = new[] { -1 };
+			CurrentBar = -1;
+		}
+
+		public State State { get; protected set; }
+		public string Name { get; set; }
+		public string Description { get; set; }
+		public Calculate Calculate { get; set; }
+		public bool IsOverlay { get; set; }
+		public bool IsSuspendedWhileInactive { get; set; }
+		public bool DisplayInDataBox { get; set; }
+		public bool DrawOnPricePanel { get; set; }
+		public bool DrawHorizontalGridLines { get; set; }
+		public bool DrawVerticalGridLines { get; set; }
+		public bool PaintPriceMarkers { get; set; }
+		public NinjaTrader.Gui.Chart.ScaleJustification ScaleJustification { get; set; }
+		public MaximumBarsLookBack MaximumBarsLookBack { get; set; }
+		public NinjaScriptBase Parent { get; set; }
+		public List<NinjaScriptBase> NinjaScripts { get; } = new List<NinjaScriptBase>();
+
+		public int CurrentBar { get; protected set; }
+		public int[] CurrentBars { get; protected set; }
+		public int BarsInProgress { get; protected set; }
+
+		public PriceSeries Close { get; private set; }
+		public PriceSeries Open { get; private set; }
+		public PriceSeries High { get; private set; }
+		public PriceSeries Low { get; private set; }
+		public PriceSeries Median { get; private set; }
+		public PriceSeries Typical { get; private set; }
+		public PriceSeries Weighted { get; private set; }
+		public PriceSeries Volume { get; private set; }
+		public Series<DateTime> Time { get; private set; }
+		public PriceSeries[] Closes { get; private set; }
+		public PriceSeries[] Opens { get; private set; }
+		public PriceSeries[] Highs { get; private set; }
+		public PriceSeries[] Lows { get; private set; }
+		public Series<DateTime>[] Times { get; private set; }
+
+		/// <summary>The series the script is calculated on: the primary price series unless the platform hands it another.</summary>
+		public ISeries<double> Input { get { return input ?? Close; } }
+		public void SetInput(ISeries<double> series) { input = series; }
+		public bool EqualsInput(ISeries<double> series) { return ReferenceEquals(Input, series); }
+
+		public Plot[] Plots { get { return plots.ToArray(); } }
+		public Series<double>[] Values { get { return values.ToArray(); } }
+		public Series<double> Value { get { return values.Count > 0 ? values[0] : null; } }
+		public Line[] Lines { get { return lines.ToArray(); } }
+		/// <summary>Per-bar brushes of each plot; a null entry leaves the plot's own brush.</summary>
+		public Series<Brush>[] PlotBrushes { get { return plotBrushes.ToArray(); } }
+
+		public void AddPlot(Brush brush, string name) { AddPlot(new Stroke(brush), PlotStyle.Line, name); }
+		public void AddPlot(Stroke stroke, PlotStyle plotStyle, string name)
+		{
+			plots.Add(new Plot(stroke, plotStyle, name));
+			values.Add(new Series<double>(this));
+			plotBrushes.Add(new Series<Brush>(this));
+		}
+		public void AddLine(Stroke stroke, double value, string name) { lines.Add(new Line(stroke, value, name)); }
+
+		protected virtual void OnStateChange() { }
+		protected virtual void OnBarUpdate() { }
+
+		/// <summary>The platform checks the vendor's licence here. This stand-in has no licence server: it always refuses.</summary>
+		public void VendorLicense(string vendor, string product, string url, string email)
+		{
+			throw new InvalidOperationException("No licence for " + product + " from " + vendor + ".");
+		}
+
+		public bool CrossAbove(ISeries<double> series1, ISeries<double> series2, int lookBackPeriod)
+		{
+			for (int barsAgo = 0; barsAgo < lookBackPeriod && barsAgo + 1 <= CurrentBar; barsAgo++)
+				if (series1[barsAgo] > series2[barsAgo] && series1[barsAgo + 1] <= series2[barsAgo + 1])
+					return true;
+			return false;
+		}
+
+		public bool CrossBelow(ISeries<double> series1, ISeries<double> series2, int lookBackPeriod)
+		{
+			for (int barsAgo = 0; barsAgo < lookBackPeriod && barsAgo + 1 <= CurrentBar; barsAgo++)
+				if (series1[barsAgo] < series2[barsAgo] && series1[barsAgo + 1] >= series2[barsAgo + 1])
+					return true;
+			return false;
+		}
+	}
+
+	public abstract class IndicatorBase : NinjaScriptBase, ISeries<double>
+	{
+		public bool IsDataSeriesRequired { get; set; }
+
+		public double this[int barsAgo] { get { return Value[barsAgo]; } }
+		public int Count { get { return Value == null ? 0 : Value.Count; } }
+
+		/// <summary>Records a new indicator in the caller's cache and hands it back.</summary>
+		protected T CacheIndicator<T>(T indicator, ISeries<double> input, ref T[] cache) where T : IndicatorBase
+		{
+			indicator.SetInput(input);
+			indicator.Parent = this;
+			T[] grown = new T[cache == null ? 1 : cache.Length + 1];
+			if (cache != null)
+				cache.CopyTo(grown, 0);
+			grown[grown.Length - 1] = indicator;
+			cache = grown;
+			return indicator;
+		}
+	}
+
+	public abstract class StrategyBase : NinjaScriptBase
+	{
+		public int EntriesPerDirection { get; set; }
+		public EntryHandling EntryHandling { get; set; }
+		public bool IsExitOnSessionCloseStrategy { get; set; }
+		public int ExitOnSessionCloseSeconds { get; set; }
+		public bool IsFillLimitOnTouch { get; set; }
+		public OrderFillResolution OrderFillResolution { get; set; }
+		public int Slippage { get; set; }
+		public StartBehavior StartBehavior { get; set; }
+		public TimeInForce TimeInForce { get; set; }
+		public bool TraceOrders { get; set; }
+		public RealtimeErrorHandling RealtimeErrorHandling { get; set; }
+		public StopTargetHandling StopTargetHandling { get; set; }
+		public int BarsRequiredToTrade { get; set; }
+		public bool IsInstantiatedOnEachOptimizationIteration { get; set; }
+		public int DefaultQuantity { get; set; } = 1;
+		public Position Position { get; } = new Position();
+		public Brush BackBrushAll { get; set; }
+
+		/// <summary>Adds an indicator to the strategy's chart. There is no chart here.</summary>
+		public void AddChartIndicator(IndicatorBase indicator) { }
+
+		// The platform routes these to the broker; the stand-in trades nothing and hands back no order.
+		public Order EnterLong(int quantity, string signalName) { return null; }
+		public Order EnterShort(int quantity, string signalName) { return null; }
+		public Order ExitLong(int quantity, string signalName, string fromEntrySignal) { return null; }
+		public Order ExitShort(int quantity, string signalName, string fromEntrySignal) { return null; }
+	}
+}
+
+namespace NinjaTrader.Gui.NinjaScript
+{
+	public abstract class IndicatorRenderBase : NinjaTrader.NinjaScript.IndicatorBase { }
+	public abstract class StrategyRenderBase : NinjaTrader.NinjaScript.StrategyBase { }
+}
