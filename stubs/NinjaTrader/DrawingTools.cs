@@ -18,6 +18,44 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 	}
 
 	public class ArrowUp : ChartMarker { }
+	public class Text : ChartMarker
+	{
+		public string DisplayText { get; set; }
+	}
+
+	/// <summary>A line or rectangle between two anchors, by bars ago and price.</summary>
+	public abstract class TwoAnchor : DrawingTool
+	{
+		public int StartBarsAgo { get; set; }
+		public double StartY { get; set; }
+		public int EndBarsAgo { get; set; }
+		public double EndY { get; set; }
+		public Brush Brush { get; set; }
+	}
+
+	public class Line : TwoAnchor
+	{
+		public NinjaTrader.Gui.DashStyleHelper DashStyleHelper { get; set; }
+		public int Width { get; set; }
+	}
+
+	public class Rectangle : TwoAnchor
+	{
+		public Brush AreaBrush { get; set; }
+		public int AreaOpacity { get; set; }
+	}
+
+	/// <summary>The area between two series over a span of bars.</summary>
+	public class Region : DrawingTool
+	{
+		public int StartBarsAgo { get; set; }
+		public int EndBarsAgo { get; set; }
+		public ISeries<double> Series1 { get; set; }
+		public ISeries<double> Series2 { get; set; }
+		public Brush OutlineBrush { get; set; }
+		public Brush AreaBrush { get; set; }
+		public int AreaOpacity { get; set; }
+	}
 	public class ArrowDown : ChartMarker { }
 
 	public static class Draw
@@ -28,6 +66,26 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 		}
 
 		public static ArrowUp ArrowUp(NinjaScriptBase owner, string tag, bool isAutoScale, int barsAgo, double y, Brush brush) { return Marker<ArrowUp>(tag, barsAgo, y, brush); }
+		public static Text Text(NinjaScriptBase owner, string tag, string text, int barsAgo, double y, Brush textBrush)
+		{
+			return new Text { Tag = tag, DisplayText = text, BarsAgo = barsAgo, Y = y, AreaBrush = textBrush };
+		}
+
+		public static Line Line(NinjaScriptBase owner, string tag, bool isAutoScale, int startBarsAgo, double startY, int endBarsAgo, double endY, Brush brush, NinjaTrader.Gui.DashStyleHelper dashStyle, int width)
+		{
+			return new Line { Tag = tag, StartBarsAgo = startBarsAgo, StartY = startY, EndBarsAgo = endBarsAgo, EndY = endY, Brush = brush, DashStyleHelper = dashStyle, Width = width };
+		}
+
+		public static Rectangle Rectangle(NinjaScriptBase owner, string tag, bool isAutoScale, int startBarsAgo, double startY, int endBarsAgo, double endY, Brush brush, Brush areaBrush, int areaOpacity)
+		{
+			return new Rectangle { Tag = tag, StartBarsAgo = startBarsAgo, StartY = startY, EndBarsAgo = endBarsAgo, EndY = endY, Brush = brush, AreaBrush = areaBrush, AreaOpacity = areaOpacity };
+		}
+
+		public static Region Region(NinjaScriptBase owner, string tag, int startBarsAgo, int endBarsAgo, ISeries<double> series1, ISeries<double> series2, Brush outlineBrush, Brush areaBrush, int areaOpacity)
+		{
+			return new Region { Tag = tag, StartBarsAgo = startBarsAgo, EndBarsAgo = endBarsAgo, Series1 = series1, Series2 = series2, OutlineBrush = outlineBrush, AreaBrush = areaBrush, AreaOpacity = areaOpacity };
+		}
+
 		public static ArrowDown ArrowDown(NinjaScriptBase owner, string tag, bool isAutoScale, int barsAgo, double y, Brush brush) { return Marker<ArrowDown>(tag, barsAgo, y, brush); }
 	}
 }

@@ -17,6 +17,7 @@ namespace NinjaTrader.NinjaScript
 	public enum StartBehavior { AdoptAccountPosition, ImmediatelySubmit, ImmediatelySubmitSynchronizeAccount, WaitUntilFlat, WaitUntilFlatSynchronizeAccount }
 	public enum RealtimeErrorHandling { IgnoreAllErrors, StopCancelClose, StopCancelCloseIgnoreRejects }
 	public enum StopTargetHandling { PerEntryExecution, ByStrategyPosition }
+	public enum Priority { Low, Medium, High }
 
 	public interface ISeries<T>
 	{
@@ -83,6 +84,12 @@ namespace NinjaTrader.NinjaScript
 		public NinjaScriptBase Parent { get; set; }
 		public List<NinjaScriptBase> NinjaScripts { get; } = new List<NinjaScriptBase>();
 
+		public Bars Bars { get; protected set; } = new Bars();
+		public double TickSize { get; protected set; } = 0.25;
+		/// <summary>The chart's background and the current bar's brush; the platform paints them.</summary>
+		public Brush BackBrush { get; set; }
+		public Brush BarBrush { get; set; }
+
 		public int CurrentBar { get; protected set; }
 		public int[] CurrentBars { get; protected set; }
 		public int BarsInProgress { get; protected set; }
@@ -122,6 +129,12 @@ namespace NinjaTrader.NinjaScript
 			plotBrushes.Add(new Series<Brush>(this));
 		}
 		public void AddLine(Stroke stroke, double value, string name) { lines.Add(new Line(stroke, value, name)); }
+
+		/// <summary>Raises an alert in the platform's Alerts window; there is none here.</summary>
+		public void Alert(string id, Priority priority, string message, string soundLocation, int rearmSeconds, Brush backBrush, Brush foreBrush) { }
+		public void Print(object value) { Console.WriteLine(value); }
+		/// <summary>Removes a drawing by its tag; the stand-in draws nothing.</summary>
+		public void RemoveDrawObject(string tag) { }
 
 		protected virtual void OnStateChange() { }
 		protected virtual void OnBarUpdate() { }
