@@ -55,12 +55,10 @@ using NinjaTrader.Gui.Chart;
 using NinjaTrader.Gui.Tools;
 using NinjaTrader.NinjaScript.DrawingTools;
 using SharpDX;
-using SharpDX.Direct3D9;
 using SharpDX.Mathematics.Interop;
 using SharpDX.Direct2D1;
 using SharpDX.DirectWrite;
 using SharpDX.Mathematics.Interop;
-using Canvas = NinjaTrader.NinjaScript.DrawingTools.Canvas;
 using Draw = NinjaTrader.NinjaScript.DrawingTools.Draw;
 
 using System;

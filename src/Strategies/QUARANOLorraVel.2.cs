@@ -15,7 +15,6 @@ using NinjaTrader.Data;
 using NinjaTrader.Diagnostics;
 using NinjaTrader.NinjaScript.Indicators;
 using NinjaTrader.Core.FloatingPoint;
-using NinjaTrader.NinjaScript.Indicators.TWSTindicators;
 using NinjaTrader.NinjaScript.Strategies;
 using NinjaTrader.NinjaScript.DrawingTools;
 #endregion

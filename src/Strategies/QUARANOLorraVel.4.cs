@@ -24,9 +24,7 @@ using System.Data.OleDb;
 using SharpDX;
 using NinjaTrader.NinjaScript.DrawingTools;
 using NinjaTrader.NinjaScript.Indicators;
-using NinjaTrader.NinjaScript.DrawingTools.A_NinjaJungle_Tools;
 using System.Net.Mail; 
-using NinjaTrader.NinjaScript.Indicators.LizardIndicators;
 #endregion
 // This namespace holds Strategies in this folder and is required. Do not change it. 
 namespace NinjaTrader.NinjaScript.Strategies

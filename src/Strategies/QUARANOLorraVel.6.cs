@@ -674,10 +674,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 							SetStopLoss("SE4", CalculationMode.Ticks, eStopLoss_Ticks, false);
 							SetStopLoss("SM_E4", CalculationMode.Ticks, eStopLoss_Ticks, false);
 							SetStopLoss("TSE4", CalculationMode.Ticks, eStopLoss_Ticks, false);	
-							// This flat-state name is "SEH4", while the in-position call below
-							// uses "SE4H". A stop set under one name does not apply to entries
-							// under the other.
-							SetStopLoss("SEH4", CalculationMode.Ticks, eStopLoss_Ticks, false);
+							SetStopLoss("SE4H", CalculationMode.Ticks, eStopLoss_Ticks, false);
 				}
 			    else if (Position.MarketPosition == MarketPosition.Short 
 						&& eStopLoss_Ticks > 1 
@@ -1229,9 +1226,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 							SetStopLoss("SE4", CalculationMode.Ticks, eStopLoss_Ticks, false);	
 							SetStopLoss("SM_E4", CalculationMode.Ticks, eStopLoss_Ticks, false);					
 							SetStopLoss("TSE4", CalculationMode.Ticks, eStopLoss_Ticks, false);	
-							// "SEH4" differs from the "SE4H" name used in the bar-trailing and
-							// target blocks, so those only reach entries named one way.
-							SetStopLoss("SEH4", CalculationMode.Ticks, eStopLoss_Ticks, false);
+							SetStopLoss("SE4H", CalculationMode.Ticks, eStopLoss_Ticks, false);
 						
 			}
 
@@ -1338,7 +1333,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 							SetStopLoss("SE4", CalculationMode.Pips, eStopLoss_Ticks, false);	
 							SetStopLoss("SM_E4", CalculationMode.Pips, eStopLoss_Ticks, false);					
 							SetStopLoss("TSE4", CalculationMode.Pips, eStopLoss_Ticks, false);	
-							SetStopLoss("SEH4", CalculationMode.Pips, eStopLoss_Ticks, false);
+							SetStopLoss("SE4H", CalculationMode.Pips, eStopLoss_Ticks, false);
 						
 			}
 

@@ -38,9 +38,9 @@ namespace NinjaTrader.NinjaScript.Strategies
 					// the stop and target follow the growing position and the new average price.
 					if (execution.Order.OrderState == NinjaTrader.Cbi.OrderState.PartFilled)
 					{
-						// Only tick-based stops are placed here. Any other SL_Tp_Currency value
+						// Only tick-based stops are placed here. Any other stop type
 						// leaves this entry with no stop from this method.
-						if (pStopLoss_Type == SL_Tp_Currency.SL_Ticks)
+						if (pStopLoss_Type == vQUARANOLorraVel_StopLoss_Type.StopLoss_Ticks)
 			    	{
 								// All six calls share the same quantity test and differ only in
 								// the entry signal name they exit from. An exit is tied to its
@@ -62,7 +62,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 							}
 							// The target side has its own type switch, so a stop can be placed
 							// without a target, or the reverse.
-							if (ProfT_1_Currency == SL_Tp_Currency.SL_Ticks)
+							if (ProfT_1_Currency == vQUARANOLorraVel_ProfTrgt_Type.Ticks)
 							{
 								if (pEntry_1_Qty > 0)
 									targetOrder = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_1_Ticks * TickSize), "LTarget_#1","LE1");
@@ -80,7 +80,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 				  } 
 					else if (execution.Order.OrderState == NinjaTrader.Cbi.OrderState.Filled && sumFilled == execution.Order.Filled)
 					{
-						if (pStopLoss_Type == SL_Tp_Currency.SL_Ticks)
+						if (pStopLoss_Type == vQUARANOLorraVel_StopLoss_Type.StopLoss_Ticks)
 			    	{
 								if (pEntry_1_Qty > 0)
 									stopOrder = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pStopLoss_Ticks * TickSize), "LStop_#1","LE1");
@@ -96,7 +96,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 									stopOrder = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pStopLoss_Ticks * TickSize), "SM_Stop_#1","SM_E1");
 						
 							}
-							if (ProfT_1_Currency == SL_Tp_Currency.SL_Ticks)
+							if (ProfT_1_Currency == vQUARANOLorraVel_ProfTrgt_Type.Ticks)
 							{
 								if (pEntry_1_Qty > 0)
 									targetOrder = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_1_Ticks * TickSize), "LTarget_#1","LE1");
@@ -140,7 +140,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 				
 					if (execution.Order.OrderState == NinjaTrader.Cbi.OrderState.PartFilled)
 					{ 
-						if (bStopLoss_Type == SL_Tp_Currency.SL_Ticks)
+						if (bStopLoss_Type == vQUARANOLorraVel_StopLoss_Type.StopLoss_Ticks)
 			    	{
 							    if (pEntry_2_Qty > 0)
 								    stopOrder_2 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (bStopLoss_Ticks * TickSize), "LStop_#2","LE2");
@@ -156,7 +156,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 								    stopOrder_2 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (bStopLoss_Ticks * TickSize), "SM_Stop_#2","SM_E2");
 				
 						  }
-							if (ProfT_2_Currency == SL_Tp_Currency.SL_Ticks)
+							if (ProfT_2_Currency == vQUARANOLorraVel_ProfTrgt_Type.Ticks)
 							{
 								    if (pEntry_2_Qty > 0)
 									    targetOrder_2 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_2_Ticks * TickSize), "LTarget_#2","LE2");
@@ -175,7 +175,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 				   }
 				  else if (execution.Order.OrderState == NinjaTrader.Cbi.OrderState.Filled && sumFilled == execution.Order.Filled)
 				  { 
-					    if (bStopLoss_Type == SL_Tp_Currency.SL_Ticks)
+					    if (bStopLoss_Type == vQUARANOLorraVel_StopLoss_Type.StopLoss_Ticks)
 			    	  {
 							    if (pEntry_2_Qty > 0)
 								    stopOrder_2 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (bStopLoss_Ticks * TickSize), "LStop_#2","LE2");
@@ -191,7 +191,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 								    stopOrder_2 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (bStopLoss_Ticks * TickSize), "SM_Stop_#2","SM_E2");
 				
 						  }
-							if (ProfT_2_Currency == SL_Tp_Currency.SL_Ticks)
+							if (ProfT_2_Currency == vQUARANOLorraVel_ProfTrgt_Type.Ticks)
 							{
 								    if (pEntry_2_Qty > 0)
 									    targetOrder_2 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_2_Ticks * TickSize), "LTarget_#2","LE2");
@@ -232,7 +232,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 				
 					if (execution.Order.OrderState == NinjaTrader.Cbi.OrderState.PartFilled)
 					{ 
-						if (cStopLoss_Type == SL_Tp_Currency.SL_Ticks)
+						if (cStopLoss_Type == vQUARANOLorraVel_StopLoss_Type.StopLoss_Ticks)
 			    	{
 							    if (pEntry_3_Qty > 0)
 								    stopOrder_3 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (cStopLoss_Ticks * TickSize), "LStop_#3","LE3");
@@ -248,7 +248,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 								    stopOrder_3 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (cStopLoss_Ticks * TickSize), "SM_Stop_#3","SM_E3");
 				
 						  }
-							if (ProfT_3_Currency == SL_Tp_Currency.SL_Ticks)
+							if (ProfT_3_Currency == vQUARANOLorraVel_ProfTrgt_Type.Ticks)
 							{
 								    if (pEntry_3_Qty > 0)
 									    targetOrder_3 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_3_Ticks * TickSize), "LTarget_#3","LE3");
@@ -267,7 +267,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 				   }
 				  else if (execution.Order.OrderState == NinjaTrader.Cbi.OrderState.Filled && sumFilled == execution.Order.Filled)
 				  { 
-					    if (cStopLoss_Type == SL_Tp_Currency.SL_Ticks)
+					    if (cStopLoss_Type == vQUARANOLorraVel_StopLoss_Type.StopLoss_Ticks)
 			    	  {
 							    if (pEntry_3_Qty > 0)
 								    stopOrder_3 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (cStopLoss_Ticks * TickSize), "LStop_#3","LE3");
@@ -283,7 +283,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 								    stopOrder_3 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (cStopLoss_Ticks * TickSize), "SM_Stop_#3","SM_E3");
 				
 						  }
-							if (ProfT_3_Currency == SL_Tp_Currency.SL_Ticks)
+							if (ProfT_3_Currency == vQUARANOLorraVel_ProfTrgt_Type.Ticks)
 							{
 								    if (pEntry_3_Qty > 0)
 									    targetOrder_3 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_3_Ticks * TickSize), "LTarget_#3","LE3");
@@ -321,7 +321,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 				
 					if (execution.Order.OrderState == NinjaTrader.Cbi.OrderState.PartFilled)
 				  {
-						if (eStopLoss_Type == SL_Tp_Currency.SL_Ticks)
+						if (eStopLoss_Type == vQUARANOLorraVel_StopLoss_Type.StopLoss_Ticks)
 			    	{
 							    if (pEntry_4_Qty > 0)
 								    stopOrder_4 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (eStopLoss_Ticks * TickSize), "LStop_#4","LE4");
@@ -337,7 +337,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 								    stopOrder_4 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (eStopLoss_Ticks * TickSize), "SM_Stop_#4","SM_E4");
 				
 						  }
-							if (ProfT_4_Currency == SL_Tp_Currency.SL_Ticks)
+							if (ProfT_4_Currency == vQUARANOLorraVel_ProfTrgt_Type.Ticks)
 							{
 							    if (pEntry_4_Qty > 0)
 								    targetOrder_4 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_4_Ticks * TickSize), "LTarget_#4","LE4");
@@ -356,7 +356,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 					 } 
 					else if (execution.Order.OrderState == NinjaTrader.Cbi.OrderState.Filled && sumFilled == execution.Order.Filled)
 					{
-						if (eStopLoss_Type == SL_Tp_Currency.SL_Ticks)
+						if (eStopLoss_Type == vQUARANOLorraVel_StopLoss_Type.StopLoss_Ticks)
 			    	  {
 							    if (pEntry_4_Qty > 0)
 								    stopOrder_4 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (eStopLoss_Ticks * TickSize), "LStop_#4","LE4");
@@ -372,7 +372,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 								    stopOrder_4 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (eStopLoss_Ticks * TickSize), "SM_Stop_#4","SM_E4");
 				
 						  }
-							if (ProfT_4_Currency == SL_Tp_Currency.SL_Ticks)
+							if (ProfT_4_Currency == vQUARANOLorraVel_ProfTrgt_Type.Ticks)
 							{
 								    if (pEntry_4_Qty > 0)
 									    targetOrder_4 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_4_Ticks * TickSize), "LTarget_#4","LE4");

@@ -1,3 +1,19 @@
+// The setting enums of QUARANOLorraVel, outside any namespace as the platform expects.
+public enum vQUARANOLorraVel_EntryOrder_Type { Market, Limit }
+public enum vQUARANOLorraVel_StopLoss_Type { StopLoss_Ticks, StopLoss_Pips, TrailStop_Ticks, TrailStop_Pips, TrailStop_Percent, TrailStop_by_Bar, BreakEven_Stop, ParabolicStop }
+public enum vQUARANOLorraVel_ProfTrgt_Type { Ticks, Pips, Currency, ProfitTarget_Bars }
+public enum vQUARANOLorraVel_ATR_Type { ATR, Adaptive }
+public enum vQUARANOLorraVel_Trend_Type { SMA, WMA, VWMA, TEMA, HMA, EMA, VMA, TMA }
+public enum vQUARANOLorraVel_switch_buttons { Left, Right }
+public enum vQUARANOLorraVel_PL_BOX_SIZE { Black, White }
+public enum vSuperTrend_Type_Input_Data { Close, Open, High, Low, Median, Typical, Weighted }
+public enum vTWSTHACO_Type { Close, Open, High, Low, Median, Typical, Weighted }
+public enum vQUARANOStochastic_Type { Close, Open, High, Low, Median, Typical, Weighted }
+public enum vTWSTfilterLine_Tyoe { Close, Open, High, Low, Median, Typical, Weighted }
+public enum vQUARANO_HighLow_AreaSuperTrend1_Type { Close, Open, High, Low, Median, Typical, Weighted }
+public enum vDonchianTrendMode_Tyoe { Default, Fast, Slow, Composite }
+public enum vDonchianTrendMode_input_data_Tyoe { Close, Open, High, Low, Median, Typical, Weighted, High_Low }
+
 namespace NinjaTrader.NinjaScript.Strategies
 {
     using NinjaTrader.Cbi;
@@ -19,7 +35,7 @@ namespace NinjaTrader.NinjaScript.Strategies
         private NinjaTrader.NinjaScript.Indicators.QUARANO_HighLow_AreaSuperTrend QUARANO_HighLow_AreaSuperTrend1;
 
         private NinjaTrader.NinjaScript.Indicators.QUARANOStochastic mQUARANOStochastic1;
-        private NinjaTrader.NinjaScript.Indicators.QUARANOOpeningRange AlretixOpeningRange1;
+        private NinjaTrader.NinjaScript.Indicators.QUARANOOpeningRange BamaOpeningRange1;
         private NinjaTrader.NinjaScript.Indicators.TWSTsuperTrend mTWSTsuperTrend1;
         private NinjaTrader.NinjaScript.Indicators.TWSTfilterLine mTWSTfilterLine1;
         private NinjaTrader.NinjaScript.Indicators.TWSTtrendLiner TWSTtrendLiner1;

@@ -1,6 +1,18 @@
 // Stands in for NinjaTrader 8: the bar data types of NinjaTrader.Data and the add-on base.
 namespace NinjaTrader.Data
 {
+	public enum MarketDataType { Ask, Bid, Last }
+
+	public class MarketDataEventArgs
+	{
+		public MarketDataType MarketDataType { get; set; }
+		public double Price { get; set; }
+		public double Bid { get; set; }
+		public double Ask { get; set; }
+		public long Volume { get; set; }
+		public System.DateTime Time { get; set; }
+	}
+
 	public class Bars
 	{
 		public int Count { get; set; }

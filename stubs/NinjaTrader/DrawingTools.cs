@@ -5,6 +5,8 @@ using NinjaTrader.NinjaScript;
 
 namespace NinjaTrader.NinjaScript.DrawingTools
 {
+	public enum TextPosition { BottomLeft, BottomRight, Center, TopLeft, TopRight }
+
 	public abstract class DrawingTool
 	{
 		public string Tag { get; set; }
@@ -21,6 +23,18 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 	public class Text : ChartMarker
 	{
 		public string DisplayText { get; set; }
+	}
+
+	/// <summary>Text fixed to a corner or the centre of the chart.</summary>
+	public class TextFixed : DrawingTool
+	{
+		public string DisplayText { get; set; }
+		public TextPosition TextPosition { get; set; }
+		public Brush TextBrush { get; set; }
+		public NinjaTrader.Gui.Tools.SimpleFont Font { get; set; }
+		public Brush OutlineBrush { get; set; }
+		public Brush AreaBrush { get; set; }
+		public int AreaOpacity { get; set; }
 	}
 
 	/// <summary>A line or rectangle between two anchors, by bars ago and price.</summary>
@@ -69,6 +83,11 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 		public static Text Text(NinjaScriptBase owner, string tag, string text, int barsAgo, double y, Brush textBrush)
 		{
 			return new Text { Tag = tag, DisplayText = text, BarsAgo = barsAgo, Y = y, AreaBrush = textBrush };
+		}
+
+		public static TextFixed TextFixed(NinjaScriptBase owner, string tag, string text, TextPosition textPosition, Brush textBrush, NinjaTrader.Gui.Tools.SimpleFont font, Brush outlineBrush, Brush areaBrush, int areaOpacity)
+		{
+			return new TextFixed { Tag = tag, DisplayText = text, TextPosition = textPosition, TextBrush = textBrush, Font = font, OutlineBrush = outlineBrush, AreaBrush = areaBrush, AreaOpacity = areaOpacity };
 		}
 
 		public static Line Line(NinjaScriptBase owner, string tag, bool isAutoScale, int startBarsAgo, double startY, int endBarsAgo, double endY, Brush brush, NinjaTrader.Gui.DashStyleHelper dashStyle, int width)

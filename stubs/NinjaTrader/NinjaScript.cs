@@ -18,6 +18,7 @@ namespace NinjaTrader.NinjaScript
 	public enum RealtimeErrorHandling { IgnoreAllErrors, StopCancelClose, StopCancelCloseIgnoreRejects }
 	public enum StopTargetHandling { PerEntryExecution, ByStrategyPosition }
 	public enum Priority { Low, Medium, High }
+	public enum CalculationMode { Currency, Percent, Pips, Price, Ticks }
 
 	public interface ISeries<T>
 	{
@@ -90,6 +91,12 @@ namespace NinjaTrader.NinjaScript
 		public Brush BackBrush { get; set; }
 		public Brush BarBrush { get; set; }
 
+		/// <summary>The chart the script runs on; null when it runs without one, as here.</summary>
+		public NinjaTrader.Gui.Chart.ChartControl ChartControl { get; protected set; }
+		/// <summary>The WPF controls the script places on its chart.</summary>
+		public List<System.Windows.UIElement> UserControlCollection { get; } = new List<System.Windows.UIElement>();
+		public System.Windows.Threading.Dispatcher Dispatcher { get { return System.Windows.Threading.Dispatcher.CurrentDispatcher; } }
+
 		public int CurrentBar { get; protected set; }
 		public int[] CurrentBars { get; protected set; }
 		public int BarsInProgress { get; protected set; }
@@ -133,6 +140,8 @@ namespace NinjaTrader.NinjaScript
 		/// <summary>Raises an alert in the platform's Alerts window; there is none here.</summary>
 		public void Alert(string id, Priority priority, string message, string soundLocation, int rearmSeconds, Brush backBrush, Brush foreBrush) { }
 		public void Print(object value) { Console.WriteLine(value); }
+		/// <summary>A time of day as the integer HHmmss.</summary>
+		public int ToTime(DateTime time) { return time.Hour * 10000 + time.Minute * 100 + time.Second; }
 		/// <summary>Removes a drawing by its tag; the stand-in draws nothing.</summary>
 		public void RemoveDrawObject(string tag) { }
 
@@ -202,6 +211,13 @@ namespace NinjaTrader.NinjaScript
 		public int DefaultQuantity { get; set; } = 1;
 		public Position Position { get; } = new Position();
 		public Brush BackBrushAll { get; set; }
+		public SystemPerformance SystemPerformance { get; } = new SystemPerformance();
+
+		// The platform calls these on account, order, fill and market-data events.
+		protected virtual void OnAccountItemUpdate(Account account, AccountItem accountItem, double value) { }
+		protected virtual void OnOrderUpdate(Order order, double limitPrice, double stopPrice, int quantity, int filled, double averageFillPrice, OrderState orderState, DateTime time, ErrorCode error, string nativeError) { }
+		protected virtual void OnExecutionUpdate(Execution execution, string executionId, double price, int quantity, MarketPosition marketPosition, string orderId, DateTime time) { }
+		protected virtual void OnMarketData(MarketDataEventArgs marketDataUpdate) { }
 
 		/// <summary>Adds an indicator to the strategy's chart. There is no chart here.</summary>
 		public void AddChartIndicator(IndicatorBase indicator) { }
@@ -211,6 +227,23 @@ namespace NinjaTrader.NinjaScript
 		public Order EnterShort(int quantity, string signalName) { return null; }
 		public Order ExitLong(int quantity, string signalName, string fromEntrySignal) { return null; }
 		public Order ExitShort(int quantity, string signalName, string fromEntrySignal) { return null; }
+		public Order ExitLong(string signalName, string fromEntrySignal) { return null; }
+		public Order ExitShort(string signalName, string fromEntrySignal) { return null; }
+		public Order ExitLongLimit(int barsInProgressIndex, bool isLiveUntilCancelled, int quantity, double limitPrice, string signalName, string fromEntrySignal) { return null; }
+		public Order ExitShortLimit(int barsInProgressIndex, bool isLiveUntilCancelled, int quantity, double limitPrice, string signalName, string fromEntrySignal) { return null; }
+		public Order ExitLongStopMarket(int barsInProgressIndex, bool isLiveUntilCancelled, int quantity, double stopPrice, string signalName, string fromEntrySignal) { return null; }
+		public Order ExitShortStopMarket(int barsInProgressIndex, bool isLiveUntilCancelled, int quantity, double stopPrice, string signalName, string fromEntrySignal) { return null; }
+		public Order GetRealtimeOrder(Order historicalOrder) { return historicalOrder; }
+
+		// Stops and targets the platform attaches to the entries of a signal name.
+		public void SetStopLoss(string fromEntrySignal, CalculationMode mode, double value, bool isSimulatedStop) { }
+		public void SetProfitTarget(string fromEntrySignal, CalculationMode mode, double value) { }
+		public void SetProfitTarget(string fromEntrySignal, CalculationMode mode, double value, bool isMarketIfTouched) { }
+		public void SetTrailStop(string fromEntrySignal, CalculationMode mode, double value, bool isSimulatedStop) { }
+		public void SetParabolicStop(string fromEntrySignal, CalculationMode mode, double value, bool isSimulatedStop, double acceleration, double accelerationMax, double accelerationStep) { }
+
+		/// <summary>Stops the strategy; the platform then disables it.</summary>
+		public void CloseStrategy(string reason) { }
 	}
 }
 

@@ -1,0 +1,61 @@
+// Stands in for NinjaTrader 8: the chart window, chart control and the WPF tools of NinjaTrader.Gui.
+using System.Windows;
+using System.Windows.Controls;
+
+namespace NinjaTrader.Gui.Tools
+{
+	public class SimpleFont
+	{
+		public SimpleFont(string family, double size) { Family = family; Size = size; }
+		public string Family { get; set; }
+		public double Size { get; set; }
+	}
+
+	/// <summary>The platform's quantity spinner.</summary>
+	public class QuantityUpDown : Control
+	{
+		public int Value { get; set; }
+		public event RoutedEventHandler ValueChanged;
+	}
+}
+
+namespace NinjaTrader.Gui.Chart
+{
+	/// <summary>The platform's chart window.</summary>
+	public class Chart : Window
+	{
+		/// <summary>The window's toolbar items.</summary>
+		public System.Collections.Generic.List<object> MainMenu { get; } = new System.Collections.Generic.List<object>();
+	}
+
+	/// <summary>The chart window's commands.</summary>
+	public static class ChartCommands
+	{
+		public static readonly System.Windows.Input.RoutedCommand Strategies = new System.Windows.Input.RoutedCommand();
+	}
+
+	/// <summary>The chart panel a script draws on.</summary>
+	public class ChartControl : ContentControl { }
+}
+
+namespace NinjaTrader.Gui.SuperDom
+{
+	public abstract class SuperDomColumn { }
+}
+
+namespace NinjaTrader.Core.FloatingPoint
+{
+	public static class Extensions
+	{
+		/// <summary>Compares two prices allowing for floating-point noise: -1, 0 or 1.</summary>
+		public static int ApproxCompare(this double value, double other)
+		{
+			return System.Math.Abs(value - other) < 1e-10 ? 0 : value < other ? -1 : 1;
+		}
+	}
+}
+
+namespace NinjaTrader.Diagnostics
+{
+	public static class Trace { }
+}
