@@ -24,3 +24,9 @@ namespace NinjaTrader.NinjaScript.AddOns
 {
 	public abstract class AddOnBase { }
 }
+
+namespace NinjaTrader.Data
+{
+	/// <summary>A trading-hours template, such as an OrderFlowVWAP's session.</summary>
+	public class TradingHours { }
+}

@@ -59,6 +59,12 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 		public int AreaOpacity { get; set; }
 	}
 
+	public class VerticalLine : DrawingTool
+	{
+		public int BarsAgo { get; set; }
+		public Brush Brush { get; set; }
+	}
+
 	/// <summary>The area between two series over a span of bars.</summary>
 	public class Region : DrawingTool
 	{
@@ -93,6 +99,11 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 		public static Line Line(NinjaScriptBase owner, string tag, bool isAutoScale, int startBarsAgo, double startY, int endBarsAgo, double endY, Brush brush, NinjaTrader.Gui.DashStyleHelper dashStyle, int width)
 		{
 			return new Line { Tag = tag, StartBarsAgo = startBarsAgo, StartY = startY, EndBarsAgo = endBarsAgo, EndY = endY, Brush = brush, DashStyleHelper = dashStyle, Width = width };
+		}
+
+		public static VerticalLine VerticalLine(NinjaScriptBase owner, string tag, int barsAgo, Brush brush)
+		{
+			return new VerticalLine { Tag = tag, BarsAgo = barsAgo, Brush = brush };
 		}
 
 		public static Rectangle Rectangle(NinjaScriptBase owner, string tag, bool isAutoScale, int startBarsAgo, double startY, int endBarsAgo, double endY, Brush brush, Brush areaBrush, int areaOpacity)

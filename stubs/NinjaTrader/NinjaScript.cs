@@ -35,13 +35,24 @@ namespace NinjaTrader.NinjaScript
 		public Series(NinjaScriptBase owner) { this.owner = owner; }
 		public Series(NinjaScriptBase owner, MaximumBarsLookBack maximumBarsLookBack) : this(owner) { }
 
+		private readonly List<bool> isSet = new List<bool>();
+
 		public T this[int barsAgo]
 		{
 			get { int i = owner.CurrentBar - barsAgo; return i >= 0 && i < values.Count ? values[i] : default(T); }
-			set { int i = owner.CurrentBar - barsAgo; while (values.Count <= i) values.Add(default(T)); values[i] = value; }
+			set
+			{
+				int i = owner.CurrentBar - barsAgo;
+				while (values.Count <= i) { values.Add(default(T)); isSet.Add(false); }
+				values[i] = value;
+				isSet[i] = true;
+			}
 		}
 
 		public int Count { get { return values.Count; } }
+
+		/// <summary>True where a value was set on that bar; a plot shows nothing on the others.</summary>
+		public bool IsValidDataPoint(int barsAgo) { int i = owner.CurrentBar - barsAgo; return i >= 0 && i < isSet.Count && isSet[i]; }
 	}
 
 	public class PriceSeries : Series<double>
@@ -233,6 +244,9 @@ namespace NinjaTrader.NinjaScript
 		public Order ExitShortLimit(int barsInProgressIndex, bool isLiveUntilCancelled, int quantity, double limitPrice, string signalName, string fromEntrySignal) { return null; }
 		public Order ExitLongStopMarket(int barsInProgressIndex, bool isLiveUntilCancelled, int quantity, double stopPrice, string signalName, string fromEntrySignal) { return null; }
 		public Order ExitShortStopMarket(int barsInProgressIndex, bool isLiveUntilCancelled, int quantity, double stopPrice, string signalName, string fromEntrySignal) { return null; }
+		public Order EnterLongLimit(int barsInProgressIndex, bool isLiveUntilCancelled, int quantity, double limitPrice, string signalName) { return null; }
+		public Order EnterShortLimit(int barsInProgressIndex, bool isLiveUntilCancelled, int quantity, double limitPrice, string signalName) { return null; }
+		public void CancelOrder(Order order) { }
 		public Order GetRealtimeOrder(Order historicalOrder) { return historicalOrder; }
 
 		// Stops and targets the platform attaches to the entries of a signal name.
