@@ -18,6 +18,8 @@ namespace NinjaTrader.NinjaScript.Indicators
 		private QUARANOStochastic[] cacheQUARANOStochastic;
 		private QuaranoEMA[] cacheQuaranoEMA;
 		private EMASlopeColor[] cacheEMASlopeColor;
+		private MAX[] cacheMAX;
+		private MIN[] cacheMIN;
 
 		public EMA EMA(int period)
 		{
@@ -87,6 +89,34 @@ namespace NinjaTrader.NinjaScript.Indicators
 					if (cached.Period == period && cached.UpColor == upColor && cached.DnColor == dnColor && cached.ColorSlope == colorSlope && cached.EqualsInput(input))
 						return cached;
 			return CacheIndicator(new EMASlopeColor { Period = period, UpColor = upColor, DnColor = dnColor, ColorSlope = colorSlope }, input, ref cacheEMASlopeColor);
+		}
+
+		public MAX MAX(int period)
+		{
+			return MAX(Input, period);
+		}
+
+		public MAX MAX(ISeries<double> input, int period)
+		{
+			if (cacheMAX != null)
+				foreach (MAX cached in cacheMAX)
+					if (cached.Period == period && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new MAX { Period = period }, input, ref cacheMAX);
+		}
+
+		public MIN MIN(int period)
+		{
+			return MIN(Input, period);
+		}
+
+		public MIN MIN(ISeries<double> input, int period)
+		{
+			if (cacheMIN != null)
+				foreach (MIN cached in cacheMIN)
+					if (cached.Period == period && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new MIN { Period = period }, input, ref cacheMIN);
 		}
 	}
 }
