@@ -20,6 +20,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 		private EMASlopeColor[] cacheEMASlopeColor;
 		private MAX[] cacheMAX;
 		private MIN[] cacheMIN;
+		private QUARANO_HighLow_AreaSuperTrend[] cacheQUARANO_HighLow_AreaSuperTrend;
 
 		public EMA EMA(int period)
 		{
@@ -117,6 +118,20 @@ namespace NinjaTrader.NinjaScript.Indicators
 					if (cached.Period == period && cached.EqualsInput(input))
 						return cached;
 			return CacheIndicator(new MIN { Period = period }, input, ref cacheMIN);
+		}
+
+		public QUARANO_HighLow_AreaSuperTrend QUARANO_HighLow_AreaSuperTrend(int tenkanPeriod, int kijunPeriod, int senkouBPeriod, int senkouShift, int chikouShift)
+		{
+			return QUARANO_HighLow_AreaSuperTrend(Input, tenkanPeriod, kijunPeriod, senkouBPeriod, senkouShift, chikouShift);
+		}
+
+		public QUARANO_HighLow_AreaSuperTrend QUARANO_HighLow_AreaSuperTrend(ISeries<double> input, int tenkanPeriod, int kijunPeriod, int senkouBPeriod, int senkouShift, int chikouShift)
+		{
+			if (cacheQUARANO_HighLow_AreaSuperTrend != null)
+				foreach (QUARANO_HighLow_AreaSuperTrend cached in cacheQUARANO_HighLow_AreaSuperTrend)
+					if (cached.TenkanPeriod == tenkanPeriod && cached.KijunPeriod == kijunPeriod && cached.SenkouBPeriod == senkouBPeriod && cached.SenkouShift == senkouShift && cached.ChikouShift == chikouShift && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new QUARANO_HighLow_AreaSuperTrend { TenkanPeriod = tenkanPeriod, KijunPeriod = kijunPeriod, SenkouBPeriod = senkouBPeriod, SenkouShift = senkouShift, ChikouShift = chikouShift }, input, ref cacheQUARANO_HighLow_AreaSuperTrend);
 		}
 	}
 }

@@ -72,5 +72,15 @@ namespace NinjaTrader.NinjaScript.Strategies
 		{
 			return indicator.EMASlopeColor(input, period, upColor, dnColor, colorSlope);
 		}
+
+		public QUARANO_HighLow_AreaSuperTrend QUARANO_HighLow_AreaSuperTrend(int tenkanPeriod, int kijunPeriod, int senkouBPeriod, int senkouShift, int chikouShift)
+		{
+			return indicator.QUARANO_HighLow_AreaSuperTrend(Input, tenkanPeriod, kijunPeriod, senkouBPeriod, senkouShift, chikouShift);
+		}
+
+		public QUARANO_HighLow_AreaSuperTrend QUARANO_HighLow_AreaSuperTrend(ISeries<double> input, int tenkanPeriod, int kijunPeriod, int senkouBPeriod, int senkouShift, int chikouShift)
+		{
+			return indicator.QUARANO_HighLow_AreaSuperTrend(input, tenkanPeriod, kijunPeriod, senkouBPeriod, senkouShift, chikouShift);
+		}
 	}
 }
