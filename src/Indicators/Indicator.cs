@@ -21,6 +21,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 		private MAX[] cacheMAX;
 		private MIN[] cacheMIN;
 		private QUARANO_HighLow_AreaSuperTrend[] cacheQUARANO_HighLow_AreaSuperTrend;
+		private QUARANO123DonchianChannel[] cacheQUARANO123DonchianChannel;
 
 		public EMA EMA(int period)
 		{
@@ -132,6 +133,20 @@ namespace NinjaTrader.NinjaScript.Indicators
 					if (cached.TenkanPeriod == tenkanPeriod && cached.KijunPeriod == kijunPeriod && cached.SenkouBPeriod == senkouBPeriod && cached.SenkouShift == senkouShift && cached.ChikouShift == chikouShift && cached.EqualsInput(input))
 						return cached;
 			return CacheIndicator(new QUARANO_HighLow_AreaSuperTrend { TenkanPeriod = tenkanPeriod, KijunPeriod = kijunPeriod, SenkouBPeriod = senkouBPeriod, SenkouShift = senkouShift, ChikouShift = chikouShift }, input, ref cacheQUARANO_HighLow_AreaSuperTrend);
+		}
+
+		public QUARANO123DonchianChannel QUARANO123DonchianChannel(mamaDonchianInput selectedInput, int period, mamaDonchianTrendMode trendMode, double multiplierFast, double multiplierSlow)
+		{
+			return QUARANO123DonchianChannel(Input, selectedInput, period, trendMode, multiplierFast, multiplierSlow);
+		}
+
+		public QUARANO123DonchianChannel QUARANO123DonchianChannel(ISeries<double> input, mamaDonchianInput selectedInput, int period, mamaDonchianTrendMode trendMode, double multiplierFast, double multiplierSlow)
+		{
+			if (cacheQUARANO123DonchianChannel != null)
+				foreach (QUARANO123DonchianChannel cached in cacheQUARANO123DonchianChannel)
+					if (cached.SelectedInput == selectedInput && cached.Period == period && cached.TrendMode == trendMode && cached.MultiplierFast == multiplierFast && cached.MultiplierSlow == multiplierSlow && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new QUARANO123DonchianChannel { SelectedInput = selectedInput, Period = period, TrendMode = trendMode, MultiplierFast = multiplierFast, MultiplierSlow = multiplierSlow }, input, ref cacheQUARANO123DonchianChannel);
 		}
 	}
 }

@@ -82,5 +82,15 @@ namespace NinjaTrader.NinjaScript.Strategies
 		{
 			return indicator.QUARANO_HighLow_AreaSuperTrend(input, tenkanPeriod, kijunPeriod, senkouBPeriod, senkouShift, chikouShift);
 		}
+
+		public QUARANO123DonchianChannel QUARANO123DonchianChannel(mamaDonchianInput selectedInput, int period, mamaDonchianTrendMode trendMode, double multiplierFast, double multiplierSlow)
+		{
+			return indicator.QUARANO123DonchianChannel(Input, selectedInput, period, trendMode, multiplierFast, multiplierSlow);
+		}
+
+		public QUARANO123DonchianChannel QUARANO123DonchianChannel(ISeries<double> input, mamaDonchianInput selectedInput, int period, mamaDonchianTrendMode trendMode, double multiplierFast, double multiplierSlow)
+		{
+			return indicator.QUARANO123DonchianChannel(input, selectedInput, period, trendMode, multiplierFast, multiplierSlow);
+		}
 	}
 }
