@@ -18,6 +18,10 @@ namespace NinjaTrader.NinjaScript.Indicators
 		private QUARANOStochastic[] cacheQUARANOStochastic;
 		private QuaranoEMA[] cacheQuaranoEMA;
 		private EMASlopeColor[] cacheEMASlopeColor;
+		private MAX[] cacheMAX;
+		private MIN[] cacheMIN;
+		private QUARANO_HighLow_AreaSuperTrend[] cacheQUARANO_HighLow_AreaSuperTrend;
+		private QUARANO123DonchianChannel[] cacheQUARANO123DonchianChannel;
 
 		public EMA EMA(int period)
 		{
@@ -87,6 +91,62 @@ namespace NinjaTrader.NinjaScript.Indicators
 					if (cached.Period == period && cached.UpColor == upColor && cached.DnColor == dnColor && cached.ColorSlope == colorSlope && cached.EqualsInput(input))
 						return cached;
 			return CacheIndicator(new EMASlopeColor { Period = period, UpColor = upColor, DnColor = dnColor, ColorSlope = colorSlope }, input, ref cacheEMASlopeColor);
+		}
+
+		public MAX MAX(int period)
+		{
+			return MAX(Input, period);
+		}
+
+		public MAX MAX(ISeries<double> input, int period)
+		{
+			if (cacheMAX != null)
+				foreach (MAX cached in cacheMAX)
+					if (cached.Period == period && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new MAX { Period = period }, input, ref cacheMAX);
+		}
+
+		public MIN MIN(int period)
+		{
+			return MIN(Input, period);
+		}
+
+		public MIN MIN(ISeries<double> input, int period)
+		{
+			if (cacheMIN != null)
+				foreach (MIN cached in cacheMIN)
+					if (cached.Period == period && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new MIN { Period = period }, input, ref cacheMIN);
+		}
+
+		public QUARANO_HighLow_AreaSuperTrend QUARANO_HighLow_AreaSuperTrend(int tenkanPeriod, int kijunPeriod, int senkouBPeriod, int senkouShift, int chikouShift)
+		{
+			return QUARANO_HighLow_AreaSuperTrend(Input, tenkanPeriod, kijunPeriod, senkouBPeriod, senkouShift, chikouShift);
+		}
+
+		public QUARANO_HighLow_AreaSuperTrend QUARANO_HighLow_AreaSuperTrend(ISeries<double> input, int tenkanPeriod, int kijunPeriod, int senkouBPeriod, int senkouShift, int chikouShift)
+		{
+			if (cacheQUARANO_HighLow_AreaSuperTrend != null)
+				foreach (QUARANO_HighLow_AreaSuperTrend cached in cacheQUARANO_HighLow_AreaSuperTrend)
+					if (cached.TenkanPeriod == tenkanPeriod && cached.KijunPeriod == kijunPeriod && cached.SenkouBPeriod == senkouBPeriod && cached.SenkouShift == senkouShift && cached.ChikouShift == chikouShift && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new QUARANO_HighLow_AreaSuperTrend { TenkanPeriod = tenkanPeriod, KijunPeriod = kijunPeriod, SenkouBPeriod = senkouBPeriod, SenkouShift = senkouShift, ChikouShift = chikouShift }, input, ref cacheQUARANO_HighLow_AreaSuperTrend);
+		}
+
+		public QUARANO123DonchianChannel QUARANO123DonchianChannel(mamaDonchianInput selectedInput, int period, mamaDonchianTrendMode trendMode, double multiplierFast, double multiplierSlow)
+		{
+			return QUARANO123DonchianChannel(Input, selectedInput, period, trendMode, multiplierFast, multiplierSlow);
+		}
+
+		public QUARANO123DonchianChannel QUARANO123DonchianChannel(ISeries<double> input, mamaDonchianInput selectedInput, int period, mamaDonchianTrendMode trendMode, double multiplierFast, double multiplierSlow)
+		{
+			if (cacheQUARANO123DonchianChannel != null)
+				foreach (QUARANO123DonchianChannel cached in cacheQUARANO123DonchianChannel)
+					if (cached.SelectedInput == selectedInput && cached.Period == period && cached.TrendMode == trendMode && cached.MultiplierFast == multiplierFast && cached.MultiplierSlow == multiplierSlow && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new QUARANO123DonchianChannel { SelectedInput = selectedInput, Period = period, TrendMode = trendMode, MultiplierFast = multiplierFast, MultiplierSlow = multiplierSlow }, input, ref cacheQUARANO123DonchianChannel);
 		}
 	}
 }
