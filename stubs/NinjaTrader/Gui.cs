@@ -46,18 +46,6 @@ namespace NinjaTrader.Gui
 namespace NinjaTrader.Gui.Chart
 {
 	public enum ScaleJustification { Left, Right, Overlay }
-
-	/// <summary>The chart an indicator is shown on, and its settings.</summary>
-	public class ChartControl
-	{
-		public ChartControlProperties Properties { get; } = new ChartControlProperties();
-	}
-
-	public class ChartControlProperties
-	{
-		/// <summary>Space to the right of the last bar, in pixels.</summary>
-		public int BarMarginRight { get; set; }
-	}
 }
 
 namespace NinjaTrader.Gui

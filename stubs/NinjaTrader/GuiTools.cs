@@ -35,7 +35,16 @@ namespace NinjaTrader.Gui.Chart
 	}
 
 	/// <summary>The chart panel a script draws on.</summary>
-	public class ChartControl : ContentControl { }
+	public class ChartControl : ContentControl
+	{
+		public ChartControlProperties Properties { get; } = new ChartControlProperties();
+	}
+
+	public class ChartControlProperties
+	{
+		/// <summary>Space to the right of the last bar, in pixels.</summary>
+		public int BarMarginRight { get; set; }
+	}
 }
 
 namespace NinjaTrader.Gui.SuperDom

@@ -263,10 +263,6 @@ namespace NinjaTrader.NinjaScript
 
 namespace NinjaTrader.Gui.NinjaScript
 {
-	public abstract class IndicatorRenderBase : NinjaTrader.NinjaScript.IndicatorBase
-	{
-		/// <summary>The chart the indicator is shown on; null when it has none, as always here.</summary>
-		public NinjaTrader.Gui.Chart.ChartControl ChartControl { get; protected set; }
-	}
+	public abstract class IndicatorRenderBase : NinjaTrader.NinjaScript.IndicatorBase { }
 	public abstract class StrategyRenderBase : NinjaTrader.NinjaScript.StrategyBase { }
 }
