@@ -261,6 +261,15 @@ namespace NinjaTrader.NinjaScript
 	}
 }
 
+namespace NinjaTrader.NinjaScript
+{
+	/// <summary>The base of the market analyzer's columns.</summary>
+	public abstract class MarketAnalyzerColumnBase : NinjaScriptBase
+	{
+		public bool IsDataSeriesRequired { get; set; }
+	}
+}
+
 namespace NinjaTrader.Gui.NinjaScript
 {
 	public abstract class IndicatorRenderBase : NinjaTrader.NinjaScript.IndicatorBase { }
