@@ -160,6 +160,22 @@ namespace NinjaTrader.NinjaScript
 					return true;
 			return false;
 		}
+
+		/// <summary>Adds a bar series that the platform loads and drives beside the primary one; it appends its price series here.</summary>
+		public void AddDataSeries(BarsPeriodType barsPeriodType, int value)
+		{
+			Opens = Append(Opens, new PriceSeries(this)); Highs = Append(Highs, new PriceSeries(this));
+			Lows = Append(Lows, new PriceSeries(this)); Closes = Append(Closes, new PriceSeries(this));
+			CurrentBars = Append(CurrentBars, -1);
+		}
+
+		private static T[] Append<T>(T[] array, T item)
+		{
+			T[] grown = new T[array.Length + 1];
+			array.CopyTo(grown, 0);
+			grown[array.Length] = item;
+			return grown;
+		}
 	}
 
 	public abstract class IndicatorBase : NinjaScriptBase, ISeries<double>
