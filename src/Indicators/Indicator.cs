@@ -18,6 +18,8 @@ namespace NinjaTrader.NinjaScript.Indicators
 		private QUARANOStochastic[] cacheQUARANOStochastic;
 		private QuaranoEMA[] cacheQuaranoEMA;
 		private EMASlopeColor[] cacheEMASlopeColor;
+		private QUARANOFibsFromCurrentDay[] cacheQUARANOFibsFromCurrentDay;
+		private QUARANOFibsFromPriorDay[] cacheQUARANOFibsFromPriorDay;
 
 		public EMA EMA(int period)
 		{
@@ -87,6 +89,34 @@ namespace NinjaTrader.NinjaScript.Indicators
 					if (cached.Period == period && cached.UpColor == upColor && cached.DnColor == dnColor && cached.ColorSlope == colorSlope && cached.EqualsInput(input))
 						return cached;
 			return CacheIndicator(new EMASlopeColor { Period = period, UpColor = upColor, DnColor = dnColor, ColorSlope = colorSlope }, input, ref cacheEMASlopeColor);
+		}
+
+		public QUARANOFibsFromCurrentDay QUARANOFibsFromCurrentDay(QUARANOCalcModeFCD calcMode, double fibRetracementRatio1, double fibRetracementRatio2, double fibRetracementRatio3, double fibRetracementRatio4, double fibRetracementRatio5, double fibRetracementRatio6, double fibRetracementRatio7)
+		{
+			return QUARANOFibsFromCurrentDay(Input, calcMode, fibRetracementRatio1, fibRetracementRatio2, fibRetracementRatio3, fibRetracementRatio4, fibRetracementRatio5, fibRetracementRatio6, fibRetracementRatio7);
+		}
+
+		public QUARANOFibsFromCurrentDay QUARANOFibsFromCurrentDay(ISeries<double> input, QUARANOCalcModeFCD calcMode, double fibRetracementRatio1, double fibRetracementRatio2, double fibRetracementRatio3, double fibRetracementRatio4, double fibRetracementRatio5, double fibRetracementRatio6, double fibRetracementRatio7)
+		{
+			if (cacheQUARANOFibsFromCurrentDay != null)
+				foreach (QUARANOFibsFromCurrentDay cached in cacheQUARANOFibsFromCurrentDay)
+					if (cached.CalcMode == calcMode && cached.FibRetracementRatio1 == fibRetracementRatio1 && cached.FibRetracementRatio2 == fibRetracementRatio2 && cached.FibRetracementRatio3 == fibRetracementRatio3 && cached.FibRetracementRatio4 == fibRetracementRatio4 && cached.FibRetracementRatio5 == fibRetracementRatio5 && cached.FibRetracementRatio6 == fibRetracementRatio6 && cached.FibRetracementRatio7 == fibRetracementRatio7 && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new QUARANOFibsFromCurrentDay { CalcMode = calcMode, FibRetracementRatio1 = fibRetracementRatio1, FibRetracementRatio2 = fibRetracementRatio2, FibRetracementRatio3 = fibRetracementRatio3, FibRetracementRatio4 = fibRetracementRatio4, FibRetracementRatio5 = fibRetracementRatio5, FibRetracementRatio6 = fibRetracementRatio6, FibRetracementRatio7 = fibRetracementRatio7 }, input, ref cacheQUARANOFibsFromCurrentDay);
+		}
+
+		public QUARANOFibsFromPriorDay QUARANOFibsFromPriorDay(QUARANOSessionTypeFPD sessionType, QUARANOCalcModeFPD calcMode, double fibRetracementRatio1, double fibRetracementRatio2, double fibRetracementRatio3, double fibRetracementRatio4, double fibRetracementRatio5, double fibExpansionRatio1, double fibExpansionRatio2, double fibExpansionRatio3, double fibExpansionRatio4, double fibExpansionRatio5)
+		{
+			return QUARANOFibsFromPriorDay(Input, sessionType, calcMode, fibRetracementRatio1, fibRetracementRatio2, fibRetracementRatio3, fibRetracementRatio4, fibRetracementRatio5, fibExpansionRatio1, fibExpansionRatio2, fibExpansionRatio3, fibExpansionRatio4, fibExpansionRatio5);
+		}
+
+		public QUARANOFibsFromPriorDay QUARANOFibsFromPriorDay(ISeries<double> input, QUARANOSessionTypeFPD sessionType, QUARANOCalcModeFPD calcMode, double fibRetracementRatio1, double fibRetracementRatio2, double fibRetracementRatio3, double fibRetracementRatio4, double fibRetracementRatio5, double fibExpansionRatio1, double fibExpansionRatio2, double fibExpansionRatio3, double fibExpansionRatio4, double fibExpansionRatio5)
+		{
+			if (cacheQUARANOFibsFromPriorDay != null)
+				foreach (QUARANOFibsFromPriorDay cached in cacheQUARANOFibsFromPriorDay)
+					if (cached.SessionType == sessionType && cached.CalcMode == calcMode && cached.FibRetracementRatio1 == fibRetracementRatio1 && cached.FibRetracementRatio2 == fibRetracementRatio2 && cached.FibRetracementRatio3 == fibRetracementRatio3 && cached.FibRetracementRatio4 == fibRetracementRatio4 && cached.FibRetracementRatio5 == fibRetracementRatio5 && cached.FibExpansionRatio1 == fibExpansionRatio1 && cached.FibExpansionRatio2 == fibExpansionRatio2 && cached.FibExpansionRatio3 == fibExpansionRatio3 && cached.FibExpansionRatio4 == fibExpansionRatio4 && cached.FibExpansionRatio5 == fibExpansionRatio5 && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new QUARANOFibsFromPriorDay { SessionType = sessionType, CalcMode = calcMode, FibRetracementRatio1 = fibRetracementRatio1, FibRetracementRatio2 = fibRetracementRatio2, FibRetracementRatio3 = fibRetracementRatio3, FibRetracementRatio4 = fibRetracementRatio4, FibRetracementRatio5 = fibRetracementRatio5, FibExpansionRatio1 = fibExpansionRatio1, FibExpansionRatio2 = fibExpansionRatio2, FibExpansionRatio3 = fibExpansionRatio3, FibExpansionRatio4 = fibExpansionRatio4, FibExpansionRatio5 = fibExpansionRatio5 }, input, ref cacheQUARANOFibsFromPriorDay);
 		}
 	}
 }
