@@ -12,6 +12,7 @@ namespace NinjaTrader.Data
 		public long Volume { get; set; }
 		public System.DateTime Time { get; set; }
 	}
+	public enum BarsPeriodType { Day }
 
 	public class Bars
 	{
