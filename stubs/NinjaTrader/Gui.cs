@@ -57,14 +57,3 @@ namespace NinjaTrader.Gui
 		public static Brush StringToBrush(string value) { return string.IsNullOrEmpty(value) ? null : (Brush)new BrushConverter().ConvertFromString(value); }
 	}
 }
-
-namespace NinjaTrader.Gui.Tools
-{
-	/// <summary>The font of a drawn text, by family name and size.</summary>
-	public class SimpleFont
-	{
-		public SimpleFont(string familySerialize, double size) { FamilySerialize = familySerialize; Size = size; }
-		public string FamilySerialize { get; set; }
-		public double Size { get; set; }
-	}
-}
