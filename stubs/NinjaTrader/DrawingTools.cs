@@ -21,6 +21,7 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 	public class Text : ChartMarker
 	{
 		public string DisplayText { get; set; }
+		public NinjaTrader.Gui.Tools.SimpleFont Font { get; set; }
 	}
 
 	/// <summary>A line or rectangle between two anchors, by bars ago and price.</summary>
@@ -87,5 +88,10 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 		}
 
 		public static ArrowDown ArrowDown(NinjaScriptBase owner, string tag, bool isAutoScale, int barsAgo, double y, Brush brush) { return Marker<ArrowDown>(tag, barsAgo, y, brush); }
+
+		public static Text Text(NinjaScriptBase owner, string tag, bool isAutoScale, string text, int barsAgo, double y, int yPixelOffset, Brush textBrush, NinjaTrader.Gui.Tools.SimpleFont font, System.Windows.TextAlignment alignment, Brush outlineBrush, Brush areaBrush, int areaOpacity)
+		{
+			return new Text { Tag = tag, DisplayText = text, BarsAgo = barsAgo, Y = y, AreaBrush = textBrush, Font = font };
+		}
 	}
 }

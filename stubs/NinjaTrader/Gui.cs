@@ -57,3 +57,14 @@ namespace NinjaTrader.Gui
 		public static Brush StringToBrush(string value) { return string.IsNullOrEmpty(value) ? null : (Brush)new BrushConverter().ConvertFromString(value); }
 	}
 }
+
+namespace NinjaTrader.Gui.Tools
+{
+	/// <summary>A font by family name and size, as the drawing tools take it.</summary>
+	public class SimpleFont
+	{
+		public SimpleFont(string family, double size) { Family = family; Size = size; }
+		public string Family { get; set; }
+		public double Size { get; set; }
+	}
+}
