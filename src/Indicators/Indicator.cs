@@ -24,6 +24,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 		private QUARANO123DonchianChannel[] cacheQUARANO123DonchianChannel;
 		private QUARANOFibsFromCurrentDay[] cacheQUARANOFibsFromCurrentDay;
 		private QUARANOFibsFromPriorDay[] cacheQUARANOFibsFromPriorDay;
+		private QUARANOOpeningRange[] cacheQUARANOOpeningRange;
 
 		public EMA EMA(int period)
 		{
@@ -177,6 +178,20 @@ namespace NinjaTrader.NinjaScript.Indicators
 					if (cached.SessionType == sessionType && cached.CalcMode == calcMode && cached.FibRetracementRatio1 == fibRetracementRatio1 && cached.FibRetracementRatio2 == fibRetracementRatio2 && cached.FibRetracementRatio3 == fibRetracementRatio3 && cached.FibRetracementRatio4 == fibRetracementRatio4 && cached.FibRetracementRatio5 == fibRetracementRatio5 && cached.FibExpansionRatio1 == fibExpansionRatio1 && cached.FibExpansionRatio2 == fibExpansionRatio2 && cached.FibExpansionRatio3 == fibExpansionRatio3 && cached.FibExpansionRatio4 == fibExpansionRatio4 && cached.FibExpansionRatio5 == fibExpansionRatio5 && cached.EqualsInput(input))
 						return cached;
 			return CacheIndicator(new QUARANOFibsFromPriorDay { SessionType = sessionType, CalcMode = calcMode, FibRetracementRatio1 = fibRetracementRatio1, FibRetracementRatio2 = fibRetracementRatio2, FibRetracementRatio3 = fibRetracementRatio3, FibRetracementRatio4 = fibRetracementRatio4, FibRetracementRatio5 = fibRetracementRatio5, FibExpansionRatio1 = fibExpansionRatio1, FibExpansionRatio2 = fibExpansionRatio2, FibExpansionRatio3 = fibExpansionRatio3, FibExpansionRatio4 = fibExpansionRatio4, FibExpansionRatio5 = fibExpansionRatio5 }, input, ref cacheQUARANOFibsFromPriorDay);
+		}
+
+		public QUARANOOpeningRange QUARANOOpeningRange(QUARANOTimeZonesOR openingRangeTZSelector, string s_OpeningRangeStart, string s_OpeningRangeEnd, QUARANOPreSessionTypeOR preSessionType, QUARANOTimeZonesOR preSessionTZSelector, string s_PreSessionStart, string s_PreSessionEnd)
+		{
+			return QUARANOOpeningRange(Input, openingRangeTZSelector, s_OpeningRangeStart, s_OpeningRangeEnd, preSessionType, preSessionTZSelector, s_PreSessionStart, s_PreSessionEnd);
+		}
+
+		public QUARANOOpeningRange QUARANOOpeningRange(ISeries<double> input, QUARANOTimeZonesOR openingRangeTZSelector, string s_OpeningRangeStart, string s_OpeningRangeEnd, QUARANOPreSessionTypeOR preSessionType, QUARANOTimeZonesOR preSessionTZSelector, string s_PreSessionStart, string s_PreSessionEnd)
+		{
+			if (cacheQUARANOOpeningRange != null)
+				foreach (QUARANOOpeningRange cached in cacheQUARANOOpeningRange)
+					if (cached.OpeningRangeTZSelector == openingRangeTZSelector && cached.S_OpeningRangeStart == s_OpeningRangeStart && cached.S_OpeningRangeEnd == s_OpeningRangeEnd && cached.PreSessionType == preSessionType && cached.PreSessionTZSelector == preSessionTZSelector && cached.S_PreSessionStart == s_PreSessionStart && cached.S_PreSessionEnd == s_PreSessionEnd && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new QUARANOOpeningRange { OpeningRangeTZSelector = openingRangeTZSelector, S_OpeningRangeStart = s_OpeningRangeStart, S_OpeningRangeEnd = s_OpeningRangeEnd, PreSessionType = preSessionType, PreSessionTZSelector = preSessionTZSelector, S_PreSessionStart = s_PreSessionStart, S_PreSessionEnd = s_PreSessionEnd }, input, ref cacheQUARANOOpeningRange);
 		}
 	}
 }
