@@ -88,5 +88,127 @@ namespace NinjaTrader.NinjaScript.Indicators
 						return cached;
 			return CacheIndicator(new EMASlopeColor { Period = period, UpColor = upColor, DnColor = dnColor, ColorSlope = colorSlope }, input, ref cacheEMASlopeColor);
 		}
+
+		private SMA[] cacheSMA;
+		private WMA[] cacheWMA;
+		private VWMA[] cacheVWMA;
+		private TEMA[] cacheTEMA;
+		private HMA[] cacheHMA;
+		private VMA[] cacheVMA;
+		private TMA[] cacheTMA;
+		private ATR[] cacheATR;
+
+		public SMA SMA(int period)
+		{
+			return SMA(Input, period);
+		}
+
+		public SMA SMA(ISeries<double> input, int period)
+		{
+			if (cacheSMA != null)
+				foreach (SMA cached in cacheSMA)
+					if (cached.Period == period && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new SMA { Period = period }, input, ref cacheSMA);
+		}
+
+		public WMA WMA(int period)
+		{
+			return WMA(Input, period);
+		}
+
+		public WMA WMA(ISeries<double> input, int period)
+		{
+			if (cacheWMA != null)
+				foreach (WMA cached in cacheWMA)
+					if (cached.Period == period && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new WMA { Period = period }, input, ref cacheWMA);
+		}
+
+		public VWMA VWMA(int period)
+		{
+			return VWMA(Input, period);
+		}
+
+		public VWMA VWMA(ISeries<double> input, int period)
+		{
+			if (cacheVWMA != null)
+				foreach (VWMA cached in cacheVWMA)
+					if (cached.Period == period && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new VWMA { Period = period }, input, ref cacheVWMA);
+		}
+
+		public TEMA TEMA(int period)
+		{
+			return TEMA(Input, period);
+		}
+
+		public TEMA TEMA(ISeries<double> input, int period)
+		{
+			if (cacheTEMA != null)
+				foreach (TEMA cached in cacheTEMA)
+					if (cached.Period == period && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new TEMA { Period = period }, input, ref cacheTEMA);
+		}
+
+		public HMA HMA(int period)
+		{
+			return HMA(Input, period);
+		}
+
+		public HMA HMA(ISeries<double> input, int period)
+		{
+			if (cacheHMA != null)
+				foreach (HMA cached in cacheHMA)
+					if (cached.Period == period && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new HMA { Period = period }, input, ref cacheHMA);
+		}
+
+		public VMA VMA(int period, int volatilityPeriod)
+		{
+			return VMA(Input, period, volatilityPeriod);
+		}
+
+		public VMA VMA(ISeries<double> input, int period, int volatilityPeriod)
+		{
+			if (cacheVMA != null)
+				foreach (VMA cached in cacheVMA)
+					if (cached.Period == period && cached.VolatilityPeriod == volatilityPeriod && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new VMA { Period = period, VolatilityPeriod = volatilityPeriod }, input, ref cacheVMA);
+		}
+
+		public TMA TMA(int period)
+		{
+			return TMA(Input, period);
+		}
+
+		public TMA TMA(ISeries<double> input, int period)
+		{
+			if (cacheTMA != null)
+				foreach (TMA cached in cacheTMA)
+					if (cached.Period == period && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new TMA { Period = period }, input, ref cacheTMA);
+		}
+
+		public ATR ATR(int period)
+		{
+			return ATR(Input, period);
+		}
+
+		public ATR ATR(ISeries<double> input, int period)
+		{
+			if (cacheATR != null)
+				foreach (ATR cached in cacheATR)
+					if (cached.Period == period && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new ATR { Period = period }, input, ref cacheATR);
+		}
+
 	}
 }
