@@ -97,6 +97,9 @@ namespace NinjaTrader.NinjaScript.Indicators
 		private VMA[] cacheVMA;
 		private TMA[] cacheTMA;
 		private ATR[] cacheATR;
+		private TWSTsuperTrend[] cacheTWSTsuperTrend;
+		private TWSTfilterLine[] cacheTWSTfilterLine;
+		private TWSTHACO[] cacheTWSTHACO;
 
 		public SMA SMA(int period)
 		{
@@ -210,5 +213,46 @@ namespace NinjaTrader.NinjaScript.Indicators
 			return CacheIndicator(new ATR { Period = period }, input, ref cacheATR);
 		}
 
+		public TWSTsuperTrend TWSTsuperTrend(QUARANOSuperTrendMode smode, QUARANOMovingAverageType maType, int smooth, bool showArrows, bool colorBars, bool playAlert)
+		{
+			return TWSTsuperTrend(Input, smode, maType, smooth, showArrows, colorBars, playAlert);
+		}
+
+		public TWSTsuperTrend TWSTsuperTrend(ISeries<double> input, QUARANOSuperTrendMode smode, QUARANOMovingAverageType maType, int smooth, bool showArrows, bool colorBars, bool playAlert)
+		{
+			if (cacheTWSTsuperTrend != null)
+				foreach (TWSTsuperTrend cached in cacheTWSTsuperTrend)
+					if (cached.Smode == smode && cached.MaType == maType && cached.Smooth == smooth && cached.ShowArrows == showArrows && cached.ColorBars == colorBars && cached.PlayAlert == playAlert && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new TWSTsuperTrend { Smode = smode, MaType = maType, Smooth = smooth, ShowArrows = showArrows, ColorBars = colorBars, PlayAlert = playAlert }, input, ref cacheTWSTsuperTrend);
+		}
+
+		public TWSTfilterLine TWSTfilterLine(int poles, int period)
+		{
+			return TWSTfilterLine(Input, poles, period);
+		}
+
+		public TWSTfilterLine TWSTfilterLine(ISeries<double> input, int poles, int period)
+		{
+			if (cacheTWSTfilterLine != null)
+				foreach (TWSTfilterLine cached in cacheTWSTfilterLine)
+					if (cached.Poles == poles && cached.Period == period && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new TWSTfilterLine { Poles = poles, Period = period }, input, ref cacheTWSTfilterLine);
+		}
+
+		public TWSTHACO TWSTHACO(int avg, int avgDn, int backgroundOpacity)
+		{
+			return TWSTHACO(Input, avg, avgDn, backgroundOpacity);
+		}
+
+		public TWSTHACO TWSTHACO(ISeries<double> input, int avg, int avgDn, int backgroundOpacity)
+		{
+			if (cacheTWSTHACO != null)
+				foreach (TWSTHACO cached in cacheTWSTHACO)
+					if (cached.Avg == avg && cached.AvgDn == avgDn && cached.BackgroundOpacity == backgroundOpacity && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new TWSTHACO { Avg = avg, AvgDn = avgDn, BackgroundOpacity = backgroundOpacity }, input, ref cacheTWSTHACO);
+		}
 	}
 }

@@ -72,5 +72,35 @@ namespace NinjaTrader.NinjaScript.Strategies
 		{
 			return indicator.EMASlopeColor(input, period, upColor, dnColor, colorSlope);
 		}
+
+		public TWSTsuperTrend TWSTsuperTrend(QUARANOSuperTrendMode smode, QUARANOMovingAverageType maType, int smooth, bool showArrows, bool colorBars, bool playAlert)
+		{
+			return indicator.TWSTsuperTrend(Input, smode, maType, smooth, showArrows, colorBars, playAlert);
+		}
+
+		public TWSTsuperTrend TWSTsuperTrend(ISeries<double> input, QUARANOSuperTrendMode smode, QUARANOMovingAverageType maType, int smooth, bool showArrows, bool colorBars, bool playAlert)
+		{
+			return indicator.TWSTsuperTrend(input, smode, maType, smooth, showArrows, colorBars, playAlert);
+		}
+
+		public TWSTfilterLine TWSTfilterLine(int poles, int period)
+		{
+			return indicator.TWSTfilterLine(Input, poles, period);
+		}
+
+		public TWSTfilterLine TWSTfilterLine(ISeries<double> input, int poles, int period)
+		{
+			return indicator.TWSTfilterLine(input, poles, period);
+		}
+
+		public TWSTHACO TWSTHACO(int avg, int avgDn, int backgroundOpacity)
+		{
+			return indicator.TWSTHACO(Input, avg, avgDn, backgroundOpacity);
+		}
+
+		public TWSTHACO TWSTHACO(ISeries<double> input, int avg, int avgDn, int backgroundOpacity)
+		{
+			return indicator.TWSTHACO(input, avg, avgDn, backgroundOpacity);
+		}
 	}
 }

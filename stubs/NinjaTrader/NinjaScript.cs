@@ -41,6 +41,9 @@ namespace NinjaTrader.NinjaScript
 		}
 
 		public int Count { get { return values.Count; } }
+
+		/// <summary>Leaves the current bar without a value, so a plot draws nothing there.</summary>
+		public void Reset() { this[0] = default(T); }
 	}
 
 	public class PriceSeries : Series<double>
@@ -218,4 +221,13 @@ namespace NinjaTrader.Gui.NinjaScript
 {
 	public abstract class IndicatorRenderBase : NinjaTrader.NinjaScript.IndicatorBase { }
 	public abstract class StrategyRenderBase : NinjaTrader.NinjaScript.StrategyBase { }
+}
+
+namespace NinjaTrader.Core
+{
+	public static class Globals
+	{
+		/// <summary>The platform's install folder, which holds its sounds; the stand-in has none.</summary>
+		public static string InstallDir { get { return string.Empty; } }
+	}
 }
