@@ -53,6 +53,8 @@ namespace NinjaTrader.NinjaScript
 
 		/// <summary>True where a value was set on that bar; a plot shows nothing on the others.</summary>
 		public bool IsValidDataPoint(int barsAgo) { int i = owner.CurrentBar - barsAgo; return i >= 0 && i < isSet.Count && isSet[i]; }
+		/// <summary>Leaves the current bar without a value, so a plot draws nothing there.</summary>
+		public void Reset() { int i = owner.CurrentBar; if (i >= 0 && i < values.Count) { values[i] = default(T); isSet[i] = false; } }
 	}
 
 	public class PriceSeries : Series<double>
@@ -290,4 +292,13 @@ namespace NinjaTrader.Gui.NinjaScript
 {
 	public abstract class IndicatorRenderBase : NinjaTrader.NinjaScript.IndicatorBase { }
 	public abstract class StrategyRenderBase : NinjaTrader.NinjaScript.StrategyBase { }
+}
+
+namespace NinjaTrader.Core
+{
+	public static class Globals
+	{
+		/// <summary>The platform's install folder, which holds its sounds; the stand-in has none.</summary>
+		public static string InstallDir { get { return string.Empty; } }
+	}
 }
