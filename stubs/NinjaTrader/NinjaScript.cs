@@ -219,3 +219,12 @@ namespace NinjaTrader.Gui.NinjaScript
 	public abstract class IndicatorRenderBase : NinjaTrader.NinjaScript.IndicatorBase { }
 	public abstract class StrategyRenderBase : NinjaTrader.NinjaScript.StrategyBase { }
 }
+
+namespace NinjaTrader.Core
+{
+	public static class Globals
+	{
+		/// <summary>The platform's install folder, which holds its alert sounds.</summary>
+		public static string InstallDir { get { return AppDomain.CurrentDomain.BaseDirectory; } }
+	}
+}
