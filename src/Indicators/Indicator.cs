@@ -18,6 +18,8 @@ namespace NinjaTrader.NinjaScript.Indicators
 		private QUARANOStochastic[] cacheQUARANOStochastic;
 		private QuaranoEMA[] cacheQuaranoEMA;
 		private EMASlopeColor[] cacheEMASlopeColor;
+		private TWSTtrendLiner[] cacheTWSTtrendLiner;
+		private TWSTmarketProfile[] cacheTWSTmarketProfile;
 
 		public EMA EMA(int period)
 		{
@@ -87,6 +89,34 @@ namespace NinjaTrader.NinjaScript.Indicators
 					if (cached.Period == period && cached.UpColor == upColor && cached.DnColor == dnColor && cached.ColorSlope == colorSlope && cached.EqualsInput(input))
 						return cached;
 			return CacheIndicator(new EMASlopeColor { Period = period, UpColor = upColor, DnColor = dnColor, ColorSlope = colorSlope }, input, ref cacheEMASlopeColor);
+		}
+
+		public TWSTtrendLiner TWSTtrendLiner(int strength, int numberOfTrendLines, int oldTrendsOpacity, bool alertOnBreak)
+		{
+			return TWSTtrendLiner(Input, strength, numberOfTrendLines, oldTrendsOpacity, alertOnBreak);
+		}
+
+		public TWSTtrendLiner TWSTtrendLiner(ISeries<double> input, int strength, int numberOfTrendLines, int oldTrendsOpacity, bool alertOnBreak)
+		{
+			if (cacheTWSTtrendLiner != null)
+				foreach (TWSTtrendLiner cached in cacheTWSTtrendLiner)
+					if (cached.Strength == strength && cached.NumberOfTrendLines == numberOfTrendLines && cached.OldTrendsOpacity == oldTrendsOpacity && cached.AlertOnBreak == alertOnBreak && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new TWSTtrendLiner { Strength = strength, NumberOfTrendLines = numberOfTrendLines, OldTrendsOpacity = oldTrendsOpacity, AlertOnBreak = alertOnBreak }, input, ref cacheTWSTtrendLiner);
+		}
+
+		public TWSTmarketProfile TWSTmarketProfile(int eLineTransparency, int eTextDecimals, int eTextPosition, int eLineHeight, bool inclWeekendVol, System.TimeSpan openTime, double pctOfVolumeInVA, int presentMethod, int previousSessions, _TWSTdValueEnums.TWSTmarketProfile profileType, int screenMapType, int screenPercent, int screenPosition, double sessionLengthHours, bool showDailyPlots, int showEvolvingPOCs, bool showRtPOC, int slotMinHeight, int slotTransparency, int totalSlots, bool useSessTemplate, int vACalcType, bool zOrderPutBehind)
+		{
+			return TWSTmarketProfile(Input, eLineTransparency, eTextDecimals, eTextPosition, eLineHeight, inclWeekendVol, openTime, pctOfVolumeInVA, presentMethod, previousSessions, profileType, screenMapType, screenPercent, screenPosition, sessionLengthHours, showDailyPlots, showEvolvingPOCs, showRtPOC, slotMinHeight, slotTransparency, totalSlots, useSessTemplate, vACalcType, zOrderPutBehind);
+		}
+
+		public TWSTmarketProfile TWSTmarketProfile(ISeries<double> input, int eLineTransparency, int eTextDecimals, int eTextPosition, int eLineHeight, bool inclWeekendVol, System.TimeSpan openTime, double pctOfVolumeInVA, int presentMethod, int previousSessions, _TWSTdValueEnums.TWSTmarketProfile profileType, int screenMapType, int screenPercent, int screenPosition, double sessionLengthHours, bool showDailyPlots, int showEvolvingPOCs, bool showRtPOC, int slotMinHeight, int slotTransparency, int totalSlots, bool useSessTemplate, int vACalcType, bool zOrderPutBehind)
+		{
+			if (cacheTWSTmarketProfile != null)
+				foreach (TWSTmarketProfile cached in cacheTWSTmarketProfile)
+					if (cached.ELineTransparency == eLineTransparency && cached.ETextDecimals == eTextDecimals && cached.ETextPosition == eTextPosition && cached.ELineHeight == eLineHeight && cached.InclWeekendVol == inclWeekendVol && cached.OpenTime == openTime && cached.PctOfVolumeInVA == pctOfVolumeInVA && cached.PresentMethod == presentMethod && cached.PreviousSessions == previousSessions && cached.ProfileType == profileType && cached.ScreenMapType == screenMapType && cached.ScreenPercent == screenPercent && cached.ScreenPosition == screenPosition && cached.SessionLengthHours == sessionLengthHours && cached.ShowDailyPlots == showDailyPlots && cached.ShowEvolvingPOCs == showEvolvingPOCs && cached.ShowRtPOC == showRtPOC && cached.SlotMinHeight == slotMinHeight && cached.SlotTransparency == slotTransparency && cached.TotalSlots == totalSlots && cached.UseSessTemplate == useSessTemplate && cached.VACalcType == vACalcType && cached.ZOrderPutBehind == zOrderPutBehind && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new TWSTmarketProfile { ELineTransparency = eLineTransparency, ETextDecimals = eTextDecimals, ETextPosition = eTextPosition, ELineHeight = eLineHeight, InclWeekendVol = inclWeekendVol, OpenTime = openTime, PctOfVolumeInVA = pctOfVolumeInVA, PresentMethod = presentMethod, PreviousSessions = previousSessions, ProfileType = profileType, ScreenMapType = screenMapType, ScreenPercent = screenPercent, ScreenPosition = screenPosition, SessionLengthHours = sessionLengthHours, ShowDailyPlots = showDailyPlots, ShowEvolvingPOCs = showEvolvingPOCs, ShowRtPOC = showRtPOC, SlotMinHeight = slotMinHeight, SlotTransparency = slotTransparency, TotalSlots = totalSlots, UseSessTemplate = useSessTemplate, VACalcType = vACalcType, ZOrderPutBehind = zOrderPutBehind }, input, ref cacheTWSTmarketProfile);
 		}
 	}
 }
