@@ -13,47 +13,238 @@ namespace NinjaTrader.NinjaScript.Indicators
 	/// </summary>
 	public partial class Indicator : NinjaTrader.Gui.NinjaScript.IndicatorRenderBase
 	{
-		private EMA[] cacheEMA;
-		private Stochastics[] cacheStochastics;
+		private WoodiesCCI[] cacheWoodiesCCI;
+		private WoodiesPivots[] cacheWoodiesPivots;
+		private WisemanAlligator[] cacheWisemanAlligator;
+		private WisemanAwesomeOscillator[] cacheWisemanAwesomeOscillator;
+		private WisemanFractal[] cacheWisemanFractal;
+		private OrderFlowCumulativeDelta[] cacheOrderFlowCumulativeDelta;
+		private OrderFlowMarketDepthMap[] cacheOrderFlowMarketDepthMap;
+		private OrderFlowVWAP[] cacheOrderFlowVWAP;
+		private OrderFlowTradeDetector[] cacheOrderFlowTradeDetector;
+		private TWSTHACO[] cacheTWSTHACO;
+		private QUARANO123DonchianChannel[] cacheQUARANO123DonchianChannel;
+		private QUARANOFibsFromPriorDay[] cacheQUARANOFibsFromPriorDay;
+		private QUARANOFibsFromCurrentDay[] cacheQUARANOFibsFromCurrentDay;
+		private QUARANO_HighLow_AreaSuperTrend[] cacheQUARANO_HighLow_AreaSuperTrend;
 		private QUARANOStochastic[] cacheQUARANOStochastic;
+		private QUARANOOpeningRange[] cacheQUARANOOpeningRange;
+		private TWSTsuperTrend[] cacheTWSTsuperTrend;
+		private TWSTfilterLine[] cacheTWSTfilterLine;
+		private TWSTtrendLiner[] cacheTWSTtrendLiner;
 		private QuaranoEMA[] cacheQuaranoEMA;
+		private TWSTmarketProfile[] cacheTWSTmarketProfile;
 		private EMASlopeColor[] cacheEMASlopeColor;
 		private MAX[] cacheMAX;
 		private MIN[] cacheMIN;
-		private QUARANO_HighLow_AreaSuperTrend[] cacheQUARANO_HighLow_AreaSuperTrend;
-		private QUARANO123DonchianChannel[] cacheQUARANO123DonchianChannel;
-		private QUARANOFibsFromCurrentDay[] cacheQUARANOFibsFromCurrentDay;
-		private QUARANOFibsFromPriorDay[] cacheQUARANOFibsFromPriorDay;
-		private QUARANOOpeningRange[] cacheQUARANOOpeningRange;
-		private TWSTtrendLiner[] cacheTWSTtrendLiner;
-		private TWSTmarketProfile[] cacheTWSTmarketProfile;
+		private TEMA[] cacheTEMA;
+		private Stochastics[] cacheStochastics;
+		private EMA[] cacheEMA;
+		private SMA[] cacheSMA;
+		private TMA[] cacheTMA;
+		private WMA[] cacheWMA;
+		private VWMA[] cacheVWMA;
+		private HMA[] cacheHMA;
+		private VMA[] cacheVMA;
+		private ATR[] cacheATR;
+		private Swing[] cacheSwing;
+		private CMO[] cacheCMO;
+		private SUM[] cacheSUM;
 
-		public EMA EMA(int period)
+		public WoodiesCCI WoodiesCCI(int chopIndicatorWidth, int neutralBars, int period, int periodEma, int periodLinReg, int periodTurbo, int sideWinderLimit0, int sideWinderLimit1, int sideWinderWidth)
 		{
-			return EMA(Input, period);
+			return WoodiesCCI(Input, chopIndicatorWidth, neutralBars, period, periodEma, periodLinReg, periodTurbo, sideWinderLimit0, sideWinderLimit1, sideWinderWidth);
 		}
 
-		public EMA EMA(ISeries<double> input, int period)
+		public WoodiesCCI WoodiesCCI(ISeries<double> input, int chopIndicatorWidth, int neutralBars, int period, int periodEma, int periodLinReg, int periodTurbo, int sideWinderLimit0, int sideWinderLimit1, int sideWinderWidth)
 		{
-			if (cacheEMA != null)
-				foreach (EMA cached in cacheEMA)
-					if (cached.Period == period && cached.EqualsInput(input))
+			if (cacheWoodiesCCI != null)
+				foreach (WoodiesCCI cached in cacheWoodiesCCI)
+					if (cached.ChopIndicatorWidth == chopIndicatorWidth && cached.NeutralBars == neutralBars && cached.Period == period && cached.PeriodEma == periodEma && cached.PeriodLinReg == periodLinReg && cached.PeriodTurbo == periodTurbo && cached.SideWinderLimit0 == sideWinderLimit0 && cached.SideWinderLimit1 == sideWinderLimit1 && cached.SideWinderWidth == sideWinderWidth && cached.EqualsInput(input))
 						return cached;
-			return CacheIndicator(new EMA { Period = period }, input, ref cacheEMA);
+			return CacheIndicator(new WoodiesCCI { ChopIndicatorWidth = chopIndicatorWidth, NeutralBars = neutralBars, Period = period, PeriodEma = periodEma, PeriodLinReg = periodLinReg, PeriodTurbo = periodTurbo, SideWinderLimit0 = sideWinderLimit0, SideWinderLimit1 = sideWinderLimit1, SideWinderWidth = sideWinderWidth }, input, ref cacheWoodiesCCI);
 		}
 
-		public Stochastics Stochastics(int periodD, int periodK, int smooth)
+		public WoodiesPivots WoodiesPivots(HLCCalculationModeWoodie priorDayHlc, int width)
 		{
-			return Stochastics(Input, periodD, periodK, smooth);
+			return WoodiesPivots(Input, priorDayHlc, width);
 		}
 
-		public Stochastics Stochastics(ISeries<double> input, int periodD, int periodK, int smooth)
+		public WoodiesPivots WoodiesPivots(ISeries<double> input, HLCCalculationModeWoodie priorDayHlc, int width)
 		{
-			if (cacheStochastics != null)
-				foreach (Stochastics cached in cacheStochastics)
-					if (cached.PeriodD == periodD && cached.PeriodK == periodK && cached.Smooth == smooth && cached.EqualsInput(input))
+			if (cacheWoodiesPivots != null)
+				foreach (WoodiesPivots cached in cacheWoodiesPivots)
+					if (cached.PriorDayHlc == priorDayHlc && cached.Width == width && cached.EqualsInput(input))
 						return cached;
-			return CacheIndicator(new Stochastics { PeriodD = periodD, PeriodK = periodK, Smooth = smooth }, input, ref cacheStochastics);
+			return CacheIndicator(new WoodiesPivots { PriorDayHlc = priorDayHlc, Width = width }, input, ref cacheWoodiesPivots);
+		}
+
+		public WisemanAlligator WisemanAlligator(int jawPeriod, int teethPeriod, int lipsPeriod, int jawOffset, int teethOffset, int lipsOffset)
+		{
+			return WisemanAlligator(Input, jawPeriod, teethPeriod, lipsPeriod, jawOffset, teethOffset, lipsOffset);
+		}
+
+		public WisemanAlligator WisemanAlligator(ISeries<double> input, int jawPeriod, int teethPeriod, int lipsPeriod, int jawOffset, int teethOffset, int lipsOffset)
+		{
+			if (cacheWisemanAlligator != null)
+				foreach (WisemanAlligator cached in cacheWisemanAlligator)
+					if (cached.JawPeriod == jawPeriod && cached.TeethPeriod == teethPeriod && cached.LipsPeriod == lipsPeriod && cached.JawOffset == jawOffset && cached.TeethOffset == teethOffset && cached.LipsOffset == lipsOffset && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new WisemanAlligator { JawPeriod = jawPeriod, TeethPeriod = teethPeriod, LipsPeriod = lipsPeriod, JawOffset = jawOffset, TeethOffset = teethOffset, LipsOffset = lipsOffset }, input, ref cacheWisemanAlligator);
+		}
+
+		public WisemanAwesomeOscillator WisemanAwesomeOscillator()
+		{
+			return WisemanAwesomeOscillator(Input);
+		}
+
+		public WisemanAwesomeOscillator WisemanAwesomeOscillator(ISeries<double> input)
+		{
+			if (cacheWisemanAwesomeOscillator != null)
+				foreach (WisemanAwesomeOscillator cached in cacheWisemanAwesomeOscillator)
+					if (cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new WisemanAwesomeOscillator(), input, ref cacheWisemanAwesomeOscillator);
+		}
+
+		public WisemanFractal WisemanFractal(int strength, int triangleOffset)
+		{
+			return WisemanFractal(Input, strength, triangleOffset);
+		}
+
+		public WisemanFractal WisemanFractal(ISeries<double> input, int strength, int triangleOffset)
+		{
+			if (cacheWisemanFractal != null)
+				foreach (WisemanFractal cached in cacheWisemanFractal)
+					if (cached.Strength == strength && cached.TriangleOffset == triangleOffset && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new WisemanFractal { Strength = strength, TriangleOffset = triangleOffset }, input, ref cacheWisemanFractal);
+		}
+
+		public OrderFlowCumulativeDelta OrderFlowCumulativeDelta(CumulativeDeltaType deltaType, CumulativeDeltaPeriod period, int sizeFilter)
+		{
+			return OrderFlowCumulativeDelta(Input, deltaType, period, sizeFilter);
+		}
+
+		public OrderFlowCumulativeDelta OrderFlowCumulativeDelta(ISeries<double> input, CumulativeDeltaType deltaType, CumulativeDeltaPeriod period, int sizeFilter)
+		{
+			if (cacheOrderFlowCumulativeDelta != null)
+				foreach (OrderFlowCumulativeDelta cached in cacheOrderFlowCumulativeDelta)
+					if (cached.DeltaType == deltaType && cached.Period == period && cached.SizeFilter == sizeFilter && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new OrderFlowCumulativeDelta { DeltaType = deltaType, Period = period, SizeFilter = sizeFilter }, input, ref cacheOrderFlowCumulativeDelta);
+		}
+
+		public OrderFlowMarketDepthMap OrderFlowMarketDepthMap(BaseVolumeRange baseRange, int maxRange, int minRange, OpacityDistribution opacityDistribution, int depthMargin, bool extendLastKnown, bool showBidAskLine)
+		{
+			return OrderFlowMarketDepthMap(Input, baseRange, maxRange, minRange, opacityDistribution, depthMargin, extendLastKnown, showBidAskLine);
+		}
+
+		public OrderFlowMarketDepthMap OrderFlowMarketDepthMap(ISeries<double> input, BaseVolumeRange baseRange, int maxRange, int minRange, OpacityDistribution opacityDistribution, int depthMargin, bool extendLastKnown, bool showBidAskLine)
+		{
+			if (cacheOrderFlowMarketDepthMap != null)
+				foreach (OrderFlowMarketDepthMap cached in cacheOrderFlowMarketDepthMap)
+					if (cached.BaseRange == baseRange && cached.MaxRange == maxRange && cached.MinRange == minRange && cached.OpacityDistribution == opacityDistribution && cached.DepthMargin == depthMargin && cached.ExtendLastKnown == extendLastKnown && cached.ShowBidAskLine == showBidAskLine && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new OrderFlowMarketDepthMap { BaseRange = baseRange, MaxRange = maxRange, MinRange = minRange, OpacityDistribution = opacityDistribution, DepthMargin = depthMargin, ExtendLastKnown = extendLastKnown, ShowBidAskLine = showBidAskLine }, input, ref cacheOrderFlowMarketDepthMap);
+		}
+
+		public OrderFlowVWAP OrderFlowVWAP(VWAPResolution resolution, NinjaTrader.Data.TradingHours tradingHoursInstance, VWAPStandardDeviations numStandardDeviations, double sD1Multiplier, double sD2Multiplier, double sD3Multiplier)
+		{
+			return OrderFlowVWAP(Input, resolution, tradingHoursInstance, numStandardDeviations, sD1Multiplier, sD2Multiplier, sD3Multiplier);
+		}
+
+		public OrderFlowVWAP OrderFlowVWAP(ISeries<double> input, VWAPResolution resolution, NinjaTrader.Data.TradingHours tradingHoursInstance, VWAPStandardDeviations numStandardDeviations, double sD1Multiplier, double sD2Multiplier, double sD3Multiplier)
+		{
+			if (cacheOrderFlowVWAP != null)
+				foreach (OrderFlowVWAP cached in cacheOrderFlowVWAP)
+					if (cached.Resolution == resolution && cached.TradingHoursInstance == tradingHoursInstance && cached.NumStandardDeviations == numStandardDeviations && cached.SD1Multiplier == sD1Multiplier && cached.SD2Multiplier == sD2Multiplier && cached.SD3Multiplier == sD3Multiplier && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new OrderFlowVWAP { Resolution = resolution, TradingHoursInstance = tradingHoursInstance, NumStandardDeviations = numStandardDeviations, SD1Multiplier = sD1Multiplier, SD2Multiplier = sD2Multiplier, SD3Multiplier = sD3Multiplier }, input, ref cacheOrderFlowVWAP);
+		}
+
+		public OrderFlowTradeDetector OrderFlowTradeDetector(TradeDetectorBaseLargeVolumeOn baseLargeVolumeOn, int minimumVolumeForMarker, int maximumMarkerSize, TradeDetectorSizeBase baseMarkerSizeOn, bool hoverValues)
+		{
+			return OrderFlowTradeDetector(Input, baseLargeVolumeOn, minimumVolumeForMarker, maximumMarkerSize, baseMarkerSizeOn, hoverValues);
+		}
+
+		public OrderFlowTradeDetector OrderFlowTradeDetector(ISeries<double> input, TradeDetectorBaseLargeVolumeOn baseLargeVolumeOn, int minimumVolumeForMarker, int maximumMarkerSize, TradeDetectorSizeBase baseMarkerSizeOn, bool hoverValues)
+		{
+			if (cacheOrderFlowTradeDetector != null)
+				foreach (OrderFlowTradeDetector cached in cacheOrderFlowTradeDetector)
+					if (cached.BaseLargeVolumeOn == baseLargeVolumeOn && cached.MinimumVolumeForMarker == minimumVolumeForMarker && cached.MaximumMarkerSize == maximumMarkerSize && cached.BaseMarkerSizeOn == baseMarkerSizeOn && cached.HoverValues == hoverValues && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new OrderFlowTradeDetector { BaseLargeVolumeOn = baseLargeVolumeOn, MinimumVolumeForMarker = minimumVolumeForMarker, MaximumMarkerSize = maximumMarkerSize, BaseMarkerSizeOn = baseMarkerSizeOn, HoverValues = hoverValues }, input, ref cacheOrderFlowTradeDetector);
+		}
+
+		public TWSTHACO TWSTHACO(int avg, int avgDn, int backgroundOpacity)
+		{
+			return TWSTHACO(Input, avg, avgDn, backgroundOpacity);
+		}
+
+		public TWSTHACO TWSTHACO(ISeries<double> input, int avg, int avgDn, int backgroundOpacity)
+		{
+			if (cacheTWSTHACO != null)
+				foreach (TWSTHACO cached in cacheTWSTHACO)
+					if (cached.Avg == avg && cached.AvgDn == avgDn && cached.BackgroundOpacity == backgroundOpacity && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new TWSTHACO { Avg = avg, AvgDn = avgDn, BackgroundOpacity = backgroundOpacity }, input, ref cacheTWSTHACO);
+		}
+
+		public QUARANO123DonchianChannel QUARANO123DonchianChannel(mamaDonchianInput selectedInput, int period, mamaDonchianTrendMode trendMode, double multiplierFast, double multiplierSlow)
+		{
+			return QUARANO123DonchianChannel(Input, selectedInput, period, trendMode, multiplierFast, multiplierSlow);
+		}
+
+		public QUARANO123DonchianChannel QUARANO123DonchianChannel(ISeries<double> input, mamaDonchianInput selectedInput, int period, mamaDonchianTrendMode trendMode, double multiplierFast, double multiplierSlow)
+		{
+			if (cacheQUARANO123DonchianChannel != null)
+				foreach (QUARANO123DonchianChannel cached in cacheQUARANO123DonchianChannel)
+					if (cached.SelectedInput == selectedInput && cached.Period == period && cached.TrendMode == trendMode && cached.MultiplierFast == multiplierFast && cached.MultiplierSlow == multiplierSlow && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new QUARANO123DonchianChannel { SelectedInput = selectedInput, Period = period, TrendMode = trendMode, MultiplierFast = multiplierFast, MultiplierSlow = multiplierSlow }, input, ref cacheQUARANO123DonchianChannel);
+		}
+
+		public QUARANOFibsFromPriorDay QUARANOFibsFromPriorDay(QUARANOSessionTypeFPD sessionType, QUARANOCalcModeFPD calcMode, double fibRetracementRatio1, double fibRetracementRatio2, double fibRetracementRatio3, double fibRetracementRatio4, double fibRetracementRatio5, double fibExpansionRatio1, double fibExpansionRatio2, double fibExpansionRatio3, double fibExpansionRatio4, double fibExpansionRatio5)
+		{
+			return QUARANOFibsFromPriorDay(Input, sessionType, calcMode, fibRetracementRatio1, fibRetracementRatio2, fibRetracementRatio3, fibRetracementRatio4, fibRetracementRatio5, fibExpansionRatio1, fibExpansionRatio2, fibExpansionRatio3, fibExpansionRatio4, fibExpansionRatio5);
+		}
+
+		public QUARANOFibsFromPriorDay QUARANOFibsFromPriorDay(ISeries<double> input, QUARANOSessionTypeFPD sessionType, QUARANOCalcModeFPD calcMode, double fibRetracementRatio1, double fibRetracementRatio2, double fibRetracementRatio3, double fibRetracementRatio4, double fibRetracementRatio5, double fibExpansionRatio1, double fibExpansionRatio2, double fibExpansionRatio3, double fibExpansionRatio4, double fibExpansionRatio5)
+		{
+			if (cacheQUARANOFibsFromPriorDay != null)
+				foreach (QUARANOFibsFromPriorDay cached in cacheQUARANOFibsFromPriorDay)
+					if (cached.SessionType == sessionType && cached.CalcMode == calcMode && cached.FibRetracementRatio1 == fibRetracementRatio1 && cached.FibRetracementRatio2 == fibRetracementRatio2 && cached.FibRetracementRatio3 == fibRetracementRatio3 && cached.FibRetracementRatio4 == fibRetracementRatio4 && cached.FibRetracementRatio5 == fibRetracementRatio5 && cached.FibExpansionRatio1 == fibExpansionRatio1 && cached.FibExpansionRatio2 == fibExpansionRatio2 && cached.FibExpansionRatio3 == fibExpansionRatio3 && cached.FibExpansionRatio4 == fibExpansionRatio4 && cached.FibExpansionRatio5 == fibExpansionRatio5 && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new QUARANOFibsFromPriorDay { SessionType = sessionType, CalcMode = calcMode, FibRetracementRatio1 = fibRetracementRatio1, FibRetracementRatio2 = fibRetracementRatio2, FibRetracementRatio3 = fibRetracementRatio3, FibRetracementRatio4 = fibRetracementRatio4, FibRetracementRatio5 = fibRetracementRatio5, FibExpansionRatio1 = fibExpansionRatio1, FibExpansionRatio2 = fibExpansionRatio2, FibExpansionRatio3 = fibExpansionRatio3, FibExpansionRatio4 = fibExpansionRatio4, FibExpansionRatio5 = fibExpansionRatio5 }, input, ref cacheQUARANOFibsFromPriorDay);
+		}
+
+		public QUARANOFibsFromCurrentDay QUARANOFibsFromCurrentDay(QUARANOCalcModeFCD calcMode, double fibRetracementRatio1, double fibRetracementRatio2, double fibRetracementRatio3, double fibRetracementRatio4, double fibRetracementRatio5, double fibRetracementRatio6, double fibRetracementRatio7)
+		{
+			return QUARANOFibsFromCurrentDay(Input, calcMode, fibRetracementRatio1, fibRetracementRatio2, fibRetracementRatio3, fibRetracementRatio4, fibRetracementRatio5, fibRetracementRatio6, fibRetracementRatio7);
+		}
+
+		public QUARANOFibsFromCurrentDay QUARANOFibsFromCurrentDay(ISeries<double> input, QUARANOCalcModeFCD calcMode, double fibRetracementRatio1, double fibRetracementRatio2, double fibRetracementRatio3, double fibRetracementRatio4, double fibRetracementRatio5, double fibRetracementRatio6, double fibRetracementRatio7)
+		{
+			if (cacheQUARANOFibsFromCurrentDay != null)
+				foreach (QUARANOFibsFromCurrentDay cached in cacheQUARANOFibsFromCurrentDay)
+					if (cached.CalcMode == calcMode && cached.FibRetracementRatio1 == fibRetracementRatio1 && cached.FibRetracementRatio2 == fibRetracementRatio2 && cached.FibRetracementRatio3 == fibRetracementRatio3 && cached.FibRetracementRatio4 == fibRetracementRatio4 && cached.FibRetracementRatio5 == fibRetracementRatio5 && cached.FibRetracementRatio6 == fibRetracementRatio6 && cached.FibRetracementRatio7 == fibRetracementRatio7 && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new QUARANOFibsFromCurrentDay { CalcMode = calcMode, FibRetracementRatio1 = fibRetracementRatio1, FibRetracementRatio2 = fibRetracementRatio2, FibRetracementRatio3 = fibRetracementRatio3, FibRetracementRatio4 = fibRetracementRatio4, FibRetracementRatio5 = fibRetracementRatio5, FibRetracementRatio6 = fibRetracementRatio6, FibRetracementRatio7 = fibRetracementRatio7 }, input, ref cacheQUARANOFibsFromCurrentDay);
+		}
+
+		public QUARANO_HighLow_AreaSuperTrend QUARANO_HighLow_AreaSuperTrend(int tenkanPeriod, int kijunPeriod, int senkouBPeriod, int senkouShift, int chikouShift)
+		{
+			return QUARANO_HighLow_AreaSuperTrend(Input, tenkanPeriod, kijunPeriod, senkouBPeriod, senkouShift, chikouShift);
+		}
+
+		public QUARANO_HighLow_AreaSuperTrend QUARANO_HighLow_AreaSuperTrend(ISeries<double> input, int tenkanPeriod, int kijunPeriod, int senkouBPeriod, int senkouShift, int chikouShift)
+		{
+			if (cacheQUARANO_HighLow_AreaSuperTrend != null)
+				foreach (QUARANO_HighLow_AreaSuperTrend cached in cacheQUARANO_HighLow_AreaSuperTrend)
+					if (cached.TenkanPeriod == tenkanPeriod && cached.KijunPeriod == kijunPeriod && cached.SenkouBPeriod == senkouBPeriod && cached.SenkouShift == senkouShift && cached.ChikouShift == chikouShift && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new QUARANO_HighLow_AreaSuperTrend { TenkanPeriod = tenkanPeriod, KijunPeriod = kijunPeriod, SenkouBPeriod = senkouBPeriod, SenkouShift = senkouShift, ChikouShift = chikouShift }, input, ref cacheQUARANO_HighLow_AreaSuperTrend);
 		}
 
 		public QUARANOStochastic QUARANOStochastic(int period, int stochLength)
@@ -70,6 +261,62 @@ namespace NinjaTrader.NinjaScript.Indicators
 			return CacheIndicator(new QUARANOStochastic { Period = period, StochLength = stochLength }, input, ref cacheQUARANOStochastic);
 		}
 
+		public QUARANOOpeningRange QUARANOOpeningRange(QUARANOTimeZonesOR openingRangeTZSelector, string s_OpeningRangeStart, string s_OpeningRangeEnd, QUARANOPreSessionTypeOR preSessionType, QUARANOTimeZonesOR preSessionTZSelector, string s_PreSessionStart, string s_PreSessionEnd)
+		{
+			return QUARANOOpeningRange(Input, openingRangeTZSelector, s_OpeningRangeStart, s_OpeningRangeEnd, preSessionType, preSessionTZSelector, s_PreSessionStart, s_PreSessionEnd);
+		}
+
+		public QUARANOOpeningRange QUARANOOpeningRange(ISeries<double> input, QUARANOTimeZonesOR openingRangeTZSelector, string s_OpeningRangeStart, string s_OpeningRangeEnd, QUARANOPreSessionTypeOR preSessionType, QUARANOTimeZonesOR preSessionTZSelector, string s_PreSessionStart, string s_PreSessionEnd)
+		{
+			if (cacheQUARANOOpeningRange != null)
+				foreach (QUARANOOpeningRange cached in cacheQUARANOOpeningRange)
+					if (cached.OpeningRangeTZSelector == openingRangeTZSelector && cached.S_OpeningRangeStart == s_OpeningRangeStart && cached.S_OpeningRangeEnd == s_OpeningRangeEnd && cached.PreSessionType == preSessionType && cached.PreSessionTZSelector == preSessionTZSelector && cached.S_PreSessionStart == s_PreSessionStart && cached.S_PreSessionEnd == s_PreSessionEnd && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new QUARANOOpeningRange { OpeningRangeTZSelector = openingRangeTZSelector, S_OpeningRangeStart = s_OpeningRangeStart, S_OpeningRangeEnd = s_OpeningRangeEnd, PreSessionType = preSessionType, PreSessionTZSelector = preSessionTZSelector, S_PreSessionStart = s_PreSessionStart, S_PreSessionEnd = s_PreSessionEnd }, input, ref cacheQUARANOOpeningRange);
+		}
+
+		public TWSTsuperTrend TWSTsuperTrend(QUARANOSuperTrendMode smode, QUARANOMovingAverageType maType, int smooth, bool showArrows, bool colorBars, bool playAlert)
+		{
+			return TWSTsuperTrend(Input, smode, maType, smooth, showArrows, colorBars, playAlert);
+		}
+
+		public TWSTsuperTrend TWSTsuperTrend(ISeries<double> input, QUARANOSuperTrendMode smode, QUARANOMovingAverageType maType, int smooth, bool showArrows, bool colorBars, bool playAlert)
+		{
+			if (cacheTWSTsuperTrend != null)
+				foreach (TWSTsuperTrend cached in cacheTWSTsuperTrend)
+					if (cached.Smode == smode && cached.MaType == maType && cached.Smooth == smooth && cached.ShowArrows == showArrows && cached.ColorBars == colorBars && cached.PlayAlert == playAlert && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new TWSTsuperTrend { Smode = smode, MaType = maType, Smooth = smooth, ShowArrows = showArrows, ColorBars = colorBars, PlayAlert = playAlert }, input, ref cacheTWSTsuperTrend);
+		}
+
+		public TWSTfilterLine TWSTfilterLine(int poles, int period)
+		{
+			return TWSTfilterLine(Input, poles, period);
+		}
+
+		public TWSTfilterLine TWSTfilterLine(ISeries<double> input, int poles, int period)
+		{
+			if (cacheTWSTfilterLine != null)
+				foreach (TWSTfilterLine cached in cacheTWSTfilterLine)
+					if (cached.Poles == poles && cached.Period == period && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new TWSTfilterLine { Poles = poles, Period = period }, input, ref cacheTWSTfilterLine);
+		}
+
+		public TWSTtrendLiner TWSTtrendLiner(int strength, int numberOfTrendLines, int oldTrendsOpacity, bool alertOnBreak)
+		{
+			return TWSTtrendLiner(Input, strength, numberOfTrendLines, oldTrendsOpacity, alertOnBreak);
+		}
+
+		public TWSTtrendLiner TWSTtrendLiner(ISeries<double> input, int strength, int numberOfTrendLines, int oldTrendsOpacity, bool alertOnBreak)
+		{
+			if (cacheTWSTtrendLiner != null)
+				foreach (TWSTtrendLiner cached in cacheTWSTtrendLiner)
+					if (cached.Strength == strength && cached.NumberOfTrendLines == numberOfTrendLines && cached.OldTrendsOpacity == oldTrendsOpacity && cached.AlertOnBreak == alertOnBreak && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new TWSTtrendLiner { Strength = strength, NumberOfTrendLines = numberOfTrendLines, OldTrendsOpacity = oldTrendsOpacity, AlertOnBreak = alertOnBreak }, input, ref cacheTWSTtrendLiner);
+		}
+
 		public QuaranoEMA QuaranoEMA(int fast)
 		{
 			return QuaranoEMA(Input, fast);
@@ -82,6 +329,20 @@ namespace NinjaTrader.NinjaScript.Indicators
 					if (cached.Fast == fast && cached.EqualsInput(input))
 						return cached;
 			return CacheIndicator(new QuaranoEMA { Fast = fast }, input, ref cacheQuaranoEMA);
+		}
+
+		public TWSTmarketProfile TWSTmarketProfile(int eLineTransparency, int eTextDecimals, int eTextPosition, int eLineHeight, bool inclWeekendVol, System.TimeSpan openTime, double pctOfVolumeInVA, int presentMethod, int previousSessions, _TWSTdValueEnums.TWSTmarketProfile profileType, int screenMapType, int screenPercent, int screenPosition, double sessionLengthHours, bool showDailyPlots, int showEvolvingPOCs, bool showRtPOC, int slotMinHeight, int slotTransparency, int totalSlots, bool useSessTemplate, int vACalcType, bool zOrderPutBehind)
+		{
+			return TWSTmarketProfile(Input, eLineTransparency, eTextDecimals, eTextPosition, eLineHeight, inclWeekendVol, openTime, pctOfVolumeInVA, presentMethod, previousSessions, profileType, screenMapType, screenPercent, screenPosition, sessionLengthHours, showDailyPlots, showEvolvingPOCs, showRtPOC, slotMinHeight, slotTransparency, totalSlots, useSessTemplate, vACalcType, zOrderPutBehind);
+		}
+
+		public TWSTmarketProfile TWSTmarketProfile(ISeries<double> input, int eLineTransparency, int eTextDecimals, int eTextPosition, int eLineHeight, bool inclWeekendVol, System.TimeSpan openTime, double pctOfVolumeInVA, int presentMethod, int previousSessions, _TWSTdValueEnums.TWSTmarketProfile profileType, int screenMapType, int screenPercent, int screenPosition, double sessionLengthHours, bool showDailyPlots, int showEvolvingPOCs, bool showRtPOC, int slotMinHeight, int slotTransparency, int totalSlots, bool useSessTemplate, int vACalcType, bool zOrderPutBehind)
+		{
+			if (cacheTWSTmarketProfile != null)
+				foreach (TWSTmarketProfile cached in cacheTWSTmarketProfile)
+					if (cached.ELineTransparency == eLineTransparency && cached.ETextDecimals == eTextDecimals && cached.ETextPosition == eTextPosition && cached.ELineHeight == eLineHeight && cached.InclWeekendVol == inclWeekendVol && cached.OpenTime == openTime && cached.PctOfVolumeInVA == pctOfVolumeInVA && cached.PresentMethod == presentMethod && cached.PreviousSessions == previousSessions && cached.ProfileType == profileType && cached.ScreenMapType == screenMapType && cached.ScreenPercent == screenPercent && cached.ScreenPosition == screenPosition && cached.SessionLengthHours == sessionLengthHours && cached.ShowDailyPlots == showDailyPlots && cached.ShowEvolvingPOCs == showEvolvingPOCs && cached.ShowRtPOC == showRtPOC && cached.SlotMinHeight == slotMinHeight && cached.SlotTransparency == slotTransparency && cached.TotalSlots == totalSlots && cached.UseSessTemplate == useSessTemplate && cached.VACalcType == vACalcType && cached.ZOrderPutBehind == zOrderPutBehind && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new TWSTmarketProfile { ELineTransparency = eLineTransparency, ETextDecimals = eTextDecimals, ETextPosition = eTextPosition, ELineHeight = eLineHeight, InclWeekendVol = inclWeekendVol, OpenTime = openTime, PctOfVolumeInVA = pctOfVolumeInVA, PresentMethod = presentMethod, PreviousSessions = previousSessions, ProfileType = profileType, ScreenMapType = screenMapType, ScreenPercent = screenPercent, ScreenPosition = screenPosition, SessionLengthHours = sessionLengthHours, ShowDailyPlots = showDailyPlots, ShowEvolvingPOCs = showEvolvingPOCs, ShowRtPOC = showRtPOC, SlotMinHeight = slotMinHeight, SlotTransparency = slotTransparency, TotalSlots = totalSlots, UseSessTemplate = useSessTemplate, VACalcType = vACalcType, ZOrderPutBehind = zOrderPutBehind }, input, ref cacheTWSTmarketProfile);
 		}
 
 		public EMASlopeColor EMASlopeColor(int period, Brush upColor, Brush dnColor, bool colorSlope)
@@ -126,87 +387,47 @@ namespace NinjaTrader.NinjaScript.Indicators
 			return CacheIndicator(new MIN { Period = period }, input, ref cacheMIN);
 		}
 
-		public QUARANO_HighLow_AreaSuperTrend QUARANO_HighLow_AreaSuperTrend(int tenkanPeriod, int kijunPeriod, int senkouBPeriod, int senkouShift, int chikouShift)
+		public TEMA TEMA(int period)
 		{
-			return QUARANO_HighLow_AreaSuperTrend(Input, tenkanPeriod, kijunPeriod, senkouBPeriod, senkouShift, chikouShift);
+			return TEMA(Input, period);
 		}
 
-		public QUARANO_HighLow_AreaSuperTrend QUARANO_HighLow_AreaSuperTrend(ISeries<double> input, int tenkanPeriod, int kijunPeriod, int senkouBPeriod, int senkouShift, int chikouShift)
+		public TEMA TEMA(ISeries<double> input, int period)
 		{
-			if (cacheQUARANO_HighLow_AreaSuperTrend != null)
-				foreach (QUARANO_HighLow_AreaSuperTrend cached in cacheQUARANO_HighLow_AreaSuperTrend)
-					if (cached.TenkanPeriod == tenkanPeriod && cached.KijunPeriod == kijunPeriod && cached.SenkouBPeriod == senkouBPeriod && cached.SenkouShift == senkouShift && cached.ChikouShift == chikouShift && cached.EqualsInput(input))
+			if (cacheTEMA != null)
+				foreach (TEMA cached in cacheTEMA)
+					if (cached.Period == period && cached.EqualsInput(input))
 						return cached;
-			return CacheIndicator(new QUARANO_HighLow_AreaSuperTrend { TenkanPeriod = tenkanPeriod, KijunPeriod = kijunPeriod, SenkouBPeriod = senkouBPeriod, SenkouShift = senkouShift, ChikouShift = chikouShift }, input, ref cacheQUARANO_HighLow_AreaSuperTrend);
+			return CacheIndicator(new TEMA { Period = period }, input, ref cacheTEMA);
 		}
 
-		public QUARANO123DonchianChannel QUARANO123DonchianChannel(mamaDonchianInput selectedInput, int period, mamaDonchianTrendMode trendMode, double multiplierFast, double multiplierSlow)
+		public Stochastics Stochastics(int periodD, int periodK, int smooth)
 		{
-			return QUARANO123DonchianChannel(Input, selectedInput, period, trendMode, multiplierFast, multiplierSlow);
+			return Stochastics(Input, periodD, periodK, smooth);
 		}
 
-		public QUARANO123DonchianChannel QUARANO123DonchianChannel(ISeries<double> input, mamaDonchianInput selectedInput, int period, mamaDonchianTrendMode trendMode, double multiplierFast, double multiplierSlow)
+		public Stochastics Stochastics(ISeries<double> input, int periodD, int periodK, int smooth)
 		{
-			if (cacheQUARANO123DonchianChannel != null)
-				foreach (QUARANO123DonchianChannel cached in cacheQUARANO123DonchianChannel)
-					if (cached.SelectedInput == selectedInput && cached.Period == period && cached.TrendMode == trendMode && cached.MultiplierFast == multiplierFast && cached.MultiplierSlow == multiplierSlow && cached.EqualsInput(input))
+			if (cacheStochastics != null)
+				foreach (Stochastics cached in cacheStochastics)
+					if (cached.PeriodD == periodD && cached.PeriodK == periodK && cached.Smooth == smooth && cached.EqualsInput(input))
 						return cached;
-			return CacheIndicator(new QUARANO123DonchianChannel { SelectedInput = selectedInput, Period = period, TrendMode = trendMode, MultiplierFast = multiplierFast, MultiplierSlow = multiplierSlow }, input, ref cacheQUARANO123DonchianChannel);
+			return CacheIndicator(new Stochastics { PeriodD = periodD, PeriodK = periodK, Smooth = smooth }, input, ref cacheStochastics);
 		}
 
-		public QUARANOFibsFromCurrentDay QUARANOFibsFromCurrentDay(QUARANOCalcModeFCD calcMode, double fibRetracementRatio1, double fibRetracementRatio2, double fibRetracementRatio3, double fibRetracementRatio4, double fibRetracementRatio5, double fibRetracementRatio6, double fibRetracementRatio7)
+		public EMA EMA(int period)
 		{
-			return QUARANOFibsFromCurrentDay(Input, calcMode, fibRetracementRatio1, fibRetracementRatio2, fibRetracementRatio3, fibRetracementRatio4, fibRetracementRatio5, fibRetracementRatio6, fibRetracementRatio7);
+			return EMA(Input, period);
 		}
 
-		public QUARANOFibsFromCurrentDay QUARANOFibsFromCurrentDay(ISeries<double> input, QUARANOCalcModeFCD calcMode, double fibRetracementRatio1, double fibRetracementRatio2, double fibRetracementRatio3, double fibRetracementRatio4, double fibRetracementRatio5, double fibRetracementRatio6, double fibRetracementRatio7)
+		public EMA EMA(ISeries<double> input, int period)
 		{
-			if (cacheQUARANOFibsFromCurrentDay != null)
-				foreach (QUARANOFibsFromCurrentDay cached in cacheQUARANOFibsFromCurrentDay)
-					if (cached.CalcMode == calcMode && cached.FibRetracementRatio1 == fibRetracementRatio1 && cached.FibRetracementRatio2 == fibRetracementRatio2 && cached.FibRetracementRatio3 == fibRetracementRatio3 && cached.FibRetracementRatio4 == fibRetracementRatio4 && cached.FibRetracementRatio5 == fibRetracementRatio5 && cached.FibRetracementRatio6 == fibRetracementRatio6 && cached.FibRetracementRatio7 == fibRetracementRatio7 && cached.EqualsInput(input))
+			if (cacheEMA != null)
+				foreach (EMA cached in cacheEMA)
+					if (cached.Period == period && cached.EqualsInput(input))
 						return cached;
-			return CacheIndicator(new QUARANOFibsFromCurrentDay { CalcMode = calcMode, FibRetracementRatio1 = fibRetracementRatio1, FibRetracementRatio2 = fibRetracementRatio2, FibRetracementRatio3 = fibRetracementRatio3, FibRetracementRatio4 = fibRetracementRatio4, FibRetracementRatio5 = fibRetracementRatio5, FibRetracementRatio6 = fibRetracementRatio6, FibRetracementRatio7 = fibRetracementRatio7 }, input, ref cacheQUARANOFibsFromCurrentDay);
+			return CacheIndicator(new EMA { Period = period }, input, ref cacheEMA);
 		}
-
-		public QUARANOFibsFromPriorDay QUARANOFibsFromPriorDay(QUARANOSessionTypeFPD sessionType, QUARANOCalcModeFPD calcMode, double fibRetracementRatio1, double fibRetracementRatio2, double fibRetracementRatio3, double fibRetracementRatio4, double fibRetracementRatio5, double fibExpansionRatio1, double fibExpansionRatio2, double fibExpansionRatio3, double fibExpansionRatio4, double fibExpansionRatio5)
-		{
-			return QUARANOFibsFromPriorDay(Input, sessionType, calcMode, fibRetracementRatio1, fibRetracementRatio2, fibRetracementRatio3, fibRetracementRatio4, fibRetracementRatio5, fibExpansionRatio1, fibExpansionRatio2, fibExpansionRatio3, fibExpansionRatio4, fibExpansionRatio5);
-		}
-
-		public QUARANOFibsFromPriorDay QUARANOFibsFromPriorDay(ISeries<double> input, QUARANOSessionTypeFPD sessionType, QUARANOCalcModeFPD calcMode, double fibRetracementRatio1, double fibRetracementRatio2, double fibRetracementRatio3, double fibRetracementRatio4, double fibRetracementRatio5, double fibExpansionRatio1, double fibExpansionRatio2, double fibExpansionRatio3, double fibExpansionRatio4, double fibExpansionRatio5)
-		{
-			if (cacheQUARANOFibsFromPriorDay != null)
-				foreach (QUARANOFibsFromPriorDay cached in cacheQUARANOFibsFromPriorDay)
-					if (cached.SessionType == sessionType && cached.CalcMode == calcMode && cached.FibRetracementRatio1 == fibRetracementRatio1 && cached.FibRetracementRatio2 == fibRetracementRatio2 && cached.FibRetracementRatio3 == fibRetracementRatio3 && cached.FibRetracementRatio4 == fibRetracementRatio4 && cached.FibRetracementRatio5 == fibRetracementRatio5 && cached.FibExpansionRatio1 == fibExpansionRatio1 && cached.FibExpansionRatio2 == fibExpansionRatio2 && cached.FibExpansionRatio3 == fibExpansionRatio3 && cached.FibExpansionRatio4 == fibExpansionRatio4 && cached.FibExpansionRatio5 == fibExpansionRatio5 && cached.EqualsInput(input))
-						return cached;
-			return CacheIndicator(new QUARANOFibsFromPriorDay { SessionType = sessionType, CalcMode = calcMode, FibRetracementRatio1 = fibRetracementRatio1, FibRetracementRatio2 = fibRetracementRatio2, FibRetracementRatio3 = fibRetracementRatio3, FibRetracementRatio4 = fibRetracementRatio4, FibRetracementRatio5 = fibRetracementRatio5, FibExpansionRatio1 = fibExpansionRatio1, FibExpansionRatio2 = fibExpansionRatio2, FibExpansionRatio3 = fibExpansionRatio3, FibExpansionRatio4 = fibExpansionRatio4, FibExpansionRatio5 = fibExpansionRatio5 }, input, ref cacheQUARANOFibsFromPriorDay);
-		}
-
-		public QUARANOOpeningRange QUARANOOpeningRange(QUARANOTimeZonesOR openingRangeTZSelector, string s_OpeningRangeStart, string s_OpeningRangeEnd, QUARANOPreSessionTypeOR preSessionType, QUARANOTimeZonesOR preSessionTZSelector, string s_PreSessionStart, string s_PreSessionEnd)
-		{
-			return QUARANOOpeningRange(Input, openingRangeTZSelector, s_OpeningRangeStart, s_OpeningRangeEnd, preSessionType, preSessionTZSelector, s_PreSessionStart, s_PreSessionEnd);
-		}
-
-		public QUARANOOpeningRange QUARANOOpeningRange(ISeries<double> input, QUARANOTimeZonesOR openingRangeTZSelector, string s_OpeningRangeStart, string s_OpeningRangeEnd, QUARANOPreSessionTypeOR preSessionType, QUARANOTimeZonesOR preSessionTZSelector, string s_PreSessionStart, string s_PreSessionEnd)
-		{
-			if (cacheQUARANOOpeningRange != null)
-				foreach (QUARANOOpeningRange cached in cacheQUARANOOpeningRange)
-					if (cached.OpeningRangeTZSelector == openingRangeTZSelector && cached.S_OpeningRangeStart == s_OpeningRangeStart && cached.S_OpeningRangeEnd == s_OpeningRangeEnd && cached.PreSessionType == preSessionType && cached.PreSessionTZSelector == preSessionTZSelector && cached.S_PreSessionStart == s_PreSessionStart && cached.S_PreSessionEnd == s_PreSessionEnd && cached.EqualsInput(input))
-						return cached;
-			return CacheIndicator(new QUARANOOpeningRange { OpeningRangeTZSelector = openingRangeTZSelector, S_OpeningRangeStart = s_OpeningRangeStart, S_OpeningRangeEnd = s_OpeningRangeEnd, PreSessionType = preSessionType, PreSessionTZSelector = preSessionTZSelector, S_PreSessionStart = s_PreSessionStart, S_PreSessionEnd = s_PreSessionEnd }, input, ref cacheQUARANOOpeningRange);
-		}
-
-		private SMA[] cacheSMA;
-		private WMA[] cacheWMA;
-		private VWMA[] cacheVWMA;
-		private TEMA[] cacheTEMA;
-		private HMA[] cacheHMA;
-		private VMA[] cacheVMA;
-		private TMA[] cacheTMA;
-		private ATR[] cacheATR;
-		private TWSTsuperTrend[] cacheTWSTsuperTrend;
-		private TWSTfilterLine[] cacheTWSTfilterLine;
-		private TWSTHACO[] cacheTWSTHACO;
 
 		public SMA SMA(int period)
 		{
@@ -220,6 +441,20 @@ namespace NinjaTrader.NinjaScript.Indicators
 					if (cached.Period == period && cached.EqualsInput(input))
 						return cached;
 			return CacheIndicator(new SMA { Period = period }, input, ref cacheSMA);
+		}
+
+		public TMA TMA(int period)
+		{
+			return TMA(Input, period);
+		}
+
+		public TMA TMA(ISeries<double> input, int period)
+		{
+			if (cacheTMA != null)
+				foreach (TMA cached in cacheTMA)
+					if (cached.Period == period && cached.EqualsInput(input))
+						return cached;
+			return CacheIndicator(new TMA { Period = period }, input, ref cacheTMA);
 		}
 
 		public WMA WMA(int period)
@@ -250,20 +485,6 @@ namespace NinjaTrader.NinjaScript.Indicators
 			return CacheIndicator(new VWMA { Period = period }, input, ref cacheVWMA);
 		}
 
-		public TEMA TEMA(int period)
-		{
-			return TEMA(Input, period);
-		}
-
-		public TEMA TEMA(ISeries<double> input, int period)
-		{
-			if (cacheTEMA != null)
-				foreach (TEMA cached in cacheTEMA)
-					if (cached.Period == period && cached.EqualsInput(input))
-						return cached;
-			return CacheIndicator(new TEMA { Period = period }, input, ref cacheTEMA);
-		}
-
 		public HMA HMA(int period)
 		{
 			return HMA(Input, period);
@@ -292,20 +513,6 @@ namespace NinjaTrader.NinjaScript.Indicators
 			return CacheIndicator(new VMA { Period = period, VolatilityPeriod = volatilityPeriod }, input, ref cacheVMA);
 		}
 
-		public TMA TMA(int period)
-		{
-			return TMA(Input, period);
-		}
-
-		public TMA TMA(ISeries<double> input, int period)
-		{
-			if (cacheTMA != null)
-				foreach (TMA cached in cacheTMA)
-					if (cached.Period == period && cached.EqualsInput(input))
-						return cached;
-			return CacheIndicator(new TMA { Period = period }, input, ref cacheTMA);
-		}
-
 		public ATR ATR(int period)
 		{
 			return ATR(Input, period);
@@ -320,74 +527,46 @@ namespace NinjaTrader.NinjaScript.Indicators
 			return CacheIndicator(new ATR { Period = period }, input, ref cacheATR);
 		}
 
-		public TWSTsuperTrend TWSTsuperTrend(QUARANOSuperTrendMode smode, QUARANOMovingAverageType maType, int smooth, bool showArrows, bool colorBars, bool playAlert)
+		public Swing Swing(int strength)
 		{
-			return TWSTsuperTrend(Input, smode, maType, smooth, showArrows, colorBars, playAlert);
+			return Swing(Input, strength);
 		}
 
-		public TWSTsuperTrend TWSTsuperTrend(ISeries<double> input, QUARANOSuperTrendMode smode, QUARANOMovingAverageType maType, int smooth, bool showArrows, bool colorBars, bool playAlert)
+		public Swing Swing(ISeries<double> input, int strength)
 		{
-			if (cacheTWSTsuperTrend != null)
-				foreach (TWSTsuperTrend cached in cacheTWSTsuperTrend)
-					if (cached.Smode == smode && cached.MaType == maType && cached.Smooth == smooth && cached.ShowArrows == showArrows && cached.ColorBars == colorBars && cached.PlayAlert == playAlert && cached.EqualsInput(input))
+			if (cacheSwing != null)
+				foreach (Swing cached in cacheSwing)
+					if (cached.Strength == strength && cached.EqualsInput(input))
 						return cached;
-			return CacheIndicator(new TWSTsuperTrend { Smode = smode, MaType = maType, Smooth = smooth, ShowArrows = showArrows, ColorBars = colorBars, PlayAlert = playAlert }, input, ref cacheTWSTsuperTrend);
+			return CacheIndicator(new Swing { Strength = strength }, input, ref cacheSwing);
 		}
 
-		public TWSTfilterLine TWSTfilterLine(int poles, int period)
+		public CMO CMO(int period)
 		{
-			return TWSTfilterLine(Input, poles, period);
+			return CMO(Input, period);
 		}
 
-		public TWSTfilterLine TWSTfilterLine(ISeries<double> input, int poles, int period)
+		public CMO CMO(ISeries<double> input, int period)
 		{
-			if (cacheTWSTfilterLine != null)
-				foreach (TWSTfilterLine cached in cacheTWSTfilterLine)
-					if (cached.Poles == poles && cached.Period == period && cached.EqualsInput(input))
+			if (cacheCMO != null)
+				foreach (CMO cached in cacheCMO)
+					if (cached.Period == period && cached.EqualsInput(input))
 						return cached;
-			return CacheIndicator(new TWSTfilterLine { Poles = poles, Period = period }, input, ref cacheTWSTfilterLine);
+			return CacheIndicator(new CMO { Period = period }, input, ref cacheCMO);
 		}
 
-		public TWSTHACO TWSTHACO(int avg, int avgDn, int backgroundOpacity)
+		public SUM SUM(int period)
 		{
-			return TWSTHACO(Input, avg, avgDn, backgroundOpacity);
+			return SUM(Input, period);
 		}
 
-		public TWSTHACO TWSTHACO(ISeries<double> input, int avg, int avgDn, int backgroundOpacity)
+		public SUM SUM(ISeries<double> input, int period)
 		{
-			if (cacheTWSTHACO != null)
-				foreach (TWSTHACO cached in cacheTWSTHACO)
-					if (cached.Avg == avg && cached.AvgDn == avgDn && cached.BackgroundOpacity == backgroundOpacity && cached.EqualsInput(input))
+			if (cacheSUM != null)
+				foreach (SUM cached in cacheSUM)
+					if (cached.Period == period && cached.EqualsInput(input))
 						return cached;
-			return CacheIndicator(new TWSTHACO { Avg = avg, AvgDn = avgDn, BackgroundOpacity = backgroundOpacity }, input, ref cacheTWSTHACO);
-		}
-
-		public TWSTtrendLiner TWSTtrendLiner(int strength, int numberOfTrendLines, int oldTrendsOpacity, bool alertOnBreak)
-		{
-			return TWSTtrendLiner(Input, strength, numberOfTrendLines, oldTrendsOpacity, alertOnBreak);
-		}
-
-		public TWSTtrendLiner TWSTtrendLiner(ISeries<double> input, int strength, int numberOfTrendLines, int oldTrendsOpacity, bool alertOnBreak)
-		{
-			if (cacheTWSTtrendLiner != null)
-				foreach (TWSTtrendLiner cached in cacheTWSTtrendLiner)
-					if (cached.Strength == strength && cached.NumberOfTrendLines == numberOfTrendLines && cached.OldTrendsOpacity == oldTrendsOpacity && cached.AlertOnBreak == alertOnBreak && cached.EqualsInput(input))
-						return cached;
-			return CacheIndicator(new TWSTtrendLiner { Strength = strength, NumberOfTrendLines = numberOfTrendLines, OldTrendsOpacity = oldTrendsOpacity, AlertOnBreak = alertOnBreak }, input, ref cacheTWSTtrendLiner);
-		}
-
-		public TWSTmarketProfile TWSTmarketProfile(int eLineTransparency, int eTextDecimals, int eTextPosition, int eLineHeight, bool inclWeekendVol, System.TimeSpan openTime, double pctOfVolumeInVA, int presentMethod, int previousSessions, _TWSTdValueEnums.TWSTmarketProfile profileType, int screenMapType, int screenPercent, int screenPosition, double sessionLengthHours, bool showDailyPlots, int showEvolvingPOCs, bool showRtPOC, int slotMinHeight, int slotTransparency, int totalSlots, bool useSessTemplate, int vACalcType, bool zOrderPutBehind)
-		{
-			return TWSTmarketProfile(Input, eLineTransparency, eTextDecimals, eTextPosition, eLineHeight, inclWeekendVol, openTime, pctOfVolumeInVA, presentMethod, previousSessions, profileType, screenMapType, screenPercent, screenPosition, sessionLengthHours, showDailyPlots, showEvolvingPOCs, showRtPOC, slotMinHeight, slotTransparency, totalSlots, useSessTemplate, vACalcType, zOrderPutBehind);
-		}
-
-		public TWSTmarketProfile TWSTmarketProfile(ISeries<double> input, int eLineTransparency, int eTextDecimals, int eTextPosition, int eLineHeight, bool inclWeekendVol, System.TimeSpan openTime, double pctOfVolumeInVA, int presentMethod, int previousSessions, _TWSTdValueEnums.TWSTmarketProfile profileType, int screenMapType, int screenPercent, int screenPosition, double sessionLengthHours, bool showDailyPlots, int showEvolvingPOCs, bool showRtPOC, int slotMinHeight, int slotTransparency, int totalSlots, bool useSessTemplate, int vACalcType, bool zOrderPutBehind)
-		{
-			if (cacheTWSTmarketProfile != null)
-				foreach (TWSTmarketProfile cached in cacheTWSTmarketProfile)
-					if (cached.ELineTransparency == eLineTransparency && cached.ETextDecimals == eTextDecimals && cached.ETextPosition == eTextPosition && cached.ELineHeight == eLineHeight && cached.InclWeekendVol == inclWeekendVol && cached.OpenTime == openTime && cached.PctOfVolumeInVA == pctOfVolumeInVA && cached.PresentMethod == presentMethod && cached.PreviousSessions == previousSessions && cached.ProfileType == profileType && cached.ScreenMapType == screenMapType && cached.ScreenPercent == screenPercent && cached.ScreenPosition == screenPosition && cached.SessionLengthHours == sessionLengthHours && cached.ShowDailyPlots == showDailyPlots && cached.ShowEvolvingPOCs == showEvolvingPOCs && cached.ShowRtPOC == showRtPOC && cached.SlotMinHeight == slotMinHeight && cached.SlotTransparency == slotTransparency && cached.TotalSlots == totalSlots && cached.UseSessTemplate == useSessTemplate && cached.VACalcType == vACalcType && cached.ZOrderPutBehind == zOrderPutBehind && cached.EqualsInput(input))
-						return cached;
-			return CacheIndicator(new TWSTmarketProfile { ELineTransparency = eLineTransparency, ETextDecimals = eTextDecimals, ETextPosition = eTextPosition, ELineHeight = eLineHeight, InclWeekendVol = inclWeekendVol, OpenTime = openTime, PctOfVolumeInVA = pctOfVolumeInVA, PresentMethod = presentMethod, PreviousSessions = previousSessions, ProfileType = profileType, ScreenMapType = screenMapType, ScreenPercent = screenPercent, ScreenPosition = screenPosition, SessionLengthHours = sessionLengthHours, ShowDailyPlots = showDailyPlots, ShowEvolvingPOCs = showEvolvingPOCs, ShowRtPOC = showRtPOC, SlotMinHeight = slotMinHeight, SlotTransparency = slotTransparency, TotalSlots = totalSlots, UseSessTemplate = useSessTemplate, VACalcType = vACalcType, ZOrderPutBehind = zOrderPutBehind }, input, ref cacheTWSTmarketProfile);
+			return CacheIndicator(new SUM { Period = period }, input, ref cacheSUM);
 		}
 	}
 }
