@@ -54,14 +54,8 @@ namespace NinjaTrader.Gui.SuperDom
 
 namespace NinjaTrader.Core.FloatingPoint
 {
-	public static class Extensions
-	{
-		/// <summary>Compares two prices allowing for floating-point noise: -1, 0 or 1.</summary>
-		public static int ApproxCompare(this double value, double other)
-		{
-			return System.Math.Abs(value - other) < 1e-10 ? 0 : value < other ? -1 : 1;
-		}
-	}
+	// The scripts' usings name these namespaces; nothing in them is called.
+	public static class Extensions { }
 }
 
 namespace NinjaTrader.Diagnostics

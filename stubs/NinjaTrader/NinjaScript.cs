@@ -152,7 +152,6 @@ namespace NinjaTrader.NinjaScript
 
 		/// <summary>Raises an alert in the platform's Alerts window; there is none here.</summary>
 		public void Alert(string id, Priority priority, string message, string soundLocation, int rearmSeconds, Brush backBrush, Brush foreBrush) { }
-		public void Print(object value) { Console.WriteLine(value); }
 		/// <summary>A time of day as the integer HHmmss.</summary>
 		public int ToTime(DateTime time) { return time.Hour * 10000 + time.Minute * 100 + time.Second; }
 		/// <summary>Removes a drawing by its tag; the stand-in draws nothing.</summary>
