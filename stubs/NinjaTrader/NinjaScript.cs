@@ -31,11 +31,10 @@ namespace NinjaTrader.NinjaScript
 	{
 		private readonly NinjaScriptBase owner;
 		private readonly List<T> values = new List<T>();
+		private readonly List<bool> isSet = new List<bool>();
 
 		public Series(NinjaScriptBase owner) { this.owner = owner; }
 		public Series(NinjaScriptBase owner, MaximumBarsLookBack maximumBarsLookBack) : this(owner) { }
-
-		private readonly List<bool> isSet = new List<bool>();
 
 		public T this[int barsAgo]
 		{
@@ -66,10 +65,6 @@ namespace NinjaTrader.NinjaScript
 
 	public abstract class NinjaScriptBase
 	{
-		private readonly List<Plot> plots = new List<Plot>();
-		private readonly List<Series<double>> values = new List<Series<double>>();
-		private readonly List<Line> lines = new List<Line>();
-		private readonly List<Series<Brush>> plotBrushes = new List<Series<Brush>>();
 		private ISeries<double> input;
 
 		protected NinjaScriptBase()
@@ -134,21 +129,21 @@ namespace NinjaTrader.NinjaScript
 		public void SetInput(ISeries<double> series) { input = series; }
 		public bool EqualsInput(ISeries<double> series) { return ReferenceEquals(Input, series); }
 
-		public Plot[] Plots { get { return plots.ToArray(); } }
-		public Series<double>[] Values { get { return values.ToArray(); } }
-		public Series<double> Value { get { return values.Count > 0 ? values[0] : null; } }
-		public Line[] Lines { get { return lines.ToArray(); } }
+		public Plot[] Plots { get; private set; } = new Plot[0];
+		public Series<double>[] Values { get; private set; } = new Series<double>[0];
+		public Series<double> Value { get { return Values.Length > 0 ? Values[0] : null; } }
+		public Line[] Lines { get; private set; } = new Line[0];
 		/// <summary>Per-bar brushes of each plot; a null entry leaves the plot's own brush.</summary>
-		public Series<Brush>[] PlotBrushes { get { return plotBrushes.ToArray(); } }
+		public Series<Brush>[] PlotBrushes { get; private set; } = new Series<Brush>[0];
 
 		public void AddPlot(Brush brush, string name) { AddPlot(new Stroke(brush), PlotStyle.Line, name); }
 		public void AddPlot(Stroke stroke, PlotStyle plotStyle, string name)
 		{
-			plots.Add(new Plot(stroke, plotStyle, name));
-			values.Add(new Series<double>(this));
-			plotBrushes.Add(new Series<Brush>(this));
+			Plots = Append(Plots, new Plot(stroke, plotStyle, name));
+			Values = Append(Values, new Series<double>(this));
+			PlotBrushes = Append(PlotBrushes, new Series<Brush>(this));
 		}
-		public void AddLine(Stroke stroke, double value, string name) { lines.Add(new Line(stroke, value, name)); }
+		public void AddLine(Stroke stroke, double value, string name) { Lines = Append(Lines, new Line(stroke, value, name)); }
 
 		/// <summary>Raises an alert in the platform's Alerts window; there is none here.</summary>
 		public void Alert(string id, Priority priority, string message, string soundLocation, int rearmSeconds, Brush backBrush, Brush foreBrush) { }
@@ -190,11 +185,12 @@ namespace NinjaTrader.NinjaScript
 			CurrentBars = Append(CurrentBars, -1);
 		}
 
-		private static T[] Append<T>(T[] array, T item)
+		protected static T[] Append<T>(T[] array, T item)
 		{
-			T[] grown = new T[array.Length + 1];
-			array.CopyTo(grown, 0);
-			grown[array.Length] = item;
+			T[] grown = new T[array == null ? 1 : array.Length + 1];
+			if (array != null)
+				array.CopyTo(grown, 0);
+			grown[grown.Length - 1] = item;
 			return grown;
 		}
 	}
@@ -211,11 +207,7 @@ namespace NinjaTrader.NinjaScript
 		{
 			indicator.SetInput(input);
 			indicator.Parent = this;
-			T[] grown = new T[cache == null ? 1 : cache.Length + 1];
-			if (cache != null)
-				cache.CopyTo(grown, 0);
-			grown[grown.Length - 1] = indicator;
-			cache = grown;
+			cache = Append(cache, indicator);
 			return indicator;
 		}
 	}
