@@ -31,25 +31,11 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 		protected override void OnBarUpdate()
 		{
-			double lowest = double.MaxValue, highest = double.MinValue;
-			for (int i = 0; i < Math.Min(PeriodK, CurrentBar + 1); i++)
-			{
-				lowest	= Math.Min(lowest, Low[i]);
-				highest	= Math.Max(highest, High[i]);
-			}
-			double range = highest - lowest;
+			double lowest	= MIN(Low, PeriodK)[0];
+			double range	= MAX(High, PeriodK)[0] - lowest;
 			fastK[0] = range == 0 ? (CurrentBar == 0 ? 50 : fastK[1]) : Math.Min(100, Math.Max(0, 100 * (Close[0] - lowest) / range));
-			K[0] = Average(fastK, Smooth);
-			D[0] = Average(K, PeriodD);
-		}
-
-		private double Average(ISeries<double> series, int period)
-		{
-			int n = Math.Min(period, CurrentBar + 1);
-			double sum = 0;
-			for (int i = 0; i < n; i++)
-				sum += series[i];
-			return sum / n;
+			K[0] = SMA(fastK, Smooth)[0];
+			D[0] = SMA(K, PeriodD)[0];
 		}
 
 		#region Properties
