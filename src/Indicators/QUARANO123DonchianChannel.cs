@@ -14,8 +14,8 @@ namespace NinjaTrader.NinjaScript.Indicators
 {
 	/// <summary>
 	/// Three Donchian channels of the price that SelectedInput names: over Period, and over Period
-	/// times MultiplierFast and MultiplierSlow. Trend is +1 from a close above a channel's previous
-	/// upper edge and -1 from a close below its previous lower edge; TrendMode picks the channel.
+	/// times MultiplierFast and MultiplierSlow. Trend is +1 when the price closes above a channel's previous
+	/// upper edge and -1 when it closes below its previous lower edge; TrendMode picks the channel.
 	/// </summary>
 	public class QUARANO123DonchianChannel : Indicator
 	{
@@ -67,8 +67,8 @@ namespace NinjaTrader.NinjaScript.Indicators
 					case mamaDonchianInput.Median:		price = Median;		break;
 					case mamaDonchianInput.Typical:		price = Typical;	break;
 					case mamaDonchianInput.Weighted:	price = Weighted;	break;
-					// High_Low has no single price, so its breakouts are judged on the close.
-					default:							price = Close;		break;
+					// Close stands for the series handed in; High_Low judges its breakouts on it too.
+					default:							price = Input;		break;
 				}
 				upperSource		= SelectedInput == mamaDonchianInput.High_Low ? High : price;
 				lowerSource		= SelectedInput == mamaDonchianInput.High_Low ? Low : price;
