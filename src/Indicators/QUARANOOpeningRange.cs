@@ -35,7 +35,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 			public int StartBar, CompleteBar;
 			public bool IsForming, IsComplete;
 
-			// Every step sets the same values when repeated on a bar, so ticks within a bar are harmless.
+			// A bar's later ticks repeat its steps; the bar that completed the window keeps widening it.
 			public void Update(bool isIn, bool wasIn, bool isAtEnd, int bar, double open, double high, double low)
 			{
 				if (isIn && !wasIn)
@@ -43,7 +43,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 					Open = open; High = high; Low = low; StartBar = bar;
 					IsForming = true; IsComplete = false;
 				}
-				else if (isIn && IsForming)
+				else if (isIn && (IsForming || IsComplete && CompleteBar == bar))
 				{
 					High = Math.Max(High, high);
 					Low = Math.Min(Low, low);
