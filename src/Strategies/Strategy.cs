@@ -33,16 +33,6 @@ namespace NinjaTrader.NinjaScript.Strategies
 			return indicator.EMA(input, period);
 		}
 
-		public Stochastics Stochastics(int periodD, int periodK, int smooth)
-		{
-			return indicator.Stochastics(Input, periodD, periodK, smooth);
-		}
-
-		public Stochastics Stochastics(ISeries<double> input, int periodD, int periodK, int smooth)
-		{
-			return indicator.Stochastics(input, periodD, periodK, smooth);
-		}
-
 		public QUARANOStochastic QUARANOStochastic(int period, int stochLength)
 		{
 			return indicator.QUARANOStochastic(Input, period, stochLength);

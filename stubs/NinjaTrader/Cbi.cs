@@ -5,11 +5,11 @@ using System.Collections.Generic;
 namespace NinjaTrader.Cbi
 {
 	public enum MarketPosition { Flat, Long, Short }
-	public enum TimeInForce { Day, Gtc }
-	public enum OrderState { Initialized, Submitted, Accepted, Working, PartFilled, Filled, CancelPending, Cancelled, Rejected, Unknown }
-	public enum ErrorCode { NoError, Panic, UnableToCancelOrder, UnableToChangeOrder, UnableToSubmitOrder, UserAbort, OrderRejected }
-	public enum AccountItem { CashValue, RealizedProfitLoss, UnrealizedProfitLoss }
-	public enum PerformanceUnit { Currency, Percent, Pips, Points, Ticks }
+	public enum TimeInForce { Gtc }
+	public enum OrderState { Accepted, Working, PartFilled, Filled, Cancelled }
+	public enum ErrorCode { }
+	public enum AccountItem { RealizedProfitLoss }
+	public enum PerformanceUnit { Currency }
 	public enum LineStyle { }
 
 	public class Position
@@ -33,14 +33,12 @@ namespace NinjaTrader.Cbi
 	{
 		public Order Order { get; set; }
 		public int Quantity { get; set; }
-		public double Price { get; set; }
 		public DateTime Time { get; set; }
 	}
 
 	public class Trade
 	{
 		public Execution Entry { get; set; }
-		public Execution Exit { get; set; }
 		public double ProfitCurrency { get; set; }
 	}
 
@@ -65,8 +63,5 @@ namespace NinjaTrader.Cbi
 		public TradeCollection AllTrades { get; } = new TradeCollection();
 	}
 
-	public class Account
-	{
-		public string Name { get; set; }
-	}
+	public class Account { }
 }

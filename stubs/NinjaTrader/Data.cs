@@ -1,7 +1,7 @@
 // Stands in for NinjaTrader 8: the bar data types of NinjaTrader.Data and the add-on base.
 namespace NinjaTrader.Data
 {
-	public enum MarketDataType { Ask, Bid, Last }
+	public enum MarketDataType { Last }
 
 	public class MarketDataEventArgs
 	{

@@ -1,11 +1,11 @@
-// Stands in for NinjaTrader 8: the plot, line and property-grid types of NinjaTrader.Gui.
+// Stands in for NinjaTrader 8: the plot, stroke and property-grid types of NinjaTrader.Gui.
 using System;
 using System.Windows.Media;
 
 namespace NinjaTrader.Gui
 {
-	public enum PlotStyle { Bar, Block, Cross, Dot, Hash, HLine, Line, Square, TriangleDown, TriangleLeft, TriangleRight, TriangleUp }
-	public enum DashStyleHelper { Dash, DashDot, DashDotDot, Dot, Solid }
+	public enum PlotStyle { Bar, Dot, Line }
+	public enum DashStyleHelper { Dash, Dot, Solid }
 
 	public class Stroke
 	{
@@ -19,33 +19,23 @@ namespace NinjaTrader.Gui
 
 	public class Plot
 	{
-		public Plot(Stroke stroke, PlotStyle plotStyle, string name) { Brush = stroke.Brush; DashStyleHelper = stroke.DashStyleHelper; Width = stroke.Width; PlotStyle = plotStyle; Name = name; }
-		public string Name { get; set; }
+		public Plot(Stroke stroke, PlotStyle plotStyle, string name) { Brush = stroke.Brush; DashStyleHelper = stroke.DashStyleHelper; Width = stroke.Width; PlotStyle = plotStyle; }
 		public Brush Brush { get; set; }
 		public DashStyleHelper DashStyleHelper { get; set; }
 		public float Width { get; set; }
 		public PlotStyle PlotStyle { get; set; }
 	}
 
-	public class Line
-	{
-		public Line(Stroke stroke, double value, string name) { Stroke = stroke; Value = value; Name = name; }
-		public string Name { get; set; }
-		public Stroke Stroke { get; set; }
-		public double Value { get; set; }
-	}
-
 	/// <summary>Names the property-grid editor the platform shows for a setting.</summary>
 	public class PropertyEditorAttribute : Attribute
 	{
-		public PropertyEditorAttribute(string editorKey) { EditorKey = editorKey; }
-		public string EditorKey { get; private set; }
+		public PropertyEditorAttribute(string editorKey) { }
 	}
 }
 
 namespace NinjaTrader.Gui.Chart
 {
-	public enum ScaleJustification { Left, Right, Overlay }
+	public enum ScaleJustification { Right }
 }
 
 namespace NinjaTrader.Gui

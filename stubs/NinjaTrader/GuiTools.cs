@@ -6,9 +6,7 @@ namespace NinjaTrader.Gui.Tools
 {
 	public class SimpleFont
 	{
-		public SimpleFont(string family, double size) { Family = family; Size = size; }
-		public string Family { get; set; }
-		public double Size { get; set; }
+		public SimpleFont(string family, double size) { }
 	}
 
 	/// <summary>The platform's quantity spinner.</summary>

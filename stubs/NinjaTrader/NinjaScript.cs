@@ -9,21 +9,20 @@ using NinjaTrader.Gui;
 
 namespace NinjaTrader.NinjaScript
 {
-	public enum State { SetDefaults, Configure, Active, DataLoaded, Historical, Transition, Realtime, Terminated, Finalized }
-	public enum Calculate { OnBarClose, OnEachTick, OnPriceChange }
+	public enum State { SetDefaults, Configure, DataLoaded, Historical, Realtime, Terminated }
+	public enum Calculate { OnBarClose }
 	public enum MaximumBarsLookBack { TwoHundredFiftySix, Infinite }
 	public enum EntryHandling { AllEntries, UniqueEntries }
 	public enum OrderFillResolution { Standard, High }
-	public enum StartBehavior { AdoptAccountPosition, ImmediatelySubmit, ImmediatelySubmitSynchronizeAccount, WaitUntilFlat, WaitUntilFlatSynchronizeAccount }
-	public enum RealtimeErrorHandling { IgnoreAllErrors, StopCancelClose, StopCancelCloseIgnoreRejects }
+	public enum StartBehavior { WaitUntilFlat, WaitUntilFlatSynchronizeAccount }
+	public enum RealtimeErrorHandling { StopCancelClose }
 	public enum StopTargetHandling { PerEntryExecution, ByStrategyPosition }
-	public enum Priority { Low, Medium, High }
+	public enum Priority { Medium, High }
 	public enum CalculationMode { Currency, Percent, Pips, Price, Ticks }
 
 	public interface ISeries<T>
 	{
 		T this[int barsAgo] { get; }
-		int Count { get; }
 	}
 
 	/// <summary>Values kept per bar of the owner, read by bars ago.</summary>
@@ -34,7 +33,6 @@ namespace NinjaTrader.NinjaScript
 		private readonly List<bool> isSet = new List<bool>();
 
 		public Series(NinjaScriptBase owner) { this.owner = owner; }
-		public Series(NinjaScriptBase owner, MaximumBarsLookBack maximumBarsLookBack) : this(owner) { }
 
 		public T this[int barsAgo]
 		{
@@ -47,8 +45,6 @@ namespace NinjaTrader.NinjaScript
 				isSet[i] = true;
 			}
 		}
-
-		public int Count { get { return values.Count; } }
 
 		/// <summary>True where a value was set on that bar; a plot shows nothing on the others.</summary>
 		public bool IsValidDataPoint(int barsAgo) { int i = owner.CurrentBar - barsAgo; return i >= 0 && i < isSet.Count && isSet[i]; }
@@ -132,7 +128,6 @@ namespace NinjaTrader.NinjaScript
 		public Plot[] Plots { get; private set; } = new Plot[0];
 		public Series<double>[] Values { get; private set; } = new Series<double>[0];
 		public Series<double> Value { get { return Values.Length > 0 ? Values[0] : null; } }
-		public Line[] Lines { get; private set; } = new Line[0];
 		/// <summary>Per-bar brushes of each plot; a null entry leaves the plot's own brush.</summary>
 		public Series<Brush>[] PlotBrushes { get; private set; } = new Series<Brush>[0];
 
@@ -143,7 +138,8 @@ namespace NinjaTrader.NinjaScript
 			Values = Append(Values, new Series<double>(this));
 			PlotBrushes = Append(PlotBrushes, new Series<Brush>(this));
 		}
-		public void AddLine(Stroke stroke, double value, string name) { Lines = Append(Lines, new Line(stroke, value, name)); }
+		/// <summary>A horizontal line the platform draws across the indicator's panel.</summary>
+		public void AddLine(Stroke stroke, double value, string name) { }
 
 		/// <summary>Raises an alert in the platform's Alerts window; there is none here.</summary>
 		public void Alert(string id, Priority priority, string message, string soundLocation, int rearmSeconds, Brush backBrush, Brush foreBrush) { }
@@ -200,7 +196,6 @@ namespace NinjaTrader.NinjaScript
 		public bool IsDataSeriesRequired { get; set; }
 
 		public double this[int barsAgo] { get { return Value[barsAgo]; } }
-		public int Count { get { return Value == null ? 0 : Value.Count; } }
 
 		/// <summary>Records a new indicator in the caller's cache and hands it back.</summary>
 		protected T CacheIndicator<T>(T indicator, ISeries<double> input, ref T[] cache) where T : IndicatorBase
