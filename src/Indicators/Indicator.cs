@@ -1,6 +1,10 @@
 #region Using declarations
+using System.Windows;
 using System.Windows.Media;
+using NinjaTrader.Gui;
+using NinjaTrader.Gui.Tools;
 using NinjaTrader.NinjaScript;
+using NinjaTrader.NinjaScript.DrawingTools;
 #endregion
 
 namespace NinjaTrader.NinjaScript.Indicators
@@ -50,6 +54,23 @@ namespace NinjaTrader.NinjaScript.Indicators
 		private Swing[] cacheSwing;
 		private CMO[] cacheCMO;
 		private SUM[] cacheSUM;
+
+		/// <summary>Styles a plot from its settings; one switched off turns transparent, so callers still read its values.</summary>
+		protected void SetPlot(int index, bool show, Brush brush, DashStyleHelper dashStyle, int width)
+		{
+			Plots[index].Brush				= show ? brush : Brushes.Transparent;
+			Plots[index].DashStyleHelper	= dashStyle;
+			Plots[index].Width				= width;
+		}
+
+		/// <summary>
+		/// Names a plot's line on the current bar, shift bars to its right (a negative bars ago), in
+		/// the plot's own brush, so a line made transparent keeps an invisible label.
+		/// </summary>
+		protected void LabelPlot(string tag, string text, int plot, int shift, SimpleFont font)
+		{
+			Draw.Text(this, tag, false, text, -shift, Values[plot][0], 0, Plots[plot].Brush, font, TextAlignment.Left, Brushes.Transparent, Brushes.Transparent, 0);
+		}
 
 		public WoodiesCCI WoodiesCCI(int chopIndicatorWidth, int neutralBars, int period, int periodEma, int periodLinReg, int periodTurbo, int sideWinderLimit0, int sideWinderLimit1, int sideWinderWidth)
 		{

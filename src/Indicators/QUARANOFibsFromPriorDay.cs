@@ -2,7 +2,6 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using System.Windows;
 using System.Windows.Media;
 using System.Xml.Serialization;
 using NinjaTrader.Data;
@@ -183,18 +182,9 @@ namespace NinjaTrader.NinjaScript.Indicators
 			}
 		}
 
-		private void SetPlot(int index, bool show, Brush brush, DashStyleHelper dashStyle, int width)
-		{
-			Plots[index].Brush			= show ? brush : Brushes.Transparent;
-			Plots[index].DashStyleHelper	= dashStyle;
-			Plots[index].Width			= width;
-		}
-
 		private void Label(int plot, string text)
 		{
-			// A negative bars ago places the label right of the last bar.
-			Draw.Text(this, "Label" + plot, false, text, -ShiftLabelOffset, Values[plot][0], 0, Plots[plot].Brush,
-				new SimpleFont("Arial", TextFontSize), TextAlignment.Left, null, null, 0);
+			LabelPlot("Label" + plot, text, plot, ShiftLabelOffset, new SimpleFont("Arial", TextFontSize));
 		}
 
 		#region Properties

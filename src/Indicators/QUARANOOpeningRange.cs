@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Globalization;
-using System.Windows;
 using System.Windows.Media;
 using System.Xml.Serialization;
 using NinjaTrader.Gui;
@@ -193,18 +192,14 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 		private void SetPlot(int plot, bool show, Brush brush, PlotStyle plotStyle, DashStyleHelper dashStyle, int width)
 		{
-			Plots[plot].Brush			= show ? brush : Brushes.Transparent;
-			Plots[plot].PlotStyle		= plotStyle;
-			Plots[plot].DashStyleHelper	= dashStyle;
-			Plots[plot].Width			= width;
+			SetPlot(plot, show, brush, dashStyle, width);
+			Plots[plot].PlotStyle = plotStyle;
 		}
 
-		// Names the plot's line on the current bar, ShiftLabelOffset bars to its right, in the plot's
-		// own brush (so a line a caller made transparent keeps an invisible label).
 		private void Label(string tag, string text, int plot)
 		{
 			if (ShowLabels)
-				Draw.Text(this, tag, false, text, -ShiftLabelOffset, Values[plot][0], 0, Plots[plot].Brush, labelFont, TextAlignment.Left, Brushes.Transparent, Brushes.Transparent, 0);
+				LabelPlot(tag, text, plot, ShiftLabelOffset, labelFont);
 		}
 
 		#region Properties

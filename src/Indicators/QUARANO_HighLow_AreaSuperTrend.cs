@@ -88,13 +88,6 @@ namespace NinjaTrader.NinjaScript.Indicators
 			}
 		}
 
-		private void SetPlot(int index, bool show, Brush brush, DashStyleHelper dashStyle, int width)
-		{
-			Plots[index].Brush				= show ? brush : Brushes.Transparent;
-			Plots[index].DashStyleHelper	= dashStyle;
-			Plots[index].Width				= width;
-		}
-
 		protected override void OnBarUpdate()
 		{
 			Values[0][0] = (MAX(Input, TenkanPeriod)[0] + MIN(Input, TenkanPeriod)[0]) / 2;
