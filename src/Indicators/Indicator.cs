@@ -10,7 +10,7 @@ using NinjaTrader.NinjaScript.DrawingTools;
 namespace NinjaTrader.NinjaScript.Indicators
 {
 	/// <summary>
-	/// The base every indicator derives from, and the host of the indicator factories. Each
+	/// The base every indicator derives from: the plot helpers they share, and the indicator factories. Each
 	/// indicator has two overloads: one on this script's Input, the other on a given series. The
 	/// second hands back the cached instance whose parameters and input are equal, so identical
 	/// calls share one instance; otherwise it creates one, sets its parameters and caches it.
@@ -70,6 +70,15 @@ namespace NinjaTrader.NinjaScript.Indicators
 		protected void LabelPlot(string tag, string text, int plot, int shift, SimpleFont font)
 		{
 			Draw.Text(this, tag, false, text, -shift, Values[plot][0], 0, Plots[plot].Brush, font, TextAlignment.Left, Brushes.Transparent, Brushes.Transparent, 0);
+		}
+
+		/// <summary>A plot's brush at the given opacity. Plot brushes are usually frozen, so it is a clone, frozen in turn.</summary>
+		protected Brush PlotBrushWithOpacity(int plot, double opacity)
+		{
+			Brush brush = Plots[plot].Brush.Clone();
+			brush.Opacity = opacity;
+			brush.Freeze();
+			return brush;
 		}
 
 		public WoodiesCCI WoodiesCCI(int chopIndicatorWidth, int neutralBars, int period, int periodEma, int periodLinReg, int periodTurbo, int sideWinderLimit0, int sideWinderLimit1, int sideWinderWidth)

@@ -87,12 +87,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 				slotBrush = Brushes.SlateGray;
 				lineBrushes = new Brush[3];
 				for (int i = 0; i < 3; i++)
-				{
-					// Plot brushes are usually frozen, so the transparent one is a clone.
-					lineBrushes[i] = Plots[i].Brush.Clone();
-					lineBrushes[i].Opacity = (100 - ELineTransparency) / 100.0;
-					lineBrushes[i].Freeze();
-				}
+					lineBrushes[i] = PlotBrushWithOpacity(i, (100 - ELineTransparency) / 100.0);
 			}
 		}
 

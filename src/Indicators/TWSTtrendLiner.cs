@@ -59,14 +59,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 			{
 				down = new Direction { IsDown = true };
 				up = new Direction();
-				fadedBrushes = new Brush[2];
-				for (int i = 0; i < 2; i++)
-				{
-					// Plot brushes are usually frozen, so the faded one is a clone.
-					fadedBrushes[i] = Plots[i].Brush.Clone();
-					fadedBrushes[i].Opacity = OldTrendsOpacity / 100.0;
-					fadedBrushes[i].Freeze();
-				}
+				fadedBrushes = new[] { PlotBrushWithOpacity(0, OldTrendsOpacity / 100.0), PlotBrushWithOpacity(1, OldTrendsOpacity / 100.0) };
 			}
 		}
 
