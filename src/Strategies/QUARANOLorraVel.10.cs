@@ -430,13 +430,9 @@ namespace NinjaTrader.NinjaScript.Strategies
 		public bool pDailyMaxGain_On
 		{ get; set; }
 		
-		/// <summary>
-		/// ResourceType points Display at NinjaTrader.Custom.Resource, so Name and Description are
-		/// looked up there as resource keys and not shown as literal text.
-		/// </summary>
 		[NinjaScriptPropertyAttribute]
 		[Range(0, double.MaxValue)]
-		[Display(ResourceType = typeof(NinjaTrader.Custom.Resource), Name="02_Daily ProfitLimt", Description="DailyMaxGain", Order=83, GroupName="D#4_Daily_PnL_Limit")]
+		[Display(Name="02_Daily ProfitLimt", Description="DailyMaxGain", Order=83, GroupName="D#4_Daily_PnL_Limit")]
 		public double pDailyMaxGain_Amt
 		{ get; set; }
 		
@@ -449,12 +445,9 @@ namespace NinjaTrader.NinjaScript.Strategies
 		public bool pDailyMaxLoss_On
 		{ get; set; }
 		
-		/// <summary>
-		/// ResourceType sends the Name and Description lookup to NinjaTrader.Custom.Resource.
-		/// </summary>
 		[NinjaScriptPropertyAttribute]
 		[Range(0, double.MaxValue)]
-		[Display(ResourceType = typeof(NinjaTrader.Custom.Resource), Name="04_Daily LossLimt", Description="DailyMaxLoss", Order=85, GroupName="D#4_Daily_PnL_Limit")]
+		[Display(Name="04_Daily LossLimt", Description="DailyMaxLoss", Order=85, GroupName="D#4_Daily_PnL_Limit")]
 		public double pDailyMaxLoss_Amt
 		{ get; set; }
 		#endregion
