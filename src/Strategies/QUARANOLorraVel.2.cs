@@ -29,8 +29,8 @@ namespace NinjaTrader.NinjaScript.Strategies
         /// <summary>
         /// The platform calls this on each state change. SetDefaults fills the property defaults,
         /// Configure builds the P&amp;L font, and DataLoaded builds the indicators and registers
-        /// every stop and target. Realtime adds the chart buttons on the UI thread, and Terminated
-        /// removes them again.
+        /// every stop and target. Realtime hands the historical order references over to their
+        /// live orders and adds the chart buttons on the UI thread; Terminated removes them again.
         /// </summary>
         protected override void OnStateChange()
         {
@@ -68,42 +68,6 @@ namespace NinjaTrader.NinjaScript.Strategies
                 // A fresh instance is built for each optimization iteration, so fields such as the
                 // order references and indicator handles never carry over between runs.
                 this.IsInstantiatedOnEachOptimizationIteration = true;
-                if (State == State.Realtime)
-				{
-                    if (entryOrder != null)
-                        entryOrder			= GetRealtimeOrder(entryOrder);
-                    if (stopOrder != null)
-                        stopOrder			= GetRealtimeOrder(stopOrder);
-                    if (targetOrder != null)
-                        targetOrder			= GetRealtimeOrder(targetOrder);
-                    if (entryOrder2 != null)
-                        entryOrder2			= GetRealtimeOrder(entryOrder2);
-                    if (stopOrder_2 != null)
-                        stopOrder_2			= GetRealtimeOrder(stopOrder_2);
-                    if (targetOrder_2 != null)
-                        targetOrder_2		= GetRealtimeOrder(targetOrder_2);
-                    if (entryOrder3 != null)
-                        entryOrder3			= GetRealtimeOrder(entryOrder3);
-                    if (stopOrder_3 != null)
-                        stopOrder_3			= GetRealtimeOrder(stopOrder_3);
-                    if (targetOrder_3 != null)
-                        targetOrder_3		= GetRealtimeOrder(targetOrder_3);
-                    if (entryOrder4 != null)
-                        entryOrder4			= GetRealtimeOrder(entryOrder4);
-                    if (stopOrder_4 != null)
-                        stopOrder_4			= GetRealtimeOrder(stopOrder_4);
-                    if (targetOrder_4 != null)
-                        targetOrder_4		= GetRealtimeOrder(targetOrder_4);
-				}
-				if (State == State.Realtime)
-				{
-					if (entryOrder != null)
-                        entryOrder			= GetRealtimeOrder(entryOrder);
-					if (stopOrder != null)
-						stopOrder			= GetRealtimeOrder(stopOrder);
-					if (targetOrder != null)
-						targetOrder			= GetRealtimeOrder(targetOrder);
-				}
                 pPremStochFast = 30;
                 pEntryOrder_Type							= vQUARANOLorraVel_EntryOrder_Type.Limit;
                 pEntryOffset_Ticks							= 0;
@@ -1219,6 +1183,42 @@ if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe =
 ///// USER INTERFACE VISUALS and BUTTONS
         else if (State == State.Realtime)
 		{
+                if (State == State.Realtime)
+				{
+                    if (entryOrder != null)
+                        entryOrder			= GetRealtimeOrder(entryOrder);
+                    if (stopOrder != null)
+                        stopOrder			= GetRealtimeOrder(stopOrder);
+                    if (targetOrder != null)
+                        targetOrder			= GetRealtimeOrder(targetOrder);
+                    if (entryOrder2 != null)
+                        entryOrder2			= GetRealtimeOrder(entryOrder2);
+                    if (stopOrder_2 != null)
+                        stopOrder_2			= GetRealtimeOrder(stopOrder_2);
+                    if (targetOrder_2 != null)
+                        targetOrder_2		= GetRealtimeOrder(targetOrder_2);
+                    if (entryOrder3 != null)
+                        entryOrder3			= GetRealtimeOrder(entryOrder3);
+                    if (stopOrder_3 != null)
+                        stopOrder_3			= GetRealtimeOrder(stopOrder_3);
+                    if (targetOrder_3 != null)
+                        targetOrder_3		= GetRealtimeOrder(targetOrder_3);
+                    if (entryOrder4 != null)
+                        entryOrder4			= GetRealtimeOrder(entryOrder4);
+                    if (stopOrder_4 != null)
+                        stopOrder_4			= GetRealtimeOrder(stopOrder_4);
+                    if (targetOrder_4 != null)
+                        targetOrder_4		= GetRealtimeOrder(targetOrder_4);
+				}
+				if (State == State.Realtime)
+				{
+					if (entryOrder != null)
+                        entryOrder			= GetRealtimeOrder(entryOrder);
+					if (stopOrder != null)
+						stopOrder			= GetRealtimeOrder(stopOrder);
+					if (targetOrder != null)
+						targetOrder			= GetRealtimeOrder(targetOrder);
+				}
 					// WPF controls must be created on the chart's UI thread, so all of this runs
 					// through the dispatcher. Without a chart nothing is built.
 					if (ChartControl != null)
@@ -1368,9 +1368,6 @@ if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe =
 							// The chart window is kept in a field so Terminated can remove the
 							// menu items from the same window.
 							chartWindow = System.Windows.Window.GetWindow(ChartControl.Parent) as NinjaTrader.Gui.Chart.Chart;
-							// Manually_trades and btnEntries are created and wired above but not
-							// added to the menu here. Removing them at termination is therefore a
-							// no-op.
 							chartWindow.MainMenu.Add(myQuantityUpDown1);
 							chartWindow.MainMenu.Add(myQuantityUpDown2);
 							chartWindow.MainMenu.Add(myQuantityUpDown3);
@@ -1380,6 +1377,8 @@ if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe =
 							chartWindow.MainMenu.Add(btnStrategySettings);
 							chartWindow.MainMenu.Add(Daily_PLT);
 							chartWindow.MainMenu.Add(Daily_LOSS);
+							chartWindow.MainMenu.Add(Manually_trades);
+							chartWindow.MainMenu.Add(btnEntries);
 							// The grid is registered last. This keeps line 1144 from seeing a
 							// half-built panel.
 							UserControlCollection.Add(myGrid);
