@@ -297,48 +297,48 @@ namespace NinjaTrader.NinjaScript.Strategies
 		}
 		
 		/// <summary>
-		/// Each button is removed from the chart menu and its Click handler is detached, so the
+		/// Each button that was built is removed from the chart menu and its Click handler detached, so the
 		/// removed buttons no longer call into this strategy.
 		/// </summary>
 		private void DisposeCleanUp(){
-				 if(btnExitTrades!= null){		chartWindow.MainMenu.Remove(btnExitTrades);}
-			   btnExitTrades.Click -= new RoutedEventHandler(btnExitTradesClick);
+				 if(btnExitTrades!= null){		chartWindow.MainMenu.Remove(btnExitTrades);
+			   btnExitTrades.Click -= new RoutedEventHandler(btnExitTradesClick);}
 			
-				 if(Close_1!= null){		chartWindow.MainMenu.Remove(Close_1);}
-			   Close_1.Click -= new RoutedEventHandler(Close_1Click);
+				 if(Close_1!= null){		chartWindow.MainMenu.Remove(Close_1);
+			   Close_1.Click -= new RoutedEventHandler(Close_1Click);}
 			
-				 if(Close_2!= null){		chartWindow.MainMenu.Remove(Close_2);}
-			   Close_2.Click -= new RoutedEventHandler(Close_2Click);
+				 if(Close_2!= null){		chartWindow.MainMenu.Remove(Close_2);
+			   Close_2.Click -= new RoutedEventHandler(Close_2Click);}
 			
-				 if(Close_3!= null){		chartWindow.MainMenu.Remove(Close_3);}
-			   Close_3.Click -= new RoutedEventHandler(Close_3Click);
+				 if(Close_3!= null){		chartWindow.MainMenu.Remove(Close_3);
+			   Close_3.Click -= new RoutedEventHandler(Close_3Click);}
 			
-				 if(Close_4!= null){		chartWindow.MainMenu.Remove(Close_4);}
-			   Close_4.Click -= new RoutedEventHandler(Close_4Click);
+				 if(Close_4!= null){		chartWindow.MainMenu.Remove(Close_4);
+			   Close_4.Click -= new RoutedEventHandler(Close_4Click);}
 			
-				 if(btnBUYTrades!= null){		chartWindow.MainMenu.Remove(btnBUYTrades);}
-			   btnBUYTrades.Click -= new RoutedEventHandler(btnBUYTradesClick);
+				 if(btnBUYTrades!= null){		chartWindow.MainMenu.Remove(btnBUYTrades);
+			   btnBUYTrades.Click -= new RoutedEventHandler(btnBUYTradesClick);}
 			
-				 if(btnSELLTrades!= null){		chartWindow.MainMenu.Remove(btnSELLTrades);}
-			   btnSELLTrades.Click -= new RoutedEventHandler(btnSELLTradesClick);
+				 if(btnSELLTrades!= null){		chartWindow.MainMenu.Remove(btnSELLTrades);
+			   btnSELLTrades.Click -= new RoutedEventHandler(btnSELLTradesClick);}
 			
-				 if(btnEntries!= null){		chartWindow.MainMenu.Remove(btnEntries);}
-			   btnEntries.Click -= new RoutedEventHandler(btnEntriesClick);
+				 if(btnEntries!= null){		chartWindow.MainMenu.Remove(btnEntries);
+			   btnEntries.Click -= new RoutedEventHandler(btnEntriesClick);}
 			
-				 if(BEvenStop!= null){		chartWindow.MainMenu.Remove(BEvenStop);}
-			   BEvenStop.Click -= new RoutedEventHandler(BEvenStopClick);
+				 if(BEvenStop!= null){		chartWindow.MainMenu.Remove(BEvenStop);
+			   BEvenStop.Click -= new RoutedEventHandler(BEvenStopClick);}
 			
-				 if(ReversTrade!= null){		chartWindow.MainMenu.Remove(ReversTrade);}
-			   ReversTrade.Click -= new RoutedEventHandler(ReversTradeClick);
+				 if(ReversTrade!= null){		chartWindow.MainMenu.Remove(ReversTrade);
+			   ReversTrade.Click -= new RoutedEventHandler(ReversTradeClick);}
 			
-				 if(btnExitTrades!= null){		chartWindow.MainMenu.Remove(btnExitTrades);}
-			   btnExitTrades.Click -= new RoutedEventHandler(btnExitTradesClick);
+				 if(btnExitTrades!= null){		chartWindow.MainMenu.Remove(btnExitTrades);
+			   btnExitTrades.Click -= new RoutedEventHandler(btnExitTradesClick);}
 			
-				 if(btnExitTrades!= null){		chartWindow.MainMenu.Remove(btnExitTrades);}
-			   btnExitTrades.Click -= new RoutedEventHandler(btnExitTradesClick);
+				 if(btnExitTrades!= null){		chartWindow.MainMenu.Remove(btnExitTrades);
+			   btnExitTrades.Click -= new RoutedEventHandler(btnExitTradesClick);}
 			
-				 if(btnExitTrades!= null){		chartWindow.MainMenu.Remove(btnExitTrades);}
-			   btnExitTrades.Click -= new RoutedEventHandler(btnExitTradesClick);
+				 if(btnExitTrades!= null){		chartWindow.MainMenu.Remove(btnExitTrades);
+			   btnExitTrades.Click -= new RoutedEventHandler(btnExitTradesClick);}
 		}
 		#endregion
 	}
