@@ -308,6 +308,8 @@ namespace NinjaTrader.NinjaScript.Strategies
 		    chartWindow.MainMenu.Add(btnStrategySettings);
 		    chartWindow.MainMenu.Add(Daily_PLT);
 		    chartWindow.MainMenu.Add(Daily_LOSS);
+		    chartWindow.MainMenu.Add(Manually_trades);
+		    chartWindow.MainMenu.Add(btnEntries);
 		    // The grid is added to the chart only after all its buttons are in place, so it never
 		    // shows half built.
 		    UserControlCollection.Add(myGrid);
