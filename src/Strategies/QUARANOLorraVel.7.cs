@@ -30,7 +30,7 @@ namespace NinjaTrader.NinjaScript.Strategies {
             if (order.Name == "LE1" || order.Name == "LM_E1" || order.Name == "TLE1" || order.Name == "SE1" || order.Name == "SM_E1" || order.Name == "TSE1") {
                 this.entryOrder = order;
                 // Only a cancel with nothing filled frees the slot; a partly filled cancel keeps
-                // the order, and clearing any stage resets the shared fill count.
+                // the order, and clearing a stage resets that stage's fill count.
                 if (order.OrderState == OrderState.Cancelled && order.Filled == 0) {
                     this.entryOrder = null;
                     this.sumFilled = 0;
@@ -40,21 +40,21 @@ namespace NinjaTrader.NinjaScript.Strategies {
                 this.entryOrder2 = order;
                 if (order.OrderState == OrderState.Cancelled && order.Filled == 0) {
                     this.entryOrder2 = null;
-                    this.sumFilled = 0;
+                    this.sumFilled2 = 0;
                 }
             }
             if (order.Name == "LE3" || order.Name == "LM_E3" || order.Name == "TLE3" || order.Name == "SE3" || order.Name == "SM_E3" || order.Name == "TSE3") {
                 this.entryOrder3 = order;
                 if (order.OrderState == OrderState.Cancelled && order.Filled == 0) {
                     this.entryOrder3 = null;
-                    this.sumFilled = 0;
+                    this.sumFilled3 = 0;
                 }
             }
             if (order.Name == "LE4" || order.Name == "LM_E4" || order.Name == "TLE4" || order.Name == "SE4" || order.Name == "SM_E4" || order.Name == "TSE4") {
                 this.entryOrder4 = order;
                 if (order.OrderState == OrderState.Cancelled && order.Filled == 0) {
                     this.entryOrder4 = null;
-                    this.sumFilled = 0;
+                    this.sumFilled4 = 0;
                 }
             }
         }

@@ -45,19 +45,20 @@ namespace NinjaTrader.NinjaScript.Strategies
 								// All six calls share the same quantity test and differ only in
 								// the entry signal name they exit from. An exit is tied to its
 								// fromEntrySignal name, so only the call whose name matches the
-								// entry actually in force has a position to act on.
+								// entry actually in force has a position to act on; the others hand
+								// back no order, and the reference keeps the one that did.
 								if (pEntry_1_Qty > 0)
-									stopOrder = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pStopLoss_Ticks * TickSize), "LStop_#1","LE1");
+									stopOrder = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pStopLoss_Ticks * TickSize), "LStop_#1","LE1") ?? stopOrder;
 								if (pEntry_1_Qty > 0)
-									stopOrder = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pStopLoss_Ticks * TickSize), "LT2_Stop_#1","TLE1");
+									stopOrder = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pStopLoss_Ticks * TickSize), "LT2_Stop_#1","TLE1") ?? stopOrder;
 								if (pEntry_1_Qty > 0)
-									stopOrder = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pStopLoss_Ticks * TickSize), "LM_Stop_#1","LM_E1");
+									stopOrder = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pStopLoss_Ticks * TickSize), "LM_Stop_#1","LM_E1") ?? stopOrder;
 								if (pEntry_1_Qty > 0)	
-									stopOrder = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pStopLoss_Ticks * TickSize), "S_Stop_#1","SE1");
+									stopOrder = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pStopLoss_Ticks * TickSize), "S_Stop_#1","SE1") ?? stopOrder;
 								if (pEntry_1_Qty > 0)
-									stopOrder = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pStopLoss_Ticks * TickSize), "ST2_Stop_#1","TSE1");
+									stopOrder = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pStopLoss_Ticks * TickSize), "ST2_Stop_#1","TSE1") ?? stopOrder;
 								if (pEntry_1_Qty > 0)
-									stopOrder = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pStopLoss_Ticks * TickSize), "SM_Stop_#1","SM_E1");
+									stopOrder = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pStopLoss_Ticks * TickSize), "SM_Stop_#1","SM_E1") ?? stopOrder;
 				
 							}
 							// The target side has its own type switch, so a stop can be placed
@@ -65,17 +66,17 @@ namespace NinjaTrader.NinjaScript.Strategies
 							if (ProfT_1_Currency == vQUARANOLorraVel_ProfTrgt_Type.Ticks)
 							{
 								if (pEntry_1_Qty > 0)
-									targetOrder = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_1_Ticks * TickSize), "LTarget_#1","LE1");
+									targetOrder = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_1_Ticks * TickSize), "LTarget_#1","LE1") ?? targetOrder;
 								if (pEntry_1_Qty > 0)
-									targetOrder = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_1_Ticks * TickSize), "LT2_Target_#1","TLE1");
+									targetOrder = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_1_Ticks * TickSize), "LT2_Target_#1","TLE1") ?? targetOrder;
 								if (pEntry_1_Qty > 0)
-									targetOrder = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_1_Ticks * TickSize), "LM_Target_#1","LM_E1");
+									targetOrder = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_1_Ticks * TickSize), "LM_Target_#1","LM_E1") ?? targetOrder;
 								if (pEntry_1_Qty > 0)
-									targetOrder = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_1_Ticks * TickSize), "STarget_#1","SE1");
+									targetOrder = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_1_Ticks * TickSize), "STarget_#1","SE1") ?? targetOrder;
 								if (pEntry_1_Qty > 0)
-									targetOrder = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_1_Ticks * TickSize), "ST2_Target_#1","TSE1");
+									targetOrder = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_1_Ticks * TickSize), "ST2_Target_#1","TSE1") ?? targetOrder;
 								if (pEntry_1_Qty > 0)
-									targetOrder = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_1_Ticks * TickSize), "SM_Target_#1","SM_E1");
+									targetOrder = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_1_Ticks * TickSize), "SM_Target_#1","SM_E1") ?? targetOrder;
 					    }
 				  } 
 					else if (execution.Order.OrderState == NinjaTrader.Cbi.OrderState.Filled && sumFilled == execution.Order.Filled)
@@ -83,33 +84,33 @@ namespace NinjaTrader.NinjaScript.Strategies
 						if (pStopLoss_Type == vQUARANOLorraVel_StopLoss_Type.StopLoss_Ticks)
 			    	{
 								if (pEntry_1_Qty > 0)
-									stopOrder = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pStopLoss_Ticks * TickSize), "LStop_#1","LE1");
+									stopOrder = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pStopLoss_Ticks * TickSize), "LStop_#1","LE1") ?? stopOrder;
 								if (pEntry_1_Qty > 0)
-									stopOrder = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pStopLoss_Ticks * TickSize), "LT2_Stop_#1","TLE1");
+									stopOrder = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pStopLoss_Ticks * TickSize), "LT2_Stop_#1","TLE1") ?? stopOrder;
 								if (pEntry_1_Qty > 0)
-									stopOrder = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pStopLoss_Ticks * TickSize), "LM_Stop_#1","LM_E1");						
+									stopOrder = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pStopLoss_Ticks * TickSize), "LM_Stop_#1","LM_E1") ?? stopOrder;						
 								if (pEntry_1_Qty > 0)	
-									stopOrder = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pStopLoss_Ticks * TickSize), "S_Stop_#1","SE1");
+									stopOrder = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pStopLoss_Ticks * TickSize), "S_Stop_#1","SE1") ?? stopOrder;
 								if (pEntry_1_Qty > 0)
-									stopOrder = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pStopLoss_Ticks * TickSize), "ST2_Stop_#1","TSE1");
+									stopOrder = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pStopLoss_Ticks * TickSize), "ST2_Stop_#1","TSE1") ?? stopOrder;
 								if (pEntry_1_Qty > 0)
-									stopOrder = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pStopLoss_Ticks * TickSize), "SM_Stop_#1","SM_E1");
+									stopOrder = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pStopLoss_Ticks * TickSize), "SM_Stop_#1","SM_E1") ?? stopOrder;
 						
 							}
 							if (ProfT_1_Currency == vQUARANOLorraVel_ProfTrgt_Type.Ticks)
 							{
 								if (pEntry_1_Qty > 0)
-									targetOrder = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_1_Ticks * TickSize), "LTarget_#1","LE1");
+									targetOrder = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_1_Ticks * TickSize), "LTarget_#1","LE1") ?? targetOrder;
 								if (pEntry_1_Qty > 0)
-									targetOrder = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_1_Ticks * TickSize), "LT2_Target_#1","TLE1");
+									targetOrder = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_1_Ticks * TickSize), "LT2_Target_#1","TLE1") ?? targetOrder;
 								if (pEntry_1_Qty > 0)
-									targetOrder = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_1_Ticks * TickSize), "LM_Target_#1","LM_E1");
+									targetOrder = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_1_Ticks * TickSize), "LM_Target_#1","LM_E1") ?? targetOrder;
 								if (pEntry_1_Qty > 0)
-									targetOrder = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_1_Ticks * TickSize), "STarget_#1","SE1");
+									targetOrder = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_1_Ticks * TickSize), "STarget_#1","SE1") ?? targetOrder;
 								if (pEntry_1_Qty > 0)
-									targetOrder = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_1_Ticks * TickSize), "ST2_Target_#1","TSE1");
+									targetOrder = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_1_Ticks * TickSize), "ST2_Target_#1","TSE1") ?? targetOrder;
 								if (pEntry_1_Qty > 0)
-									targetOrder = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_1_Ticks * TickSize), "SM_Target_#1","SM_E1");
+									targetOrder = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_1_Ticks * TickSize), "SM_Target_#1","SM_E1") ?? targetOrder;
 					    }
 					}
 					
@@ -120,8 +121,8 @@ namespace NinjaTrader.NinjaScript.Strategies
 				  if (execution.Order.OrderState != NinjaTrader.Cbi.OrderState.PartFilled && sumFilled == execution.Order.Filled)
 				  {
 				    entryOrder = null;
-				    // sumFilled is one counter used by all four entry blocks. It must return to
-				    // zero before the next entry's executions are summed.
+				    // Each entry has its own counter; it returns to zero before the entry's next
+				    // order is summed.
 				    sumFilled = 0;
 				  }
 				}
@@ -134,87 +135,87 @@ namespace NinjaTrader.NinjaScript.Strategies
 				// Same precedence as entry 1: a cancelled order counts only if part of it filled.
 				if (execution.Order.OrderState == OrderState.Filled || execution.Order.OrderState == OrderState.PartFilled || execution.Order.OrderState == NinjaTrader.Cbi.OrderState.Cancelled && execution.Order.Filled > 0)
 				{
-					// The same shared sumFilled as entry 1. This relies on it having been reset
-					// when the previous entry completed.
-					sumFilled += execution.Quantity;
+					// Entry 2 sums its executions in its own counter, so fills of the other
+					// entries arriving meanwhile do not mix into it.
+					sumFilled2 += execution.Quantity;
 				
 					if (execution.Order.OrderState == NinjaTrader.Cbi.OrderState.PartFilled)
 					{ 
 						if (bStopLoss_Type == vQUARANOLorraVel_StopLoss_Type.StopLoss_Ticks)
 			    	{
 							    if (pEntry_2_Qty > 0)
-								    stopOrder_2 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (bStopLoss_Ticks * TickSize), "LStop_#2","LE2");
+								    stopOrder_2 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (bStopLoss_Ticks * TickSize), "LStop_#2","LE2") ?? stopOrder_2;
 							    if (pEntry_2_Qty > 0)
-								    stopOrder_2 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (bStopLoss_Ticks * TickSize), "LT2_Stop_#2","TLE2");
+								    stopOrder_2 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (bStopLoss_Ticks * TickSize), "LT2_Stop_#2","TLE2") ?? stopOrder_2;
 							    if (pEntry_2_Qty > 0)
-								    stopOrder_2 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (bStopLoss_Ticks * TickSize), "LM_Stop_#2","LM_E2");
+								    stopOrder_2 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (bStopLoss_Ticks * TickSize), "LM_Stop_#2","LM_E2") ?? stopOrder_2;
 							    if (pEntry_2_Qty > 0)	
-								    stopOrder_2 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (bStopLoss_Ticks * TickSize), "S_Stop_#2","SE2");
+								    stopOrder_2 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (bStopLoss_Ticks * TickSize), "S_Stop_#2","SE2") ?? stopOrder_2;
 							    if (pEntry_2_Qty > 0)
-								    stopOrder_2 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (bStopLoss_Ticks * TickSize), "ST2_Stop_#2","TSE2");
+								    stopOrder_2 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (bStopLoss_Ticks * TickSize), "ST2_Stop_#2","TSE2") ?? stopOrder_2;
 							    if (pEntry_2_Qty > 0)
-								    stopOrder_2 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (bStopLoss_Ticks * TickSize), "SM_Stop_#2","SM_E2");
+								    stopOrder_2 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (bStopLoss_Ticks * TickSize), "SM_Stop_#2","SM_E2") ?? stopOrder_2;
 				
 						  }
 							if (ProfT_2_Currency == vQUARANOLorraVel_ProfTrgt_Type.Ticks)
 							{
 								    if (pEntry_2_Qty > 0)
-									    targetOrder_2 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_2_Ticks * TickSize), "LTarget_#2","LE2");
+									    targetOrder_2 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_2_Ticks * TickSize), "LTarget_#2","LE2") ?? targetOrder_2;
 								    if (pEntry_2_Qty > 0)
-									    targetOrder_2 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_2_Ticks * TickSize), "LT2_Target_#2","TLE2");
+									    targetOrder_2 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_2_Ticks * TickSize), "LT2_Target_#2","TLE2") ?? targetOrder_2;
 								    if (pEntry_2_Qty > 0)
-									    targetOrder_2 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_2_Ticks * TickSize), "LM_Target_#2","LM_E2");
+									    targetOrder_2 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_2_Ticks * TickSize), "LM_Target_#2","LM_E2") ?? targetOrder_2;
 								    if (pEntry_2_Qty > 0)
-									    targetOrder_2 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_2_Ticks * TickSize), "STarget_#2","SE2");
+									    targetOrder_2 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_2_Ticks * TickSize), "STarget_#2","SE2") ?? targetOrder_2;
 								    if (pEntry_2_Qty > 0)
-									    targetOrder_2 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_2_Ticks * TickSize), "ST2_Target_#2","TSE2");
+									    targetOrder_2 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_2_Ticks * TickSize), "ST2_Target_#2","TSE2") ?? targetOrder_2;
 								    if (pEntry_2_Qty > 0)
-									    targetOrder_2 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_2_Ticks * TickSize), "SM_Target_#2","SM_E2");
+									    targetOrder_2 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_2_Ticks * TickSize), "SM_Target_#2","SM_E2") ?? targetOrder_2;
 				
 					    }
 				   }
-				  else if (execution.Order.OrderState == NinjaTrader.Cbi.OrderState.Filled && sumFilled == execution.Order.Filled)
+				  else if (execution.Order.OrderState == NinjaTrader.Cbi.OrderState.Filled && sumFilled2 == execution.Order.Filled)
 				  { 
 					    if (bStopLoss_Type == vQUARANOLorraVel_StopLoss_Type.StopLoss_Ticks)
 			    	  {
 							    if (pEntry_2_Qty > 0)
-								    stopOrder_2 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (bStopLoss_Ticks * TickSize), "LStop_#2","LE2");
+								    stopOrder_2 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (bStopLoss_Ticks * TickSize), "LStop_#2","LE2") ?? stopOrder_2;
 							    if (pEntry_2_Qty > 0)
-								    stopOrder_2 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (bStopLoss_Ticks * TickSize), "LT2_Stop_#2","TLE2");
+								    stopOrder_2 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (bStopLoss_Ticks * TickSize), "LT2_Stop_#2","TLE2") ?? stopOrder_2;
 							    if (pEntry_2_Qty > 0)
-								    stopOrder_2 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (bStopLoss_Ticks * TickSize), "LM_Stop_#2","LM_E2");				
+								    stopOrder_2 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (bStopLoss_Ticks * TickSize), "LM_Stop_#2","LM_E2") ?? stopOrder_2;				
 							    if (pEntry_2_Qty > 0)	
-								    stopOrder_2 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (bStopLoss_Ticks * TickSize), "S_Stop_#2","SE2");
+								    stopOrder_2 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (bStopLoss_Ticks * TickSize), "S_Stop_#2","SE2") ?? stopOrder_2;
 							    if (pEntry_2_Qty > 0)
-								    stopOrder_2 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (bStopLoss_Ticks * TickSize), "ST2_Stop_#2","TSE2");
+								    stopOrder_2 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (bStopLoss_Ticks * TickSize), "ST2_Stop_#2","TSE2") ?? stopOrder_2;
 							    if (pEntry_2_Qty > 0)
-								    stopOrder_2 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (bStopLoss_Ticks * TickSize), "SM_Stop_#2","SM_E2");
+								    stopOrder_2 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (bStopLoss_Ticks * TickSize), "SM_Stop_#2","SM_E2") ?? stopOrder_2;
 				
 						  }
 							if (ProfT_2_Currency == vQUARANOLorraVel_ProfTrgt_Type.Ticks)
 							{
 								    if (pEntry_2_Qty > 0)
-									    targetOrder_2 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_2_Ticks * TickSize), "LTarget_#2","LE2");
+									    targetOrder_2 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_2_Ticks * TickSize), "LTarget_#2","LE2") ?? targetOrder_2;
 								    if (pEntry_2_Qty > 0)
-									    targetOrder_2 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_2_Ticks * TickSize), "LT2_Target_#2","TLE2");
+									    targetOrder_2 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_2_Ticks * TickSize), "LT2_Target_#2","TLE2") ?? targetOrder_2;
 								    if (pEntry_2_Qty > 0)
-									    targetOrder_2 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_2_Ticks * TickSize), "LM_Target_#2","LM_E2");
+									    targetOrder_2 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_2_Ticks * TickSize), "LM_Target_#2","LM_E2") ?? targetOrder_2;
 								    if (pEntry_2_Qty > 0)
-									    targetOrder_2 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_2_Ticks * TickSize), "STarget_#2","SE2");
+									    targetOrder_2 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_2_Ticks * TickSize), "STarget_#2","SE2") ?? targetOrder_2;
 								    if (pEntry_2_Qty > 0)
-									    targetOrder_2 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_2_Ticks * TickSize), "ST2_Target_#2","TSE2");
+									    targetOrder_2 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_2_Ticks * TickSize), "ST2_Target_#2","TSE2") ?? targetOrder_2;
 								    if (pEntry_2_Qty > 0)
-									    targetOrder_2 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_2_Ticks * TickSize), "SM_Target_#2","SM_E2");
+									    targetOrder_2 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_2_Ticks * TickSize), "SM_Target_#2","SM_E2") ?? targetOrder_2;
 				
 						  }
 					}
 
-				  // Entry 2's reference is released under the same rule as entry 1, and the shared
-				  // counter is reset for the next entry.
-				  if (execution.Order.OrderState != NinjaTrader.Cbi.OrderState.PartFilled && sumFilled == execution.Order.Filled)
+				  // Entry 2's reference is released under the same rule as entry 1, and its
+				  // counter is reset for its next order.
+				  if (execution.Order.OrderState != NinjaTrader.Cbi.OrderState.PartFilled && sumFilled2 == execution.Order.Filled)
 				  {
 				   entryOrder2 = null;
-				   sumFilled = 0;
+				   sumFilled2 = 0;
 				  }
 				}
 			}
@@ -225,87 +226,87 @@ namespace NinjaTrader.NinjaScript.Strategies
 			if (entryOrder3 != null && entryOrder3 == execution.Order)
 			{
 				// The Cancelled branch needs Filled > 0, so a cancel with nothing filled never
-				// touches sumFilled.
+				// touches sumFilled3.
 				if (execution.Order.OrderState == OrderState.Filled || execution.Order.OrderState == OrderState.PartFilled || execution.Order.OrderState == NinjaTrader.Cbi.OrderState.Cancelled && execution.Order.Filled > 0)
 				{
-					sumFilled += execution.Quantity;
+					sumFilled3 += execution.Quantity;
 				
 					if (execution.Order.OrderState == NinjaTrader.Cbi.OrderState.PartFilled)
 					{ 
 						if (cStopLoss_Type == vQUARANOLorraVel_StopLoss_Type.StopLoss_Ticks)
 			    	{
 							    if (pEntry_3_Qty > 0)
-								    stopOrder_3 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (cStopLoss_Ticks * TickSize), "LStop_#3","LE3");
+								    stopOrder_3 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (cStopLoss_Ticks * TickSize), "LStop_#3","LE3") ?? stopOrder_3;
 							    if (pEntry_3_Qty > 0)
-								    stopOrder_3 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (cStopLoss_Ticks * TickSize), "LT2_Stop_#3","TLE3");
+								    stopOrder_3 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (cStopLoss_Ticks * TickSize), "LT2_Stop_#3","TLE3") ?? stopOrder_3;
 							    if (pEntry_3_Qty > 0)
-								    stopOrder_3 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (cStopLoss_Ticks * TickSize), "LM_Stop_#3","LM_E3");
+								    stopOrder_3 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (cStopLoss_Ticks * TickSize), "LM_Stop_#3","LM_E3") ?? stopOrder_3;
 							    if (pEntry_3_Qty > 0)	
-								    stopOrder_3 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (cStopLoss_Ticks * TickSize), "S_Stop_#3","SE3");
+								    stopOrder_3 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (cStopLoss_Ticks * TickSize), "S_Stop_#3","SE3") ?? stopOrder_3;
 							    if (pEntry_3_Qty > 0)
-								    stopOrder_3 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (cStopLoss_Ticks * TickSize), "ST2_Stop_#3","TSE3");
+								    stopOrder_3 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (cStopLoss_Ticks * TickSize), "ST2_Stop_#3","TSE3") ?? stopOrder_3;
 							    if (pEntry_3_Qty > 0)
-								    stopOrder_3 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (cStopLoss_Ticks * TickSize), "SM_Stop_#3","SM_E3");
+								    stopOrder_3 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (cStopLoss_Ticks * TickSize), "SM_Stop_#3","SM_E3") ?? stopOrder_3;
 				
 						  }
 							if (ProfT_3_Currency == vQUARANOLorraVel_ProfTrgt_Type.Ticks)
 							{
 								    if (pEntry_3_Qty > 0)
-									    targetOrder_3 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_3_Ticks * TickSize), "LTarget_#3","LE3");
+									    targetOrder_3 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_3_Ticks * TickSize), "LTarget_#3","LE3") ?? targetOrder_3;
 								    if (pEntry_3_Qty > 0)
-									    targetOrder_3 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_3_Ticks * TickSize), "LT2_Target_#3","TLE3");
+									    targetOrder_3 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_3_Ticks * TickSize), "LT2_Target_#3","TLE3") ?? targetOrder_3;
 								    if (pEntry_3_Qty > 0)
-									    targetOrder_3 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_3_Ticks * TickSize), "LM_Target_#3","LM_E3");
+									    targetOrder_3 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_3_Ticks * TickSize), "LM_Target_#3","LM_E3") ?? targetOrder_3;
 								    if (pEntry_3_Qty > 0)
-									    targetOrder_3 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_3_Ticks * TickSize), "STarget_#3","SE3");
+									    targetOrder_3 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_3_Ticks * TickSize), "STarget_#3","SE3") ?? targetOrder_3;
 								    if (pEntry_3_Qty > 0)
-									    targetOrder_3 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_3_Ticks * TickSize), "ST2_Target_#3","TSE3");
+									    targetOrder_3 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_3_Ticks * TickSize), "ST2_Target_#3","TSE3") ?? targetOrder_3;
 								    if (pEntry_3_Qty > 0)
-									    targetOrder_3 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_3_Ticks * TickSize), "SM_Target_#3","SM_E3");
+									    targetOrder_3 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_3_Ticks * TickSize), "SM_Target_#3","SM_E3") ?? targetOrder_3;
 				
 					    }
 				   }
-				  else if (execution.Order.OrderState == NinjaTrader.Cbi.OrderState.Filled && sumFilled == execution.Order.Filled)
+				  else if (execution.Order.OrderState == NinjaTrader.Cbi.OrderState.Filled && sumFilled3 == execution.Order.Filled)
 				  { 
 					    if (cStopLoss_Type == vQUARANOLorraVel_StopLoss_Type.StopLoss_Ticks)
 			    	  {
 							    if (pEntry_3_Qty > 0)
-								    stopOrder_3 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (cStopLoss_Ticks * TickSize), "LStop_#3","LE3");
+								    stopOrder_3 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (cStopLoss_Ticks * TickSize), "LStop_#3","LE3") ?? stopOrder_3;
 							    if (pEntry_3_Qty > 0)
-								    stopOrder_3 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (cStopLoss_Ticks * TickSize), "LT2_Stop_#3","TLE3");
+								    stopOrder_3 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (cStopLoss_Ticks * TickSize), "LT2_Stop_#3","TLE3") ?? stopOrder_3;
 							    if (pEntry_3_Qty > 0)
-								    stopOrder_3 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (cStopLoss_Ticks * TickSize), "LM_Stop_#3","LM_E3");				
+								    stopOrder_3 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (cStopLoss_Ticks * TickSize), "LM_Stop_#3","LM_E3") ?? stopOrder_3;				
 							    if (pEntry_3_Qty > 0)	
-								    stopOrder_3 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (cStopLoss_Ticks * TickSize), "S_Stop_#3","SE3");
+								    stopOrder_3 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (cStopLoss_Ticks * TickSize), "S_Stop_#3","SE3") ?? stopOrder_3;
 							    if (pEntry_3_Qty > 0)
-								    stopOrder_3 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (cStopLoss_Ticks * TickSize), "ST2_Stop_#3","TSE3");
+								    stopOrder_3 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (cStopLoss_Ticks * TickSize), "ST2_Stop_#3","TSE3") ?? stopOrder_3;
 							    if (pEntry_3_Qty > 0)
-								    stopOrder_3 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (cStopLoss_Ticks * TickSize), "SM_Stop_#3","SM_E3");
+								    stopOrder_3 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (cStopLoss_Ticks * TickSize), "SM_Stop_#3","SM_E3") ?? stopOrder_3;
 				
 						  }
 							if (ProfT_3_Currency == vQUARANOLorraVel_ProfTrgt_Type.Ticks)
 							{
 								    if (pEntry_3_Qty > 0)
-									    targetOrder_3 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_3_Ticks * TickSize), "LTarget_#3","LE3");
+									    targetOrder_3 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_3_Ticks * TickSize), "LTarget_#3","LE3") ?? targetOrder_3;
 								    if (pEntry_3_Qty > 0)
-									    targetOrder_3 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_3_Ticks * TickSize), "LT2_Target_#3","TLE3");
+									    targetOrder_3 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_3_Ticks * TickSize), "LT2_Target_#3","TLE3") ?? targetOrder_3;
 								    if (pEntry_3_Qty > 0)
-									    targetOrder_3 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_3_Ticks * TickSize), "LM_Target_#3","LM_E3");
+									    targetOrder_3 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_3_Ticks * TickSize), "LM_Target_#3","LM_E3") ?? targetOrder_3;
 								    if (pEntry_3_Qty > 0)
-									    targetOrder_3 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_3_Ticks * TickSize), "STarget_#3","SE3");
+									    targetOrder_3 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_3_Ticks * TickSize), "STarget_#3","SE3") ?? targetOrder_3;
 								    if (pEntry_3_Qty > 0)
-									    targetOrder_3 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_3_Ticks * TickSize), "ST2_Target_#3","TSE3");
+									    targetOrder_3 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_3_Ticks * TickSize), "ST2_Target_#3","TSE3") ?? targetOrder_3;
 								    if (pEntry_3_Qty > 0)
-									    targetOrder_3 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_3_Ticks * TickSize), "SM_Target_#3","SM_E3");
+									    targetOrder_3 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_3_Ticks * TickSize), "SM_Target_#3","SM_E3") ?? targetOrder_3;
 				
 						  }
 					}
 
 				  // Releases entry 3 once its fill is final and fully counted.
-				  if (execution.Order.OrderState != NinjaTrader.Cbi.OrderState.PartFilled && sumFilled == execution.Order.Filled)
+				  if (execution.Order.OrderState != NinjaTrader.Cbi.OrderState.PartFilled && sumFilled3 == execution.Order.Filled)
 				  {
 				   entryOrder3 = null;
-				   sumFilled = 0;
+				   sumFilled3 = 0;
 				  }
 				}
 			}
@@ -317,88 +318,88 @@ namespace NinjaTrader.NinjaScript.Strategies
 				// Same fill or partly-filled-cancel gate as the other entries.
 				if (execution.Order.OrderState == OrderState.Filled || execution.Order.OrderState == OrderState.PartFilled || execution.Order.OrderState == NinjaTrader.Cbi.OrderState.Cancelled && execution.Order.Filled > 0)
 				{
-					sumFilled += execution.Quantity;
+					sumFilled4 += execution.Quantity;
 				
 					if (execution.Order.OrderState == NinjaTrader.Cbi.OrderState.PartFilled)
 				  {
 						if (eStopLoss_Type == vQUARANOLorraVel_StopLoss_Type.StopLoss_Ticks)
 			    	{
 							    if (pEntry_4_Qty > 0)
-								    stopOrder_4 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (eStopLoss_Ticks * TickSize), "LStop_#4","LE4");
+								    stopOrder_4 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (eStopLoss_Ticks * TickSize), "LStop_#4","LE4") ?? stopOrder_4;
 							    if (pEntry_4_Qty > 0)
-								    stopOrder_4 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (eStopLoss_Ticks * TickSize), "LT2_Stop_#4","TLE4");
+								    stopOrder_4 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (eStopLoss_Ticks * TickSize), "LT2_Stop_#4","TLE4") ?? stopOrder_4;
 							    if (pEntry_4_Qty > 0)
-								    stopOrder_4 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (eStopLoss_Ticks * TickSize), "LM_Stop_#4","LM_E4");
+								    stopOrder_4 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (eStopLoss_Ticks * TickSize), "LM_Stop_#4","LM_E4") ?? stopOrder_4;
 							    if (pEntry_4_Qty > 0)	
-								    stopOrder_4 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (eStopLoss_Ticks * TickSize), "S_Stop_#4","SE4");
+								    stopOrder_4 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (eStopLoss_Ticks * TickSize), "S_Stop_#4","SE4") ?? stopOrder_4;
 							    if (pEntry_4_Qty > 0)
-								    stopOrder_4 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (eStopLoss_Ticks * TickSize), "ST2_Stop_#4","TSE4");
+								    stopOrder_4 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (eStopLoss_Ticks * TickSize), "ST2_Stop_#4","TSE4") ?? stopOrder_4;
 							    if (pEntry_4_Qty > 0)
-								    stopOrder_4 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (eStopLoss_Ticks * TickSize), "SM_Stop_#4","SM_E4");
+								    stopOrder_4 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (eStopLoss_Ticks * TickSize), "SM_Stop_#4","SM_E4") ?? stopOrder_4;
 				
 						  }
 							if (ProfT_4_Currency == vQUARANOLorraVel_ProfTrgt_Type.Ticks)
 							{
 							    if (pEntry_4_Qty > 0)
-								    targetOrder_4 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_4_Ticks * TickSize), "LTarget_#4","LE4");
+								    targetOrder_4 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_4_Ticks * TickSize), "LTarget_#4","LE4") ?? targetOrder_4;
 							    if (pEntry_4_Qty > 0)
-								    targetOrder_4 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_4_Ticks * TickSize), "LT2_Target_#4","TLE4");
+								    targetOrder_4 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_4_Ticks * TickSize), "LT2_Target_#4","TLE4") ?? targetOrder_4;
 							    if (pEntry_4_Qty > 0)
-								    targetOrder_4 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_4_Ticks * TickSize), "LM_Target_#4","LM_E4");
+								    targetOrder_4 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_4_Ticks * TickSize), "LM_Target_#4","LM_E4") ?? targetOrder_4;
 							    if (pEntry_4_Qty > 0)
-								    targetOrder_4 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_4_Ticks * TickSize), "STarget_#4","SE4");
+								    targetOrder_4 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_4_Ticks * TickSize), "STarget_#4","SE4") ?? targetOrder_4;
 							    if (pEntry_4_Qty > 0)
-								    targetOrder_4 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_4_Ticks * TickSize), "ST2_Target_#4","TSE4");
+								    targetOrder_4 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_4_Ticks * TickSize), "ST2_Target_#4","TSE4") ?? targetOrder_4;
 							    if (pEntry_4_Qty > 0)
-								    targetOrder_4 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_4_Ticks * TickSize), "SM_Target_#4","SM_E4");
+								    targetOrder_4 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_4_Ticks * TickSize), "SM_Target_#4","SM_E4") ?? targetOrder_4;
 				
 					    }
 					 } 
-					else if (execution.Order.OrderState == NinjaTrader.Cbi.OrderState.Filled && sumFilled == execution.Order.Filled)
+					else if (execution.Order.OrderState == NinjaTrader.Cbi.OrderState.Filled && sumFilled4 == execution.Order.Filled)
 					{
 						if (eStopLoss_Type == vQUARANOLorraVel_StopLoss_Type.StopLoss_Ticks)
 			    	  {
 							    if (pEntry_4_Qty > 0)
-								    stopOrder_4 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (eStopLoss_Ticks * TickSize), "LStop_#4","LE4");
+								    stopOrder_4 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (eStopLoss_Ticks * TickSize), "LStop_#4","LE4") ?? stopOrder_4;
 							    if (pEntry_4_Qty > 0)
-								    stopOrder_4 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (eStopLoss_Ticks * TickSize), "LT2_Stop_#4","TLE4");
+								    stopOrder_4 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (eStopLoss_Ticks * TickSize), "LT2_Stop_#4","TLE4") ?? stopOrder_4;
 							    if (pEntry_4_Qty > 0)
-								    stopOrder_4 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (eStopLoss_Ticks * TickSize), "LM_Stop_#4","LM_E4");
+								    stopOrder_4 = ExitLongStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (eStopLoss_Ticks * TickSize), "LM_Stop_#4","LM_E4") ?? stopOrder_4;
 							    if (pEntry_4_Qty > 0)	
-								    stopOrder_4 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (eStopLoss_Ticks * TickSize), "S_Stop_#4","SE4");
+								    stopOrder_4 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (eStopLoss_Ticks * TickSize), "S_Stop_#4","SE4") ?? stopOrder_4;
 							    if (pEntry_4_Qty > 0)
-								    stopOrder_4 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (eStopLoss_Ticks * TickSize), "ST2_Stop_#4","TSE4");
+								    stopOrder_4 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (eStopLoss_Ticks * TickSize), "ST2_Stop_#4","TSE4") ?? stopOrder_4;
 							    if (pEntry_4_Qty > 0)
-								    stopOrder_4 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (eStopLoss_Ticks * TickSize), "SM_Stop_#4","SM_E4");
+								    stopOrder_4 = ExitShortStopMarket(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (eStopLoss_Ticks * TickSize), "SM_Stop_#4","SM_E4") ?? stopOrder_4;
 				
 						  }
 							if (ProfT_4_Currency == vQUARANOLorraVel_ProfTrgt_Type.Ticks)
 							{
 								    if (pEntry_4_Qty > 0)
-									    targetOrder_4 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_4_Ticks * TickSize), "LTarget_#4","LE4");
+									    targetOrder_4 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_4_Ticks * TickSize), "LTarget_#4","LE4") ?? targetOrder_4;
 								    if (pEntry_4_Qty > 0)
-									    targetOrder_4 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_4_Ticks * TickSize), "LT2_Target_#4","TLE4");
+									    targetOrder_4 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_4_Ticks * TickSize), "LT2_Target_#4","TLE4") ?? targetOrder_4;
 								    if (pEntry_4_Qty > 0)
-									    targetOrder_4 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_4_Ticks * TickSize), "LM_Target_#4","LM_E4");
+									    targetOrder_4 = ExitLongLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice + (pProfTrgt_4_Ticks * TickSize), "LM_Target_#4","LM_E4") ?? targetOrder_4;
 								    if (pEntry_4_Qty > 0)
-									    targetOrder_4 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_4_Ticks * TickSize), "STarget_#4","SE4");
+									    targetOrder_4 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_4_Ticks * TickSize), "STarget_#4","SE4") ?? targetOrder_4;
 								    if (pEntry_4_Qty > 0)
-									    targetOrder_4 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_4_Ticks * TickSize), "ST2_Target_#4","TSE4");
+									    targetOrder_4 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_4_Ticks * TickSize), "ST2_Target_#4","TSE4") ?? targetOrder_4;
 								    if (pEntry_4_Qty > 0)
-									    targetOrder_4 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_4_Ticks * TickSize), "SM_Target_#4","SM_E4");
+									    targetOrder_4 = ExitShortLimit(0, true, execution.Order.Filled, execution.Order.AverageFillPrice - (pProfTrgt_4_Ticks * TickSize), "SM_Target_#4","SM_E4") ?? targetOrder_4;
 				
 						  }
 					}
 
-				  // Releases entry 4 and resets the shared counter under the same rule as the
-				  // other entries.
-				  if (execution.Order.OrderState != NinjaTrader.Cbi.OrderState.PartFilled && sumFilled == execution.Order.Filled)
+				  // Releases entry 4 and resets its counter under the same rule as the other
+				  // entries.
+				  if (execution.Order.OrderState != NinjaTrader.Cbi.OrderState.PartFilled && sumFilled4 == execution.Order.Filled)
 				  {
 				   entryOrder4 = null;
-				   sumFilled = 0;
+				   sumFilled4 = 0;
 				  }
 				}
-				
+			}
 
 				
 				// The pair is cleared when either the stop or the target fills, even partly. After
@@ -441,7 +442,6 @@ namespace NinjaTrader.NinjaScript.Strategies
 	    	    targetOrder_4 = null;
 					}
 				}
-			}
 			
 			
 		}

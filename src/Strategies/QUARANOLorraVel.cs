@@ -60,9 +60,12 @@ namespace NinjaTrader.NinjaScript.Strategies
         private Order stopOrder_4 = null;
         private Order targetOrder_4 = null;
         /// <summary>
-        /// Starts at zero; holds a running filled quantity.
+        /// Starts at zero; holds a running filled quantity, one counter per entry.
         /// </summary>
         private int sumFilled = 0;
+        private int sumFilled2 = 0;
+        private int sumFilled3 = 0;
+        private int sumFilled4 = 0;
         /// <summary>
         /// The four button flags start false, so no manual action is pending when the strategy
         /// loads.
