@@ -297,8 +297,8 @@ namespace NinjaTrader.NinjaScript.Strategies
 		}
 		
 		/// <summary>
-		/// Each button that was built is removed from the chart menu and its Click handler detached, so the
-		/// removed buttons no longer call into this strategy.
+		/// Each button that was built is removed from the chart menu and its Click handler is
+		/// detached, so the removed buttons no longer call into this strategy.
 		/// </summary>
 		private void DisposeCleanUp(){
 				 if(btnExitTrades!= null){		chartWindow.MainMenu.Remove(btnExitTrades);
