@@ -40,7 +40,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 			bool showLabels = quaraNoOpeningRange.ShowLabels;
 			// A new collection leaves the base one unchanged and keeps the original property
 			// order.
-			PropertyDescriptorCollection propertyDescriptorCollection2 = new PropertyDescriptorCollection(null);
+			PropertyDescriptorCollection adjustedProperties = new PropertyDescriptorCollection(null);
 			foreach(PropertyDescriptor item in propertyDescriptorCollection)
 			{
 				// A setting is hidden when any feature that owns it is off. Midline items appear
@@ -51,14 +51,14 @@ namespace NinjaTrader.NinjaScript.Indicators
 				{
 					// Hidden settings stay in the collection, marked non-browsable, so the grid
 					// only stops showing them.
-					propertyDescriptorCollection2.Add(new PropertyDescriptorExtended(item, (object o) => value, null, new BrowsableAttribute(false)));
+					adjustedProperties.Add(new PropertyDescriptorExtended(item, (object o) => value, null, new BrowsableAttribute(false)));
 				}
 				else
 				{
-					propertyDescriptorCollection2.Add(item);
+					adjustedProperties.Add(item);
 				}
 			}
-			return propertyDescriptorCollection2;
+			return adjustedProperties;
 		}
 	}
 }

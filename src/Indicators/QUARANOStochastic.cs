@@ -69,7 +69,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 		{
 			// The square root is truncated. Period 25 gives 5 and Period 10 gives 3. A negative
 			// Period gives 1.
-			length = Period < 0 ? 1 : (int) System.Math.Sqrt((double) Period);
+			length = Period < 0 ? 1 : (int) System.Math.Sqrt(Period);
 			// K runs from 0 to 100, so this runs from -5 to +5. For example, K = 80 gives 3.
 			NormStoch[0] = 0.1 * ((Stochastics(3,1,StochLength).K[0]) - 50);
 			SmoothStoch = EMA(EMA(NormStoch, length), length)[0];

@@ -26,7 +26,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 			bool showGap=ind.ShowGap;
 			bool showLabels=ind.ShowLabels;
 			
-			PropertyDescriptorCollection propertyDescriptorCollection2 = new PropertyDescriptorCollection(null);
+			PropertyDescriptorCollection adjustedProperties = new PropertyDescriptorCollection(null);
 			foreach (PropertyDescriptor item in propertyDescriptorCollection)
 			{
 				if(!showPriorClose)
@@ -37,7 +37,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 				   		// grid without removing it, so the setting keeps its value and is still
 				   		// serialized; the getter returns the indicator instance itself as the
 				   		// component to read from.
-				   		propertyDescriptorCollection2.Add(new PropertyDescriptorExtended(item, (object o) => { return value; }, null, new Attribute[1]
+				   		adjustedProperties.Add(new PropertyDescriptorExtended(item, (object o) => { return value; }, null, new Attribute[1]
 						{new BrowsableAttribute(false)}));
 						// Continue keeps a hidden descriptor from also being added unwrapped at
 						// the end of the loop.
@@ -48,7 +48,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 				{	
 					if(item.Name =="CurrentOpenBrush")
 					{
-				   		propertyDescriptorCollection2.Add(new PropertyDescriptorExtended(item, (object o) => { return value; }, null, new Attribute[1]
+				   		adjustedProperties.Add(new PropertyDescriptorExtended(item, (object o) => { return value; }, null, new Attribute[1]
 						{new BrowsableAttribute(false)}));
 						continue;
 					}
@@ -57,7 +57,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 				{	
 					if(item.Name =="CurrentHighBrush" || item.Name =="CurrentLowBrush")
 					{
-				   		propertyDescriptorCollection2.Add(new PropertyDescriptorExtended(item, (object o) => { return value; }, null, new Attribute[1]
+				   		adjustedProperties.Add(new PropertyDescriptorExtended(item, (object o) => { return value; }, null, new Attribute[1]
 						{new BrowsableAttribute(false)}));
 						continue;
 					}
@@ -68,7 +68,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 				{	
 					if(item.Name =="Dash1Style" || item.Name =="Plot1Width")
 					{
-				   		propertyDescriptorCollection2.Add(new PropertyDescriptorExtended(item, (object o) => { return value; }, null, new Attribute[1]
+				   		adjustedProperties.Add(new PropertyDescriptorExtended(item, (object o) => { return value; }, null, new Attribute[1]
 						{new BrowsableAttribute(false)}));
 						continue;
 					}
@@ -77,7 +77,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 				{	
 					if(item.Name =="RetracementBrush" || item.Name =="Dash2Style" || item.Name =="Plot2Width")
 					{
-				   		propertyDescriptorCollection2.Add(new PropertyDescriptorExtended(item, (object o) => { return value; }, null, new Attribute[1]
+				   		adjustedProperties.Add(new PropertyDescriptorExtended(item, (object o) => { return value; }, null, new Attribute[1]
 						{new BrowsableAttribute(false)}));
 						continue;
 					}
@@ -86,7 +86,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 				{	
 					if(item.Name =="GapBrushS" || item.Name =="GapOpacity")
 					{
-				   		propertyDescriptorCollection2.Add(new PropertyDescriptorExtended(item, (object o) => { return value; }, null, new Attribute[1]
+				   		adjustedProperties.Add(new PropertyDescriptorExtended(item, (object o) => { return value; }, null, new Attribute[1]
 						{new BrowsableAttribute(false)}));
 						continue;
 					}
@@ -95,15 +95,15 @@ namespace NinjaTrader.NinjaScript.Indicators
 				{
 					if(item.Name =="LabelFontSize" || item.Name =="ShiftLabelOffset")
 					{
-				   		propertyDescriptorCollection2.Add(new PropertyDescriptorExtended(item, (object o) => { return value; }, null, new Attribute[1]
+				   		adjustedProperties.Add(new PropertyDescriptorExtended(item, (object o) => { return value; }, null, new Attribute[1]
 						{new BrowsableAttribute(false)}));
 						continue;
 					}
 				}
 				// Anything not matched by a switched-off level passes through unchanged.
-				propertyDescriptorCollection2.Add(item);	
+				adjustedProperties.Add(item);	
 			}
-				return propertyDescriptorCollection2;
+				return adjustedProperties;
 		}
 	}
 }

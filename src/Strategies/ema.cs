@@ -88,9 +88,9 @@ namespace NinjaTrader.NinjaScript.Strategies
 			}
 			else if (State == State.DataLoaded)
 			{
-				EMASlopeColor1 = EMASlopeColor(Close, Convert.ToInt32(Ema20), Brushes.LimeGreen, Brushes.Red, true);
+				EMASlopeColor1 = EMASlopeColor(Close, Ema20, Brushes.LimeGreen, Brushes.Red, true);
 				// Exits use this EMA, which is not added to the chart. Entries use EMASlopeColor1.
-				EMA1 = EMA(Close, Convert.ToInt32(Ema20));
+				EMA1 = EMA(Close, Ema20);
 				EMASlopeColor1.Plots[0].Brush = Brushes.Orange;
 				
 				AddChartIndicator(EMASlopeColor1);

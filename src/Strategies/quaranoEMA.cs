@@ -61,8 +61,8 @@ namespace NinjaTrader.NinjaScript.Strategies
 			}
 			else if (State == State.DataLoaded)
 			{
-				QuaranoEMA1 = QuaranoEMA(Close, Convert.ToInt32(Fast));
-				QuaranoEMA2 = QuaranoEMA(Close, Convert.ToInt32(Slow));
+				QuaranoEMA1 = QuaranoEMA(Close, Fast);
+				QuaranoEMA2 = QuaranoEMA(Close, Slow);
 				QuaranoEMA1.Plots[0].Brush = Brushes.Blue;
 				QuaranoEMA2.Plots[0].Brush = Brushes.Red;
 				AddChartIndicator(QuaranoEMA1);
@@ -91,7 +91,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 			if (CrossAbove(QuaranoEMA1, QuaranoEMA2, 1)){
 				// With EntriesPerDirection 1 a second long is ignored while already long, and
 				// entering long while short reverses the position.
-				EnterLong(Convert.ToInt32(DefaultQuantity), "");
+				EnterLong(DefaultQuantity, "");
 			}
 			
 			
@@ -100,7 +100,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 			}
 			
 			if (CrossBelow(QuaranoEMA1, QuaranoEMA2, 1)){
-				EnterShort(Convert.ToInt32(DefaultQuantity), "");
+				EnterShort(DefaultQuantity, "");
 			}
 			
 			
