@@ -20,7 +20,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 		#region UDFs/Methods
 		
 		/// <summary>
-		/// Reverses an open position with one click. It acts only when exitButtonClicked is set,
+		/// Reverses an open position with one click. It acts only when autoTradingOn is set,
 		/// the equity check passes and the strategy is not processing historical data. The entries
 		/// go in the opposite direction of the current position, so a flat position is never
 		/// touched here.
@@ -30,7 +30,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 			Button b = sender as Button;
 			if( b != null )
 			{
-				if(EquityOkayToTrade && exitButtonClicked && Historicla==false && Position.MarketPosition == MarketPosition.Short)
+				if(EquityOkayToTrade && autoTradingOn && Historicla==false && Position.MarketPosition == MarketPosition.Short)
 				{
 					// An Enter call against an opposite position reverses it. The same LM_E signal
 					// names as the Buy button are used, so later exits by signal name cover both.
@@ -43,7 +43,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 					if(Entries >=3 && pEntry_3_Qty != 0){EnterLong(pEntry_3_Qty , "LM_E3");}
 					if(Entries >=4 && pEntry_4_Qty != 0){EnterLong(pEntry_4_Qty , "LM_E4");}
 				}
-				else if(EquityOkayToTrade &&  exitButtonClicked && Historicla==false && Position.MarketPosition == MarketPosition.Long)
+				else if(EquityOkayToTrade &&  autoTradingOn && Historicla==false && Position.MarketPosition == MarketPosition.Long)
 				{
 					if(pEntry_1_Qty!= 0){EnterShort(pEntry_1_Qty , "SM_E1");}
 					if(Entries >=2 && pEntry_2_Qty != 0){EnterShort(pEntry_2_Qty , "SM_E2");}

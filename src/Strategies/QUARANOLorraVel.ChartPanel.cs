@@ -89,7 +89,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 				    BorderBrush = Brushes.Cyan, // Set the border color
          				BorderThickness = new System.Windows.Thickness(1, 1, 1, 1) // Set the border thickness
 		    };
-		    exitButton = new Button {
+		    autoButton = new Button {
 		        Name = "ExitButton", Content = "AUTO /OFF",  Foreground = System.Windows.Media.Brushes.Yellow,
 				    Background = System.Windows.Media.Brushes.Black, FontSize = 12, Height = 27,
 				    MinWidth = 80, MaxWidth = 1000, HorizontalAlignment = System.Windows.HorizontalAlignment.Center,
@@ -98,7 +98,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 		    };
 		    // A font size of 9 lets the longer "Indi-Exit /OFF" label fit the same 80-pixel
 		    // minimum width as the other toggles.
-		    closeButton = new Button {
+		    indiExitButton = new Button {
 		        Name = "CloseButton", Content = "Indi-Exit /OFF", Foreground = System.Windows.Media.Brushes.Cyan,
 				    Background = System.Windows.Media.Brushes.Black, FontSize = 9, Height = 27,
 				    MinWidth = 80, MaxWidth = 1000, HorizontalAlignment = System.Windows.HorizontalAlignment.Center,
@@ -246,8 +246,8 @@ namespace NinjaTrader.NinjaScript.Strategies
 		    // button that raised the event.
 		    longButton.Click += OnButtonClick;
 		    shortButton.Click += OnButtonClick;
-		    exitButton.Click += OnButtonClick;
-		    closeButton.Click += OnButtonClick;
+		    autoButton.Click += OnButtonClick;
+		    indiExitButton.Click += OnButtonClick;
 		    btnExitTrades.Click += btnExitTradesClick;
 		    btnBUYTrades.Click += btnBUYTradesClick;
 		    btnSELLTrades.Click += btnSELLTradesClick;
@@ -267,10 +267,10 @@ namespace NinjaTrader.NinjaScript.Strategies
 
 		    // These row numbers set the top-to-bottom order of the panel: the AUTO toggle sits at
 		    // the top and CLOSE at the bottom, in row 12.
-		    Grid.SetRow(exitButton, 0);
+		    Grid.SetRow(autoButton, 0);
 		    Grid.SetRow(longButton, 1);
 		    Grid.SetRow(shortButton, 2);
-		    Grid.SetRow(closeButton, 3);
+		    Grid.SetRow(indiExitButton, 3);
 		    Grid.SetRow(BEvenStop, 4);
 		    Grid.SetRow(ReversTrade, 5);
 		    Grid.SetRow(btnBUYTrades, 6);
@@ -285,8 +285,8 @@ namespace NinjaTrader.NinjaScript.Strategies
 		    // only from the Grid.SetRow call above.
 		    myGrid.Children.Add(longButton);
 		    myGrid.Children.Add(shortButton);
-		    myGrid.Children.Add(exitButton);
-		    myGrid.Children.Add(closeButton);
+		    myGrid.Children.Add(autoButton);
+		    myGrid.Children.Add(indiExitButton);
 		    myGrid.Children.Add(btnExitTrades);
 		    myGrid.Children.Add(btnBUYTrades);
 		    myGrid.Children.Add(btnSELLTrades);
@@ -377,18 +377,18 @@ namespace NinjaTrader.NinjaScript.Strategies
 		            shortButton.Click -= OnButtonClick;
 		            shortButton = null;
 		
-		if (exitButton != null)
+		if (autoButton != null)
 		        {
-		            myGrid.Children.Remove(exitButton);
-		            exitButton.Click -= OnButtonClick;
-		            exitButton = null;
+		            myGrid.Children.Remove(autoButton);
+		            autoButton.Click -= OnButtonClick;
+		            autoButton = null;
 		    }
 
-		if (closeButton != null)
+		if (indiExitButton != null)
 		        {
-		            myGrid.Children.Remove(closeButton);
-		            closeButton.Click -= OnButtonClick;
-		            closeButton = null;
+		            myGrid.Children.Remove(indiExitButton);
+		            indiExitButton.Click -= OnButtonClick;
+		            indiExitButton = null;
 		    }
 
 		        if (btnExitTrades != null)

@@ -52,9 +52,9 @@ public partial class QUARANOLorraVel : Strategy
 				// Name is written back with the value it already had, so it stays valid for the
 				// Name test on the next click.
 				button.Name = "LongButton";
-                // longButtonClicked records that long entries are switched on and is kept in step
+                // longEntriesOn records that long entries are switched on and is kept in step
                 // with the "Long /ON" label.
-                longButtonClicked = true;               
+                longEntriesOn = true;               
 				return;
             }   
 			
@@ -65,8 +65,8 @@ public partial class QUARANOLorraVel : Strategy
                 shortButton.Foreground = Brushes.White;
 				shortButton.BorderBrush = Brushes.Cyan;
 				button.Name = "ShortButton";
-                // shortButtonClicked is kept in step with the "Short /ON" label in the same way.
-                shortButtonClicked = true;
+                // shortEntriesOn is kept in step with the "Short /ON" label in the same way.
+                shortEntriesOn = true;
                 return;
             }
              if (button == longButton && button.Name == "LongButton" && button.Content.ToString() == "Long /ON")
@@ -76,7 +76,7 @@ public partial class QUARANOLorraVel : Strategy
 				longButton.Foreground = Brushes.LimeGreen;		
 				longButton.BorderBrush = Brushes.Cyan;
 				button.Name = "LongButton";
-                longButtonClicked = false;
+                longEntriesOn = false;
 				return;
             }
                if (button == shortButton && button.Name == "ShortButton" && button.Content.ToString() == "Short /ON")
@@ -86,57 +86,57 @@ public partial class QUARANOLorraVel : Strategy
                 shortButton.Foreground = Brushes.Pink;
 				shortButton.BorderBrush = Brushes.Cyan;
 				button.Name = "ShortButton";
-                shortButtonClicked = false;
+                shortEntriesOn = false;
                 return;
             }
 			
 			// For the AUTO button the ON-to-OFF branch comes first. The return after each branch
 			// still limits a click to a single toggle.
-			if (button == exitButton && button.Name == "ExitButton" && button.Content.ToString() == "AUTO /ON")
+			if (button == autoButton && button.Name == "ExitButton" && button.Content.ToString() == "AUTO /ON")
             {
                 button.Content = "AUTO /OFF"; 
-				exitButton.Background = Brushes.Black;
-                exitButton.Foreground = Brushes.Yellow;
-				exitButton.BorderBrush = Brushes.Cyan;
+				autoButton.Background = Brushes.Black;
+                autoButton.Foreground = Brushes.Yellow;
+				autoButton.BorderBrush = Brushes.Cyan;
 				button.Name = "ExitButton";
-                // exitButtonClicked follows the AUTO label: false while it reads "AUTO /OFF", true
+                // autoTradingOn follows the AUTO label: false while it reads "AUTO /OFF", true
                 // while it reads "AUTO /ON".
-                exitButtonClicked = false;
+                autoTradingOn = false;
                 return;
             }
-              if (button == exitButton && button.Name == "ExitButton" && button.Content.ToString() == "AUTO /OFF")
+              if (button == autoButton && button.Name == "ExitButton" && button.Content.ToString() == "AUTO /OFF")
             {
                 button.Content = "AUTO /ON";
-                exitButton.Background = Brushes.Lime;
-                exitButton.Foreground = Brushes.Black;
-				exitButton.BorderBrush = Brushes.Cyan;
+                autoButton.Background = Brushes.Lime;
+                autoButton.Foreground = Brushes.Black;
+				autoButton.BorderBrush = Brushes.Cyan;
 				button.Name = "ExitButton";
-                exitButtonClicked = true;
+                autoTradingOn = true;
                 return;
             }
 			
-			 // The Indi-Exit pair follows the same pattern. closeButtonClicked ends up true only
+			 // The Indi-Exit pair follows the same pattern. indiExitOn ends up true only
 			 // while the label reads "Indi-Exit /ON".
-			 if (button == closeButton && button.Name == "CloseButton" && button.Content.ToString() == "Indi-Exit /ON")
+			 if (button == indiExitButton && button.Name == "CloseButton" && button.Content.ToString() == "Indi-Exit /ON")
             {
                 button.Content = "Indi-Exit /OFF";
-                closeButton.Background = Brushes.Black;
-                closeButton.Foreground = Brushes.Cyan;
-				closeButton.BorderBrush = Brushes.Cyan;
+                indiExitButton.Background = Brushes.Black;
+                indiExitButton.Foreground = Brushes.Cyan;
+				indiExitButton.BorderBrush = Brushes.Cyan;
 				button.Name = "CloseButton";
-                closeButtonClicked = false;
+                indiExitOn = false;
                 return;
             }
                // This is the last branch, so it needs no return to stop a later branch from
                // undoing it.
-               if (button == closeButton && button.Name == "CloseButton" && button.Content.ToString() == "Indi-Exit /OFF")
+               if (button == indiExitButton && button.Name == "CloseButton" && button.Content.ToString() == "Indi-Exit /OFF")
             {
                 button.Content = "Indi-Exit /ON";
-                closeButton.Background = Brushes.Blue;
-                closeButton.Foreground = Brushes.White;
-				closeButton.BorderBrush = Brushes.Cyan;
+                indiExitButton.Background = Brushes.Blue;
+                indiExitButton.Foreground = Brushes.White;
+				indiExitButton.BorderBrush = Brushes.Cyan;
 				button.Name = "CloseButton";
-                closeButtonClicked = true;
+                indiExitOn = true;
             }
          }       
      #endregion Panel End

@@ -50,13 +50,13 @@ namespace NinjaTrader.NinjaScript.Strategies
 				return;
 
 			CancelStaleEntries();
-			if (closeButtonClicked || Historicla)
+			if (indiExitOn || Historicla)
 				IndicatorExits();
 
-			bool auto = exitButtonClicked || Historicla;
+			bool auto = autoTradingOn || Historicla;
 			bool canEnter = EquityOkayToTrade && InTradingTime() && auto;
-			bool longOk = canEnter && Long && (longButtonClicked || Historicla);
-			bool shortOk = canEnter && Short && (shortButtonClicked || Historicla);
+			bool longOk = canEnter && Long && (longEntriesOn || Historicla);
+			bool shortOk = canEnter && Short && (shortEntriesOn || Historicla);
 			if (longOk || shortOk)
 				EnterOnSignals(longOk, shortOk);
 		}

@@ -1353,27 +1353,27 @@ namespace NinjaTrader.NinjaScript.Strategies
 			    // both sides counts as lime.
 			    if (marketDataUpdate.Price >= marketDataUpdate.Ask)
 			    {
-			        qubrushes.Enqueue(Brushes.Lime);
+			        tapeBrushes.Enqueue(Brushes.Lime);
 			    }
 			    else if (marketDataUpdate.Price <= marketDataUpdate.Bid)
 			    {
-			        qubrushes.Enqueue(Brushes.Red);
+			        tapeBrushes.Enqueue(Brushes.Red);
 			    }
 			    else
 			    {
-			        qubrushes.Enqueue(Brushes.White);
+			        tapeBrushes.Enqueue(Brushes.White);
 			    }
 			    // The check runs before the enqueue. The new color is already queued but the new
-			    // text is not, so qubrushes can be one longer than qu at this point. The tape
+			    // text is not, so tapeBrushes can be one longer than tapeLines at this point. The tape
 			    // keeps 17 lines once full.
-			    if (qu.Count > 16) //16 matches 16 lines to draw below
+			    if (tapeLines.Count > 16) //16 matches 16 lines to draw below
 				{ 
-				qu.Dequeue(); // remove from head
-				qubrushes.Dequeue();
+				tapeLines.Dequeue(); // remove from head
+				tapeBrushes.Dequeue();
 				}
 			
 			    // "#.00" drops a leading zero, so 0.75 shows as ".75".
-			    qu.Enqueue(marketDataUpdate.Time.ToShortTimeString() + "  " + marketDataUpdate.Price.ToString("#.00") + "  " + marketDataUpdate.Volume); // Add to tail
+			    tapeLines.Enqueue(marketDataUpdate.Time.ToShortTimeString() + "  " + marketDataUpdate.Price.ToString("#.00") + "  " + marketDataUpdate.Volume); // Add to tail
 			
 			// Place queue contents on the chart
 			   extraline= "";
@@ -1388,15 +1388,15 @@ namespace NinjaTrader.NinjaScript.Strategies
 					// Each line gets one more leading newline than the one before, which stacks
 					// them downward from the top corner. The tags "T&S"+i are reused, so each line
 					// is overwritten in place.
-					for (int i = 0; i < qu.Count; i++)
+					for (int i = 0; i < tapeLines.Count; i++)
 					{
 							// Create price extra line
 				extraline = extraline +"\n";
 					// ElementAt walks the queue from the head, so the oldest print is at the top
 					// and the newest at the bottom. Colors are looked up by the same index, which
 					// assumes both queues stay in step.
-					Draw.TextFixed(this, "T&S"+i, extraline+ qu.ElementAt(i), TextPosition.TopRight,
-							qubrushes.ElementAt(i), new SimpleFont("Arial", TS_Size),
+					Draw.TextFixed(this, "T&S"+i, extraline+ tapeLines.ElementAt(i), TextPosition.TopRight,
+							tapeBrushes.ElementAt(i), new SimpleFont("Arial", TS_Size),
 								Brushes.Transparent, Brushes.Transparent , 100);
 					
 					// The background box is redrawn inside the loop under one tag, so the repeat
@@ -1413,12 +1413,12 @@ namespace NinjaTrader.NinjaScript.Strategies
 				{
 
 			
-					for (int i = 0; i < qu.Count; i++)
+					for (int i = 0; i < tapeLines.Count; i++)
 					{
 							// Create price extra line
 				extraline = extraline +"\n";
-					Draw.TextFixed(this, "T&S"+i, extraline+ qu.ElementAt(i), TextPosition.TopLeft,
-							qubrushes.ElementAt(i), new SimpleFont("Arial", TS_Size),
+					Draw.TextFixed(this, "T&S"+i, extraline+ tapeLines.ElementAt(i), TextPosition.TopLeft,
+							tapeBrushes.ElementAt(i), new SimpleFont("Arial", TS_Size),
 								Brushes.Transparent, Brushes.Transparent , 100);
 					
 					Draw.TextFixed(this, "BackgroundBoxTS", "___TIMES & SALES___\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n^^^^^^^^^^^^^^^^^^^^^^^^\n||||||||||||||||||||||||||||||||||||||||||||",

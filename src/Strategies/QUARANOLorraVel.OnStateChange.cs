@@ -1273,8 +1273,8 @@ if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe =
 							// the text and state.
 							longButton = new System.Windows.Controls.Button { Name = "LongButton", Content = "Long /OFF", Foreground = Brushes.LimeGreen, Background = Brushes.Black, FontSize = 12, Height = 27, MinWidth = 80, MaxWidth = 1000, HorizontalAlignment = System.Windows.HorizontalAlignment.Center, BorderBrush = Brushes.Cyan, BorderThickness = new System.Windows.Thickness(1, 1, 1, 1) };
 							shortButton = new System.Windows.Controls.Button { Name = "ShortButton", Content = "Short /OFF", Foreground = Brushes.Pink, Background = Brushes.Black, FontSize = 12, Height = 27, MinWidth = 80, MaxWidth = 1000, HorizontalAlignment = System.Windows.HorizontalAlignment.Center, BorderBrush = Brushes.Cyan, BorderThickness = new System.Windows.Thickness(1, 1, 1, 1) };
-							exitButton = new System.Windows.Controls.Button { Name = "ExitButton", Content = "AUTO /OFF", Foreground = Brushes.Yellow, Background = Brushes.Black, FontSize = 12, Height = 27, MinWidth = 80, MaxWidth = 1000, HorizontalAlignment = System.Windows.HorizontalAlignment.Center, BorderBrush = Brushes.Cyan, BorderThickness = new System.Windows.Thickness(1, 1, 1, 1) };
-							closeButton = new System.Windows.Controls.Button { Name = "CloseButton", Content = "Indi-Exit /OFF", Foreground = Brushes.Cyan, Background = Brushes.Black, FontSize = 9, Height = 27, MinWidth = 80, MaxWidth = 1000, HorizontalAlignment = System.Windows.HorizontalAlignment.Center, BorderBrush = Brushes.Cyan, BorderThickness = new System.Windows.Thickness(1, 1, 1, 1) };
+							autoButton = new System.Windows.Controls.Button { Name = "ExitButton", Content = "AUTO /OFF", Foreground = Brushes.Yellow, Background = Brushes.Black, FontSize = 12, Height = 27, MinWidth = 80, MaxWidth = 1000, HorizontalAlignment = System.Windows.HorizontalAlignment.Center, BorderBrush = Brushes.Cyan, BorderThickness = new System.Windows.Thickness(1, 1, 1, 1) };
+							indiExitButton = new System.Windows.Controls.Button { Name = "CloseButton", Content = "Indi-Exit /OFF", Foreground = Brushes.Cyan, Background = Brushes.Black, FontSize = 9, Height = 27, MinWidth = 80, MaxWidth = 1000, HorizontalAlignment = System.Windows.HorizontalAlignment.Center, BorderBrush = Brushes.Cyan, BorderThickness = new System.Windows.Thickness(1, 1, 1, 1) };
 
 							btnBUYTrades = new System.Windows.Controls.Button { Name = "btnBUYTrades", Content = "BUY", Foreground = Brushes.White, Background = Brushes.DarkGreen, FontSize = 15, Height = 27, MinWidth = 80, MaxWidth = 1000, HorizontalAlignment = System.Windows.HorizontalAlignment.Center, BorderBrush = Brushes.Cyan, BorderThickness = new System.Windows.Thickness(1, 1, 1, 1) };
 							btnSELLTrades = new System.Windows.Controls.Button { Name = "btnSELLTrades", Content = "SELL", Foreground = Brushes.White, Background = Brushes.Brown, FontSize = 15, Height = 27, MinWidth = 80, MaxWidth = 1000, HorizontalAlignment = System.Windows.HorizontalAlignment.Center, BorderBrush = Brushes.Cyan, BorderThickness = new System.Windows.Thickness(1, 1, 1, 1) };
@@ -1315,8 +1315,8 @@ if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe =
 
 							longButton.Click += OnButtonClick;
 							shortButton.Click += OnButtonClick;
-							exitButton.Click += OnButtonClick;
-							closeButton.Click += OnButtonClick;
+							autoButton.Click += OnButtonClick;
+							indiExitButton.Click += OnButtonClick;
 							btnExitTrades.Click += btnExitTradesClick;
 							btnBUYTrades.Click += btnBUYTradesClick;
 							btnSELLTrades.Click += btnSELLTradesClick;
@@ -1337,10 +1337,10 @@ if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe =
 
 							// The rows, top to bottom, are: auto, long, short, indicator exit,
 							// break-even, reverse, buy, sell, close 1 to 4, and close all.
-							Grid.SetRow(exitButton, 0);
+							Grid.SetRow(autoButton, 0);
 							Grid.SetRow(longButton, 1);
 							Grid.SetRow(shortButton, 2);
-							Grid.SetRow(closeButton, 3);
+							Grid.SetRow(indiExitButton, 3);
 							Grid.SetRow(BEvenStop, 4);
 							Grid.SetRow(ReversTrade, 5);
 							Grid.SetRow(btnBUYTrades, 6);
@@ -1353,8 +1353,8 @@ if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe =
 
 							myGrid.Children.Add(longButton);
 							myGrid.Children.Add(shortButton);
-							myGrid.Children.Add(exitButton);
-							myGrid.Children.Add(closeButton);
+							myGrid.Children.Add(autoButton);
+							myGrid.Children.Add(indiExitButton);
 							myGrid.Children.Add(btnExitTrades);
 							myGrid.Children.Add(btnBUYTrades);
 							myGrid.Children.Add(btnSELLTrades);
@@ -1448,17 +1448,17 @@ if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe =
                     this.shortButton = null;
                     // This removal and everything nested below it runs only while shortButton was
                     // still set.
-                    if (this.exitButton != null)
+                    if (this.autoButton != null)
                     {
-                        this.myGrid.Children.Remove(this.exitButton);
-                        this.exitButton.Click -= new RoutedEventHandler(this.OnButtonClick);
-                        this.exitButton = null;
+                        this.myGrid.Children.Remove(this.autoButton);
+                        this.autoButton.Click -= new RoutedEventHandler(this.OnButtonClick);
+                        this.autoButton = null;
                     }
-                    if (this.closeButton != null)
+                    if (this.indiExitButton != null)
                     {
-                        this.myGrid.Children.Remove(this.closeButton);
-                        this.closeButton.Click -= new RoutedEventHandler(this.OnButtonClick);
-                        this.closeButton = null;
+                        this.myGrid.Children.Remove(this.indiExitButton);
+                        this.indiExitButton.Click -= new RoutedEventHandler(this.OnButtonClick);
+                        this.indiExitButton = null;
                     }
                     if (this.btnExitTrades != null)
                     {

@@ -70,17 +70,17 @@ namespace NinjaTrader.NinjaScript.Strategies
         /// The four button flags start false, so no manual action is pending when the strategy
         /// loads.
         /// </summary>
-        private bool longButtonClicked = false;
-        private bool shortButtonClicked = false;
-        private bool exitButtonClicked = false;
-        private bool closeButtonClicked = false;
+        private bool longEntriesOn = false;
+        private bool shortEntriesOn = false;
+        private bool autoTradingOn = false;
+        private bool indiExitOn = false;
         private System.Windows.Controls.Button BEvenStop;
         private System.Windows.Controls.Button ReversTrade;
         private System.Windows.Controls.Button btnStrategySettings;
         private System.Windows.Controls.Button longButton;
         private System.Windows.Controls.Button shortButton;
-        private System.Windows.Controls.Button exitButton;
-        private System.Windows.Controls.Button closeButton;
+        private System.Windows.Controls.Button autoButton;
+        private System.Windows.Controls.Button indiExitButton;
         private System.Windows.Controls.Button btnEntries;
         private System.Windows.Controls.Button Close_1;
         private System.Windows.Controls.Button Close_2;
@@ -139,10 +139,10 @@ namespace NinjaTrader.NinjaScript.Strategies
         private double priorTradesCumProfit;
         private double dailyEquity_ClosedOpenCommishPnl;
         /// <summary>
-        /// qu holds strings and qubrushes holds brushes; both start empty.
+        /// tapeLines holds strings and tapeBrushes holds brushes; both start empty.
         /// </summary>
-        private System.Collections.Generic.Queue<string> qu = new System.Collections.Generic.Queue<string>();
-        private System.Collections.Generic.Queue<System.Windows.Media.Brush> qubrushes = new System.Collections.Generic.Queue<System.Windows.Media.Brush>();
+        private System.Collections.Generic.Queue<string> tapeLines = new System.Collections.Generic.Queue<string>();
+        private System.Collections.Generic.Queue<System.Windows.Media.Brush> tapeBrushes = new System.Collections.Generic.Queue<System.Windows.Media.Brush>();
         private NinjaTrader.NinjaScript.Indicators.QuaranoEMA QuaranoEMA1;
         private NinjaTrader.NinjaScript.Indicators.QuaranoEMA QuaranoEMA2;
     }
