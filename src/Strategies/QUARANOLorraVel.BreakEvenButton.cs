@@ -31,7 +31,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 {
     public partial class QUARANOLorraVel : Strategy
     {
-        #region "BeginETcl"    
+        #region Break-even button
         /// <summary>
         /// Handles the break-even button for the four entry groups. Group 1 reads the p settings,
         /// group 2 the b settings, group 3 the c settings and group 4 the e settings. For each
@@ -775,6 +775,6 @@ namespace NinjaTrader.NinjaScript.Strategies
                 }
             }
         }
-        #endregion"BeginETcl"
+        #endregion
     }
 }

@@ -224,14 +224,14 @@ namespace NinjaTrader.NinjaScript.Strategies
 			Button b = sender as Button;
 			if( b != null )
 			{
-				// The flag is set opposite to the label here: showing "ON" stores false.
+				// The flag is true while the label reads "Mkt_Trades-OFF".
 				if (Manually_trades.Content== "Mkt_Trades-OFF")
 				{
 					Manually_trades.Content= "Mkt_Trades-ON";
 					Manually_trades.Background = System.Windows.Media.Brushes.Green;
 	            	Manually_trades.Foreground = System.Windows.Media.Brushes.Yellow;
 	            	Manually_trades.BorderBrush = System.Windows.Media.Brushes.White;
-					Manually_trades_on = false;
+					manualTradesOff = false;
 				}
 				else
 				{
@@ -239,7 +239,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 					Manually_trades.Background = System.Windows.Media.Brushes.WhiteSmoke;
 	            	Manually_trades.Foreground = System.Windows.Media.Brushes.Black;
 	            	Manually_trades.BorderBrush = System.Windows.Media.Brushes.White;
-					Manually_trades_on = true;
+					manualTradesOff = true;
 				}
 			}
 		}

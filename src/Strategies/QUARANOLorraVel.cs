@@ -120,12 +120,12 @@ namespace NinjaTrader.NinjaScript.Strategies
         private System.Windows.Controls.Button Daily_LOSS;
         private System.Windows.Controls.Button Manually_trades;
         /// <summary>
-        /// The daily profit, daily loss, manual trading and trading-time switches all start
-        /// enabled.
+        /// The daily profit, daily loss and trading-time switches start enabled; the manual-trades
+        /// switch starts off.
         /// </summary>
         private bool Daily_PLPT = true;
         private bool Daily_LOSST = true;
-        private bool Manually_trades_on = true;
+        private bool manualTradesOff = true;
         private bool TIME_ON_OFFT = true;
         /// <summary>
         /// Both profit and loss totals start at zero.
