@@ -247,9 +247,8 @@ namespace NinjaTrader.NinjaScript.Strategies
 				TextPosition.BottomLeft, Brushes.Transparent, gPnLFont,
 					Brushes.Cyan, Brushes.Black , 100);
 			
-			// gPnLFont = gPnLFont assigns the field to itself and passes the same font.
 			Draw.TextFixed(this, "PnL", "      Unrealized PnL:\t\t\nToday realized PnL:",
-				TextPosition.BottomLeft, Brushes.Yellow, gPnLFont = gPnLFont,
+				TextPosition.BottomLeft, Brushes.Yellow, gPnLFont,
 					Brushes.Transparent , Brushes.Transparent , 100);
 			
 			// Exactly one of the three sign tests matches, so the "PnLNumber1" tag always holds
@@ -354,7 +353,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 					Brushes.Black, Brushes.White , 100);
 			
 			Draw.TextFixed(this, "PnL", "      Unrealized PnL:\t\t\nToday realized PnL:",
-				TextPosition.BottomLeft, Brushes.Black, gPnLFont = gPnLFont,
+				TextPosition.BottomLeft, Brushes.Black, gPnLFont,
 					Brushes.Transparent, Brushes.Transparent , 100);
 			
 			if (UnrealizedPnL > 0) Draw.TextFixed(this, "PnLNumber1", "                                  " + (Math.Round(this.UnrealizedPnL, 2)).ToString("C2") + "\n",
@@ -1366,7 +1365,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 			    // The check runs before the enqueue. The new color is already queued but the new
 			    // text is not, so tapeBrushes can be one longer than tapeLines at this point. The tape
 			    // keeps 17 lines once full.
-			    if (tapeLines.Count > 16) //16 matches 16 lines to draw below
+			    if (tapeLines.Count > 16)
 				{ 
 				tapeLines.Dequeue(); // remove from head
 				tapeBrushes.Dequeue();
