@@ -186,9 +186,8 @@ namespace NinjaTrader.NinjaScript.Strategies
             TWSTtrendLiner1										= TWSTtrendLiner(Close, trender, number_of_lines, 50, true);
             if (TRENDxite || entries) { AddChartIndicator(TWSTtrendLiner1); }
 
-            // Fast and Slow are converted to int here, so a fractional period is rounded.
-            QuaranoEMA1											= QuaranoEMA(Close, Convert.ToInt32(Fast));
-            QuaranoEMA2											= QuaranoEMA(Close, Convert.ToInt32(Slow));
+            QuaranoEMA1											= QuaranoEMA(Close, Fast);
+            QuaranoEMA2											= QuaranoEMA(Close, Slow);
             QuaranoEMA1.Plots[0].Brush								= System.Windows.Media.Brushes.Blue;
 			QuaranoEMA2.Plots[0].Brush								= System.Windows.Media.Brushes.Red;
 
@@ -227,13 +226,13 @@ namespace NinjaTrader.NinjaScript.Strategies
             // The enum value picks which price series feeds the indicator. A value outside these
             // cases leaves the handle unassigned, and the Plots access just below would then fail.
             switch (QUARANO_HighLow_Type)
-            { 	case	vQUARANO_HighLow_AreaSuperTrend1_Type.Close			:	QUARANO_HighLow_AreaSuperTrend1 = QUARANO_HighLow_AreaSuperTrend(Close,1,1,Convert.ToInt32(HighLow),1,1); 	break; 
-				case	vQUARANO_HighLow_AreaSuperTrend1_Type.Open				: 	QUARANO_HighLow_AreaSuperTrend1 = QUARANO_HighLow_AreaSuperTrend(Open,1,1,Convert.ToInt32(HighLow),1,1); 	break; 
-				case	vQUARANO_HighLow_AreaSuperTrend1_Type.High				: 	QUARANO_HighLow_AreaSuperTrend1 = QUARANO_HighLow_AreaSuperTrend(High,1,1,Convert.ToInt32(HighLow),1,1); 	break; 
-				case	vQUARANO_HighLow_AreaSuperTrend1_Type.Low				: 	QUARANO_HighLow_AreaSuperTrend1 = QUARANO_HighLow_AreaSuperTrend(Low,1,1,Convert.ToInt32(HighLow),1,1); 	break; 
-				case	vQUARANO_HighLow_AreaSuperTrend1_Type.Median			: 	QUARANO_HighLow_AreaSuperTrend1 = QUARANO_HighLow_AreaSuperTrend(Median,1,1,Convert.ToInt32(HighLow),1,1); 	break; 
-				case	vQUARANO_HighLow_AreaSuperTrend1_Type.Typical			: 	QUARANO_HighLow_AreaSuperTrend1 = QUARANO_HighLow_AreaSuperTrend(Typical,1,1,Convert.ToInt32(HighLow),1,1); 	break; 
-				case	vQUARANO_HighLow_AreaSuperTrend1_Type.Weighted			:	QUARANO_HighLow_AreaSuperTrend1 = QUARANO_HighLow_AreaSuperTrend(Weighted,1,1,Convert.ToInt32(HighLow),1,1); 	break;}
+            { 	case	vQUARANO_HighLow_AreaSuperTrend1_Type.Close			:	QUARANO_HighLow_AreaSuperTrend1 = QUARANO_HighLow_AreaSuperTrend(Close,1,1,HighLow,1,1); 	break; 
+				case	vQUARANO_HighLow_AreaSuperTrend1_Type.Open				: 	QUARANO_HighLow_AreaSuperTrend1 = QUARANO_HighLow_AreaSuperTrend(Open,1,1,HighLow,1,1); 	break; 
+				case	vQUARANO_HighLow_AreaSuperTrend1_Type.High				: 	QUARANO_HighLow_AreaSuperTrend1 = QUARANO_HighLow_AreaSuperTrend(High,1,1,HighLow,1,1); 	break; 
+				case	vQUARANO_HighLow_AreaSuperTrend1_Type.Low				: 	QUARANO_HighLow_AreaSuperTrend1 = QUARANO_HighLow_AreaSuperTrend(Low,1,1,HighLow,1,1); 	break; 
+				case	vQUARANO_HighLow_AreaSuperTrend1_Type.Median			: 	QUARANO_HighLow_AreaSuperTrend1 = QUARANO_HighLow_AreaSuperTrend(Median,1,1,HighLow,1,1); 	break; 
+				case	vQUARANO_HighLow_AreaSuperTrend1_Type.Typical			: 	QUARANO_HighLow_AreaSuperTrend1 = QUARANO_HighLow_AreaSuperTrend(Typical,1,1,HighLow,1,1); 	break; 
+				case	vQUARANO_HighLow_AreaSuperTrend1_Type.Weighted			:	QUARANO_HighLow_AreaSuperTrend1 = QUARANO_HighLow_AreaSuperTrend(Weighted,1,1,HighLow,1,1); 	break;}
 			// All six plots are grey. The indicator must expose at least six plots.
 			QUARANO_HighLow_AreaSuperTrend1.Plots[0].Brush					= System.Windows.Media.Brushes.Gray;
 			QUARANO_HighLow_AreaSuperTrend1.Plots[1].Brush					= System.Windows.Media.Brushes.Gray;
@@ -247,69 +246,69 @@ namespace NinjaTrader.NinjaScript.Strategies
 			
 			///D VALUE CHANNEL 3
 			if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Close)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Close,mamaDonchianInput.Close,Convert.ToInt32(Channel),mamaDonchianTrendMode.Fast,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Close,mamaDonchianInput.Close,Channel,mamaDonchianTrendMode.Fast,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Slow && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Close)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Close,mamaDonchianInput.Close,Convert.ToInt32(Channel),mamaDonchianTrendMode.Slow,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Close,mamaDonchianInput.Close,Channel,mamaDonchianTrendMode.Slow,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Default && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Close)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Close,mamaDonchianInput.Close,Convert.ToInt32(Channel),mamaDonchianTrendMode.Default,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Close,mamaDonchianInput.Close,Channel,mamaDonchianTrendMode.Default,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Composite && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Close)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Close,mamaDonchianInput.Close,Convert.ToInt32(Channel),mamaDonchianTrendMode.Composite,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Close,mamaDonchianInput.Close,Channel,mamaDonchianTrendMode.Composite,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Open)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Open,mamaDonchianInput.Open,Convert.ToInt32(Channel),mamaDonchianTrendMode.Fast,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Open,mamaDonchianInput.Open,Channel,mamaDonchianTrendMode.Fast,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Slow && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Open)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Open,mamaDonchianInput.Open,Convert.ToInt32(Channel),mamaDonchianTrendMode.Slow,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Open,mamaDonchianInput.Open,Channel,mamaDonchianTrendMode.Slow,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Default && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Open)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Open,mamaDonchianInput.Open,Convert.ToInt32(Channel),mamaDonchianTrendMode.Default,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Open,mamaDonchianInput.Open,Channel,mamaDonchianTrendMode.Default,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Composite && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Open)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Open,mamaDonchianInput.Open,Convert.ToInt32(Channel),mamaDonchianTrendMode.Composite,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Open,mamaDonchianInput.Open,Channel,mamaDonchianTrendMode.Composite,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.High)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(High,mamaDonchianInput.Close,Convert.ToInt32(Channel),mamaDonchianTrendMode.Fast,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(High,mamaDonchianInput.Close,Channel,mamaDonchianTrendMode.Fast,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Slow && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.High)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(High,mamaDonchianInput.Close,Convert.ToInt32(Channel),mamaDonchianTrendMode.Slow,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(High,mamaDonchianInput.Close,Channel,mamaDonchianTrendMode.Slow,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Default && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.High)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(High,mamaDonchianInput.Close,Convert.ToInt32(Channel),mamaDonchianTrendMode.Default,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(High,mamaDonchianInput.Close,Channel,mamaDonchianTrendMode.Default,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Composite && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.High)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(High,mamaDonchianInput.Close,Convert.ToInt32(Channel),mamaDonchianTrendMode.Composite,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(High,mamaDonchianInput.Close,Channel,mamaDonchianTrendMode.Composite,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Low)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Low,mamaDonchianInput.Close,Convert.ToInt32(Channel),mamaDonchianTrendMode.Fast,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Low,mamaDonchianInput.Close,Channel,mamaDonchianTrendMode.Fast,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Slow && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Low)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Low,mamaDonchianInput.Close,Convert.ToInt32(Channel),mamaDonchianTrendMode.Slow,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Low,mamaDonchianInput.Close,Channel,mamaDonchianTrendMode.Slow,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Default && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Low)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Low,mamaDonchianInput.Close,Convert.ToInt32(Channel),mamaDonchianTrendMode.Default,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Low,mamaDonchianInput.Close,Channel,mamaDonchianTrendMode.Default,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Composite && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Low)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Low,mamaDonchianInput.Close,Convert.ToInt32(Channel),mamaDonchianTrendMode.Composite,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Low,mamaDonchianInput.Close,Channel,mamaDonchianTrendMode.Composite,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Median)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Median,mamaDonchianInput.Median,Convert.ToInt32(Channel),mamaDonchianTrendMode.Fast,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Median,mamaDonchianInput.Median,Channel,mamaDonchianTrendMode.Fast,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Slow && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Median)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Median,mamaDonchianInput.Median,Convert.ToInt32(Channel),mamaDonchianTrendMode.Slow,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Median,mamaDonchianInput.Median,Channel,mamaDonchianTrendMode.Slow,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Default && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Median)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Median,mamaDonchianInput.Median,Convert.ToInt32(Channel),mamaDonchianTrendMode.Default,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Median,mamaDonchianInput.Median,Channel,mamaDonchianTrendMode.Default,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Composite && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Median)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Median,mamaDonchianInput.Median,Convert.ToInt32(Channel),mamaDonchianTrendMode.Composite,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Median,mamaDonchianInput.Median,Channel,mamaDonchianTrendMode.Composite,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Typical)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Typical,mamaDonchianInput.Typical,Convert.ToInt32(Channel),mamaDonchianTrendMode.Fast,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Typical,mamaDonchianInput.Typical,Channel,mamaDonchianTrendMode.Fast,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Slow && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Typical)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Typical,mamaDonchianInput.Typical,Convert.ToInt32(Channel),mamaDonchianTrendMode.Slow,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Typical,mamaDonchianInput.Typical,Channel,mamaDonchianTrendMode.Slow,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Default && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Typical)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Typical,mamaDonchianInput.Typical,Convert.ToInt32(Channel),mamaDonchianTrendMode.Default,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Typical,mamaDonchianInput.Typical,Channel,mamaDonchianTrendMode.Default,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Composite && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Typical)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Typical,mamaDonchianInput.Typical,Convert.ToInt32(Channel),mamaDonchianTrendMode.Composite,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Typical,mamaDonchianInput.Typical,Channel,mamaDonchianTrendMode.Composite,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Weighted)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Weighted,mamaDonchianInput.Weighted,Convert.ToInt32(Channel),mamaDonchianTrendMode.Fast,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Weighted,mamaDonchianInput.Weighted,Channel,mamaDonchianTrendMode.Fast,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Slow && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Weighted)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Weighted,mamaDonchianInput.Weighted,Convert.ToInt32(Channel),mamaDonchianTrendMode.Slow,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Weighted,mamaDonchianInput.Weighted,Channel,mamaDonchianTrendMode.Slow,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Default && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Weighted)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Weighted,mamaDonchianInput.Weighted,Convert.ToInt32(Channel),mamaDonchianTrendMode.Default,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Weighted,mamaDonchianInput.Weighted,Channel,mamaDonchianTrendMode.Default,1,1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Composite && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.Weighted)
-                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Weighted,mamaDonchianInput.Weighted,Convert.ToInt32(Channel),mamaDonchianTrendMode.Composite,1,1);
+                    QUARANO123DonchianChannel1 	= QUARANO123DonchianChannel(Weighted,mamaDonchianInput.Weighted,Channel,mamaDonchianTrendMode.Composite,1,1);
 if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.High_Low)
-                QUARANO123DonchianChannel1 = QUARANO123DonchianChannel(Close, mamaDonchianInput.High_Low, Convert.ToInt32(Channel), mamaDonchianTrendMode.Fast, 1, 1);
+                QUARANO123DonchianChannel1 = QUARANO123DonchianChannel(Close, mamaDonchianInput.High_Low, Channel, mamaDonchianTrendMode.Fast, 1, 1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Slow && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.High_Low)
-                QUARANO123DonchianChannel1 = QUARANO123DonchianChannel(Close, mamaDonchianInput.High_Low, Convert.ToInt32(Channel), mamaDonchianTrendMode.Slow, 1, 1);
+                QUARANO123DonchianChannel1 = QUARANO123DonchianChannel(Close, mamaDonchianInput.High_Low, Channel, mamaDonchianTrendMode.Slow, 1, 1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Default && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.High_Low)
-                QUARANO123DonchianChannel1 = QUARANO123DonchianChannel(Close, mamaDonchianInput.High_Low, Convert.ToInt32(Channel), mamaDonchianTrendMode.Default, 1, 1);
+                QUARANO123DonchianChannel1 = QUARANO123DonchianChannel(Close, mamaDonchianInput.High_Low, Channel, mamaDonchianTrendMode.Default, 1, 1);
             if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Composite && D_TrendMode_input_Tyoe == vDonchianTrendMode_input_data_Tyoe.High_Low)
-                QUARANO123DonchianChannel1 = QUARANO123DonchianChannel(Close, mamaDonchianInput.High_Low, Convert.ToInt32(Channel), mamaDonchianTrendMode.Composite, 1, 1);
+                QUARANO123DonchianChannel1 = QUARANO123DonchianChannel(Close, mamaDonchianInput.High_Low, Channel, mamaDonchianTrendMode.Composite, 1, 1);
 			// Plots 0 to 6 are all grey, so the Donchian indicator must expose seven plots.
 			QUARANO123DonchianChannel1.Plots[0].Brush						= System.Windows.Media.Brushes.Gray;
 			QUARANO123DonchianChannel1.Plots[1].Brush						= System.Windows.Media.Brushes.Gray;
@@ -325,14 +324,14 @@ if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe =
 
 			//HA-CO1
             switch (TWSTHACO1_Type)
-            { 	case	vTWSTHACO_Type.Close			:	TWSTHACO1 = TWSTHACO(Close,Convert.ToInt32(D_On),Convert.ToInt32(D_On),25); break; 
+            { 	case	vTWSTHACO_Type.Close			:	TWSTHACO1 = TWSTHACO(Close,D_On,D_On,25); break; 
 				// D_On is used as both period arguments, and the last argument is fixed at 25.
-				case	vTWSTHACO_Type.Open			:	TWSTHACO1 = TWSTHACO(Open,Convert.ToInt32(D_On),Convert.ToInt32(D_On),25); break; 
-				case	vTWSTHACO_Type.High			:	TWSTHACO1 = TWSTHACO(High,Convert.ToInt32(D_On),Convert.ToInt32(D_On),25); break; 
-				case	vTWSTHACO_Type.Low			:	TWSTHACO1 = TWSTHACO(Low,Convert.ToInt32(D_On),Convert.ToInt32(D_On),25); break; 
-				case	vTWSTHACO_Type.Median		:	TWSTHACO1 = TWSTHACO(Median,Convert.ToInt32(D_On),Convert.ToInt32(D_On),25); break; 
-				case	vTWSTHACO_Type.Typical		:	TWSTHACO1 = TWSTHACO(Typical,Convert.ToInt32(D_On),Convert.ToInt32(D_On),25); break; 
-				case	vTWSTHACO_Type.Weighted		: 	TWSTHACO1 = TWSTHACO(Weighted,Convert.ToInt32(D_On),Convert.ToInt32(D_On),25); break;}
+				case	vTWSTHACO_Type.Open			:	TWSTHACO1 = TWSTHACO(Open,D_On,D_On,25); break; 
+				case	vTWSTHACO_Type.High			:	TWSTHACO1 = TWSTHACO(High,D_On,D_On,25); break; 
+				case	vTWSTHACO_Type.Low			:	TWSTHACO1 = TWSTHACO(Low,D_On,D_On,25); break; 
+				case	vTWSTHACO_Type.Median		:	TWSTHACO1 = TWSTHACO(Median,D_On,D_On,25); break; 
+				case	vTWSTHACO_Type.Typical		:	TWSTHACO1 = TWSTHACO(Typical,D_On,D_On,25); break; 
+				case	vTWSTHACO_Type.Weighted		: 	TWSTHACO1 = TWSTHACO(Weighted,D_On,D_On,25); break;}
 
 
 			// Only the first plot is hidden; the others keep the indicator's own brushes.
@@ -351,20 +350,20 @@ if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe =
 			BamaOpeningRange1.Plots[6].Brush						= Brushes.Transparent;		
 			
 			// The range is added again here when useOR or useOR_Exit is set, independent of the
-			// EMA-mode display at line 218.
+			// EMA-mode display above.
 			if (useOR|| useOR_Exit) { AddChartIndicator(BamaOpeningRange1); }
 
 
 			//BR1
 
             switch (BR_Filter_line_Tyoe)
-            { 	case	vTWSTfilterLine_Tyoe.Close			:	mTWSTfilterLine1 = TWSTfilterLine(Close,Poles,Convert.ToInt32(AUGfilter)); break; 
-				case	vTWSTfilterLine_Tyoe.Open			:	mTWSTfilterLine1 = TWSTfilterLine(Open,Poles,Convert.ToInt32(AUGfilter)); break; 
-				case	vTWSTfilterLine_Tyoe.High			:	mTWSTfilterLine1 = TWSTfilterLine(High,Poles,Convert.ToInt32(AUGfilter)); break; 
-				case	vTWSTfilterLine_Tyoe.Low			:	mTWSTfilterLine1 = TWSTfilterLine(Low,Poles,Convert.ToInt32(AUGfilter)); break; 
-				case	vTWSTfilterLine_Tyoe.Median			:	mTWSTfilterLine1 = TWSTfilterLine(Median,Poles,Convert.ToInt32(AUGfilter)); break; 
-				case	vTWSTfilterLine_Tyoe.Typical		:	mTWSTfilterLine1 = TWSTfilterLine(Typical,Poles,Convert.ToInt32(AUGfilter)); break; 
-				case	vTWSTfilterLine_Tyoe.Weighted		: 	mTWSTfilterLine1 = TWSTfilterLine(Weighted,Poles,Convert.ToInt32(AUGfilter)); break;}
+            { 	case	vTWSTfilterLine_Tyoe.Close			:	mTWSTfilterLine1 = TWSTfilterLine(Close,Poles,AUGfilter); break; 
+				case	vTWSTfilterLine_Tyoe.Open			:	mTWSTfilterLine1 = TWSTfilterLine(Open,Poles,AUGfilter); break; 
+				case	vTWSTfilterLine_Tyoe.High			:	mTWSTfilterLine1 = TWSTfilterLine(High,Poles,AUGfilter); break; 
+				case	vTWSTfilterLine_Tyoe.Low			:	mTWSTfilterLine1 = TWSTfilterLine(Low,Poles,AUGfilter); break; 
+				case	vTWSTfilterLine_Tyoe.Median			:	mTWSTfilterLine1 = TWSTfilterLine(Median,Poles,AUGfilter); break; 
+				case	vTWSTfilterLine_Tyoe.Typical		:	mTWSTfilterLine1 = TWSTfilterLine(Typical,Poles,AUGfilter); break; 
+				case	vTWSTfilterLine_Tyoe.Weighted		: 	mTWSTfilterLine1 = TWSTfilterLine(Weighted,Poles,AUGfilter); break;}
 				
 			// Both filter-line plots are hidden, so only what the indicator paints on its own
 			// remains visible.
@@ -601,49 +600,49 @@ if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe =
 		{
             // In percent mode the setting is divided by 100. For example, the default 80 becomes
             // 0.8. A quantity of 0 skips the entry altogether.
-            if (pEntry_1_Qty							> 0){    SetTrailStop( @"LE1", CalculationMode.Percent, ((double)pStopLoss_Ticks) / 100, true); }
-			if (pEntry_1_Qty							> 0){    SetTrailStop( @"TLE1", CalculationMode.Percent, ((double)pStopLoss_Ticks) / 100, true); }
-			if (pEntry_1_Qty							> 0){    SetTrailStop( @"LM_E1", CalculationMode.Percent, ((double)pStopLoss_Ticks) / 100, true); }
-			if (pEntry_1_Qty							> 0){    SetTrailStop( @"LE1H", CalculationMode.Percent, ((double)pStopLoss_Ticks) / 100, true); }
-			if (pEntry_1_Qty							> 0){    SetTrailStop( @"SE1", CalculationMode.Percent, ((double)pStopLoss_Ticks) / 100, true); }
-			if (pEntry_1_Qty							> 0){    SetTrailStop( @"TSE1", CalculationMode.Percent, ((double)pStopLoss_Ticks) / 100, true); }
-			if (pEntry_1_Qty							> 0){    SetTrailStop( @"SM_E1", CalculationMode.Percent, ((double)pStopLoss_Ticks) / 100, true); }
-			if (pEntry_1_Qty							> 0){    SetTrailStop( @"SE1H", CalculationMode.Percent, ((double)pStopLoss_Ticks) / 100, true); }
+            if (pEntry_1_Qty							> 0){    SetTrailStop( @"LE1", CalculationMode.Percent, pStopLoss_Ticks / 100, true); }
+			if (pEntry_1_Qty							> 0){    SetTrailStop( @"TLE1", CalculationMode.Percent, pStopLoss_Ticks / 100, true); }
+			if (pEntry_1_Qty							> 0){    SetTrailStop( @"LM_E1", CalculationMode.Percent, pStopLoss_Ticks / 100, true); }
+			if (pEntry_1_Qty							> 0){    SetTrailStop( @"LE1H", CalculationMode.Percent, pStopLoss_Ticks / 100, true); }
+			if (pEntry_1_Qty							> 0){    SetTrailStop( @"SE1", CalculationMode.Percent, pStopLoss_Ticks / 100, true); }
+			if (pEntry_1_Qty							> 0){    SetTrailStop( @"TSE1", CalculationMode.Percent, pStopLoss_Ticks / 100, true); }
+			if (pEntry_1_Qty							> 0){    SetTrailStop( @"SM_E1", CalculationMode.Percent, pStopLoss_Ticks / 100, true); }
+			if (pEntry_1_Qty							> 0){    SetTrailStop( @"SE1H", CalculationMode.Percent, pStopLoss_Ticks / 100, true); }
 		}
 		// Entry 2 uses the b-prefixed stop settings, entry 3 uses the c-prefixed ones, and entry 4
 		// uses the e-prefixed ones.
 		if (bStopLoss_Type							== vQUARANOLorraVel_StopLoss_Type.TrailStop_Percent)
 		{
-            if (pEntry_2_Qty							> 0){    SetTrailStop( @"LE2", CalculationMode.Percent, ((double)bStopLoss_Ticks) / 100, true); }
-			if (pEntry_2_Qty							> 0){    SetTrailStop( @"TLE2", CalculationMode.Percent, ((double)bStopLoss_Ticks) / 100, true); }
-			if (pEntry_2_Qty							> 0){    SetTrailStop( @"LM_E2", CalculationMode.Percent, ((double)bStopLoss_Ticks) / 100, true); }
-            if (pEntry_2_Qty							> 0){    SetTrailStop( @"LE2H", CalculationMode.Percent, ((double)bStopLoss_Ticks) / 100, true); }
-			if (pEntry_2_Qty							> 0){    SetTrailStop( @"SE2", CalculationMode.Percent, ((double)bStopLoss_Ticks) / 100, true); }
-			if (pEntry_2_Qty							> 0){    SetTrailStop( @"TSE2", CalculationMode.Percent, ((double)bStopLoss_Ticks) / 100, true); }
-			if (pEntry_2_Qty							> 0){    SetTrailStop( @"SM_E2", CalculationMode.Percent, ((double)bStopLoss_Ticks) / 100, true); }
-            if (pEntry_2_Qty							> 0){    SetTrailStop( @"SE2H", CalculationMode.Percent, ((double)bStopLoss_Ticks) / 100, true); }
+            if (pEntry_2_Qty							> 0){    SetTrailStop( @"LE2", CalculationMode.Percent, bStopLoss_Ticks / 100, true); }
+			if (pEntry_2_Qty							> 0){    SetTrailStop( @"TLE2", CalculationMode.Percent, bStopLoss_Ticks / 100, true); }
+			if (pEntry_2_Qty							> 0){    SetTrailStop( @"LM_E2", CalculationMode.Percent, bStopLoss_Ticks / 100, true); }
+            if (pEntry_2_Qty							> 0){    SetTrailStop( @"LE2H", CalculationMode.Percent, bStopLoss_Ticks / 100, true); }
+			if (pEntry_2_Qty							> 0){    SetTrailStop( @"SE2", CalculationMode.Percent, bStopLoss_Ticks / 100, true); }
+			if (pEntry_2_Qty							> 0){    SetTrailStop( @"TSE2", CalculationMode.Percent, bStopLoss_Ticks / 100, true); }
+			if (pEntry_2_Qty							> 0){    SetTrailStop( @"SM_E2", CalculationMode.Percent, bStopLoss_Ticks / 100, true); }
+            if (pEntry_2_Qty							> 0){    SetTrailStop( @"SE2H", CalculationMode.Percent, bStopLoss_Ticks / 100, true); }
 		}
 		if (cStopLoss_Type							== vQUARANOLorraVel_StopLoss_Type.TrailStop_Percent)
 		{
-            if (pEntry_3_Qty							> 0){    SetTrailStop( @"LE3", CalculationMode.Percent, ((double)cStopLoss_Ticks) / 100, true); }
-			if (pEntry_3_Qty							> 0){    SetTrailStop( @"TLE3", CalculationMode.Percent, ((double)cStopLoss_Ticks) / 100, true); }
-			if (pEntry_3_Qty							> 0){    SetTrailStop( @"LM_E3", CalculationMode.Percent, ((double)cStopLoss_Ticks) / 100, true); }
-            if (pEntry_3_Qty							> 0){    SetTrailStop( @"LE3H", CalculationMode.Percent, ((double)cStopLoss_Ticks) / 100, true); }
-			if (pEntry_3_Qty							> 0){    SetTrailStop( @"SE3", CalculationMode.Percent, ((double)cStopLoss_Ticks) / 100, true); }
-			if (pEntry_3_Qty							> 0){    SetTrailStop( @"TSE3", CalculationMode.Percent, ((double)cStopLoss_Ticks) / 100, true); }
-			if (pEntry_3_Qty							> 0){    SetTrailStop( @"SM_E3", CalculationMode.Percent, ((double)cStopLoss_Ticks) / 100, true); }
-            if (pEntry_3_Qty							> 0){    SetTrailStop( @"SE3H", CalculationMode.Percent, ((double)cStopLoss_Ticks) / 100, true); }
+            if (pEntry_3_Qty							> 0){    SetTrailStop( @"LE3", CalculationMode.Percent, cStopLoss_Ticks / 100, true); }
+			if (pEntry_3_Qty							> 0){    SetTrailStop( @"TLE3", CalculationMode.Percent, cStopLoss_Ticks / 100, true); }
+			if (pEntry_3_Qty							> 0){    SetTrailStop( @"LM_E3", CalculationMode.Percent, cStopLoss_Ticks / 100, true); }
+            if (pEntry_3_Qty							> 0){    SetTrailStop( @"LE3H", CalculationMode.Percent, cStopLoss_Ticks / 100, true); }
+			if (pEntry_3_Qty							> 0){    SetTrailStop( @"SE3", CalculationMode.Percent, cStopLoss_Ticks / 100, true); }
+			if (pEntry_3_Qty							> 0){    SetTrailStop( @"TSE3", CalculationMode.Percent, cStopLoss_Ticks / 100, true); }
+			if (pEntry_3_Qty							> 0){    SetTrailStop( @"SM_E3", CalculationMode.Percent, cStopLoss_Ticks / 100, true); }
+            if (pEntry_3_Qty							> 0){    SetTrailStop( @"SE3H", CalculationMode.Percent, cStopLoss_Ticks / 100, true); }
 		}
 		if (eStopLoss_Type							== vQUARANOLorraVel_StopLoss_Type.TrailStop_Percent)
 		{
-            if (pEntry_4_Qty							> 0){    SetTrailStop( @"LE4", CalculationMode.Percent, ((double)eStopLoss_Ticks) / 100, true); }
-			if (pEntry_4_Qty							> 0){    SetTrailStop( @"TLE4", CalculationMode.Percent, ((double)eStopLoss_Ticks) / 100, true); }
-			if (pEntry_4_Qty							> 0){    SetTrailStop( @"LM_E4", CalculationMode.Percent, ((double)eStopLoss_Ticks) / 100, true); }
-            if (pEntry_4_Qty							> 0){    SetTrailStop( @"LE4H", CalculationMode.Percent, ((double)eStopLoss_Ticks) / 100, true); }
-			if (pEntry_4_Qty							> 0){    SetTrailStop( @"SE4", CalculationMode.Percent, ((double)eStopLoss_Ticks) / 100, true); }
-			if (pEntry_4_Qty							> 0){    SetTrailStop( @"TSE4", CalculationMode.Percent, ((double)eStopLoss_Ticks) / 100, true); }
-			if (pEntry_4_Qty							> 0){    SetTrailStop( @"SM_E4", CalculationMode.Percent, ((double)eStopLoss_Ticks) / 100, true); }
-            if (pEntry_4_Qty							> 0){    SetTrailStop( @"SE4H", CalculationMode.Percent, ((double)eStopLoss_Ticks) / 100, true); }
+            if (pEntry_4_Qty							> 0){    SetTrailStop( @"LE4", CalculationMode.Percent, eStopLoss_Ticks / 100, true); }
+			if (pEntry_4_Qty							> 0){    SetTrailStop( @"TLE4", CalculationMode.Percent, eStopLoss_Ticks / 100, true); }
+			if (pEntry_4_Qty							> 0){    SetTrailStop( @"LM_E4", CalculationMode.Percent, eStopLoss_Ticks / 100, true); }
+            if (pEntry_4_Qty							> 0){    SetTrailStop( @"LE4H", CalculationMode.Percent, eStopLoss_Ticks / 100, true); }
+			if (pEntry_4_Qty							> 0){    SetTrailStop( @"SE4", CalculationMode.Percent, eStopLoss_Ticks / 100, true); }
+			if (pEntry_4_Qty							> 0){    SetTrailStop( @"TSE4", CalculationMode.Percent, eStopLoss_Ticks / 100, true); }
+			if (pEntry_4_Qty							> 0){    SetTrailStop( @"SM_E4", CalculationMode.Percent, eStopLoss_Ticks / 100, true); }
+            if (pEntry_4_Qty							> 0){    SetTrailStop( @"SE4H", CalculationMode.Percent, eStopLoss_Ticks / 100, true); }
 		}
 
         // A target is registered only when its value is above 1, so 0 or 1 turns the target off.
@@ -673,10 +672,10 @@ if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe =
 			{
 			// The stop-loss calls pass false for the simulated flag, so the stop goes out as a
 			// real stop order.
-			if (pEntry_1_Qty							> 0){	SetStopLoss( @"LE1", CalculationMode.Ticks, ((double)pStopLoss_Ticks), false); }
-			if (pEntry_1_Qty							> 0){	SetStopLoss( @"TLE1", CalculationMode.Ticks, ((double)pStopLoss_Ticks), false); }
-			if (pEntry_1_Qty								> 0){    SetStopLoss( @"LM_E1", CalculationMode.Ticks, ((double)pStopLoss_Ticks), false); }	
-			if (pEntry_1_Qty							> 0){    SetStopLoss( "LE1H", CalculationMode.Ticks, ((double)pStopLoss_Ticks), false); }
+			if (pEntry_1_Qty							> 0){	SetStopLoss( @"LE1", CalculationMode.Ticks, pStopLoss_Ticks, false); }
+			if (pEntry_1_Qty							> 0){	SetStopLoss( @"TLE1", CalculationMode.Ticks, pStopLoss_Ticks, false); }
+			if (pEntry_1_Qty								> 0){    SetStopLoss( @"LM_E1", CalculationMode.Ticks, pStopLoss_Ticks, false); }	
+			if (pEntry_1_Qty							> 0){    SetStopLoss( "LE1H", CalculationMode.Ticks, pStopLoss_Ticks, false); }
 			}
 		}
 		else if (pStopLoss_Type						== vQUARANOLorraVel_StopLoss_Type.TrailStop_Ticks)
@@ -685,20 +684,20 @@ if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe =
 			{
 			// The trailing stops in ticks pass true for the simulated flag, so the platform holds
 			// the stop and submits it only when it triggers.
-			if (pEntry_1_Qty							> 0){	SetTrailStop( @"LE1", CalculationMode.Ticks, ((double)pStopLoss_Ticks), true); }
-			if (pEntry_1_Qty							> 0){	SetTrailStop( @"TLE1", CalculationMode.Ticks, ((double)pStopLoss_Ticks), true); }
-			if (pEntry_1_Qty							> 0){    SetTrailStop( @"LM_E1", CalculationMode.Ticks, ((double)pStopLoss_Ticks), true); }	
-			if (pEntry_1_Qty							> 0){    SetTrailStop( "LE1H", CalculationMode.Ticks, ((double)pStopLoss_Ticks), true); }
+			if (pEntry_1_Qty							> 0){	SetTrailStop( @"LE1", CalculationMode.Ticks, pStopLoss_Ticks, true); }
+			if (pEntry_1_Qty							> 0){	SetTrailStop( @"TLE1", CalculationMode.Ticks, pStopLoss_Ticks, true); }
+			if (pEntry_1_Qty							> 0){    SetTrailStop( @"LM_E1", CalculationMode.Ticks, pStopLoss_Ticks, true); }	
+			if (pEntry_1_Qty							> 0){    SetTrailStop( "LE1H", CalculationMode.Ticks, pStopLoss_Ticks, true); }
 			}
 		}
 		else if (pStopLoss_Type						== vQUARANOLorraVel_StopLoss_Type.ParabolicStop && pStopLoss_Ticks > 1)
 		{
             // The parabolic stop starts at the tick offset. Its acceleration starts at Accel,
             // grows by AccelStep and is capped at AccelMax; the defaults are 0.02, 0.02 and 0.20.
-            if (pEntry_1_Qty							> 0){    SetParabolicStop( @"LE1", CalculationMode.Ticks, ((double)pStopLoss_Ticks), true, pParabStop_Accel, pParabStop_AccelMax, pParabStop_AccelStep); }
-            if (pEntry_1_Qty							> 0){    SetParabolicStop( @"TLE1", CalculationMode.Ticks, ((double)pStopLoss_Ticks), true, pParabStop_Accel, pParabStop_AccelMax, pParabStop_AccelStep); }
-            if (pEntry_1_Qty							> 0){    SetParabolicStop( @"LM_E1", CalculationMode.Ticks, ((double)pStopLoss_Ticks), true, pParabStop_Accel, pParabStop_AccelMax, pParabStop_AccelStep); }
-            if (pEntry_1_Qty							> 0){    SetParabolicStop( @"LE1H", CalculationMode.Ticks, ((double)pStopLoss_Ticks), true, pParabStop_Accel, pParabStop_AccelMax, pParabStop_AccelStep); }
+            if (pEntry_1_Qty							> 0){    SetParabolicStop( @"LE1", CalculationMode.Ticks, pStopLoss_Ticks, true, pParabStop_Accel, pParabStop_AccelMax, pParabStop_AccelStep); }
+            if (pEntry_1_Qty							> 0){    SetParabolicStop( @"TLE1", CalculationMode.Ticks, pStopLoss_Ticks, true, pParabStop_Accel, pParabStop_AccelMax, pParabStop_AccelStep); }
+            if (pEntry_1_Qty							> 0){    SetParabolicStop( @"LM_E1", CalculationMode.Ticks, pStopLoss_Ticks, true, pParabStop_Accel, pParabStop_AccelMax, pParabStop_AccelStep); }
+            if (pEntry_1_Qty							> 0){    SetParabolicStop( @"LE1H", CalculationMode.Ticks, pStopLoss_Ticks, true, pParabStop_Accel, pParabStop_AccelMax, pParabStop_AccelStep); }
 		}
 		
 		if (ProfT_2_Currency							== vQUARANOLorraVel_ProfTrgt_Type.Ticks && pProfTrgt_2_Ticks > 1)
@@ -720,28 +719,28 @@ if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe =
 		{
 		if (bStopLoss_Ticks							> 1)
 			{
-			if (pEntry_2_Qty							> 0){	SetStopLoss( @"LE2", CalculationMode.Ticks, ((double)bStopLoss_Ticks), false); }
-			if (pEntry_2_Qty							> 0){	SetStopLoss( @"TLE2", CalculationMode.Ticks, ((double)bStopLoss_Ticks), false); }
-			if (pEntry_2_Qty							> 0){    SetStopLoss( @"LM_E2", CalculationMode.Ticks, ((double)bStopLoss_Ticks), false); }	
-			if (pEntry_2_Qty							> 0){    SetStopLoss( "LE2H", CalculationMode.Ticks, ((double)bStopLoss_Ticks), false); }	
+			if (pEntry_2_Qty							> 0){	SetStopLoss( @"LE2", CalculationMode.Ticks, bStopLoss_Ticks, false); }
+			if (pEntry_2_Qty							> 0){	SetStopLoss( @"TLE2", CalculationMode.Ticks, bStopLoss_Ticks, false); }
+			if (pEntry_2_Qty							> 0){    SetStopLoss( @"LM_E2", CalculationMode.Ticks, bStopLoss_Ticks, false); }	
+			if (pEntry_2_Qty							> 0){    SetStopLoss( "LE2H", CalculationMode.Ticks, bStopLoss_Ticks, false); }	
 			}
 		}
 		else if (bStopLoss_Type						== vQUARANOLorraVel_StopLoss_Type.TrailStop_Ticks)
 		{
 		if (bStopLoss_Ticks							> 1)
 			{
-			if (pEntry_2_Qty							> 0){	SetTrailStop( @"LE2", CalculationMode.Ticks, ((double)bStopLoss_Ticks), true); }
-			if (pEntry_2_Qty							> 0){	SetTrailStop( @"TLE2", CalculationMode.Ticks, ((double)bStopLoss_Ticks), true); }
-			if (pEntry_2_Qty							> 0){    SetTrailStop( @"LM_E2", CalculationMode.Ticks, ((double)bStopLoss_Ticks), true); }	
-			if (pEntry_2_Qty							> 0){    SetTrailStop( "LE2H", CalculationMode.Ticks, ((double)bStopLoss_Ticks), true); }	
+			if (pEntry_2_Qty							> 0){	SetTrailStop( @"LE2", CalculationMode.Ticks, bStopLoss_Ticks, true); }
+			if (pEntry_2_Qty							> 0){	SetTrailStop( @"TLE2", CalculationMode.Ticks, bStopLoss_Ticks, true); }
+			if (pEntry_2_Qty							> 0){    SetTrailStop( @"LM_E2", CalculationMode.Ticks, bStopLoss_Ticks, true); }	
+			if (pEntry_2_Qty							> 0){    SetTrailStop( "LE2H", CalculationMode.Ticks, bStopLoss_Ticks, true); }	
 			}
 		}
 		else if (bStopLoss_Type						== vQUARANOLorraVel_StopLoss_Type.ParabolicStop && bStopLoss_Ticks > 1)
 		{
-            if (pEntry_2_Qty							> 0){    SetParabolicStop( @"LE2", CalculationMode.Ticks, ((double)bStopLoss_Ticks), true, bParabStop_bAccel, bParabStop_bAccelMax, bParabStop_bAccelStep); }
-            if (pEntry_2_Qty							> 0){    SetParabolicStop( @"TLE2", CalculationMode.Ticks, ((double)bStopLoss_Ticks), true, bParabStop_bAccel, bParabStop_bAccelMax, bParabStop_bAccelStep); }
-            if (pEntry_2_Qty							> 0){    SetParabolicStop( @"LM_E2", CalculationMode.Ticks, ((double)bStopLoss_Ticks), true, bParabStop_bAccel, bParabStop_bAccelMax, bParabStop_bAccelStep); }
-            if (pEntry_2_Qty							> 0){    SetParabolicStop( @"LE2H", CalculationMode.Ticks, ((double)bStopLoss_Ticks), true, bParabStop_bAccel, bParabStop_bAccelMax, bParabStop_bAccelStep); }
+            if (pEntry_2_Qty							> 0){    SetParabolicStop( @"LE2", CalculationMode.Ticks, bStopLoss_Ticks, true, bParabStop_bAccel, bParabStop_bAccelMax, bParabStop_bAccelStep); }
+            if (pEntry_2_Qty							> 0){    SetParabolicStop( @"TLE2", CalculationMode.Ticks, bStopLoss_Ticks, true, bParabStop_bAccel, bParabStop_bAccelMax, bParabStop_bAccelStep); }
+            if (pEntry_2_Qty							> 0){    SetParabolicStop( @"LM_E2", CalculationMode.Ticks, bStopLoss_Ticks, true, bParabStop_bAccel, bParabStop_bAccelMax, bParabStop_bAccelStep); }
+            if (pEntry_2_Qty							> 0){    SetParabolicStop( @"LE2H", CalculationMode.Ticks, bStopLoss_Ticks, true, bParabStop_bAccel, bParabStop_bAccelMax, bParabStop_bAccelStep); }
 		}
 		
 		if (ProfT_3_Currency							== vQUARANOLorraVel_ProfTrgt_Type.Ticks && pProfTrgt_3_Ticks > 1)
@@ -763,28 +762,28 @@ if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe =
 		{
 		if (cStopLoss_Ticks							> 1)
 			{
-			if (pEntry_3_Qty							> 0){	SetStopLoss( @"LE3", CalculationMode.Ticks, ((double)cStopLoss_Ticks), false); }
-			if (pEntry_3_Qty							> 0){	SetStopLoss( @"TLE3", CalculationMode.Ticks, ((double)cStopLoss_Ticks), false); }
-			if (pEntry_3_Qty							> 0){    SetStopLoss( @"LM_E3", CalculationMode.Ticks, ((double)cStopLoss_Ticks), false); }	
-			if (pEntry_3_Qty							> 0){    SetStopLoss( "LE3H", CalculationMode.Ticks, ((double)cStopLoss_Ticks), false); }
+			if (pEntry_3_Qty							> 0){	SetStopLoss( @"LE3", CalculationMode.Ticks, cStopLoss_Ticks, false); }
+			if (pEntry_3_Qty							> 0){	SetStopLoss( @"TLE3", CalculationMode.Ticks, cStopLoss_Ticks, false); }
+			if (pEntry_3_Qty							> 0){    SetStopLoss( @"LM_E3", CalculationMode.Ticks, cStopLoss_Ticks, false); }	
+			if (pEntry_3_Qty							> 0){    SetStopLoss( "LE3H", CalculationMode.Ticks, cStopLoss_Ticks, false); }
 			}
 		}
 		else if (cStopLoss_Type						== vQUARANOLorraVel_StopLoss_Type.TrailStop_Ticks)
 		{
 		if (cStopLoss_Ticks							> 1)
 			{
-			if (pEntry_3_Qty							> 0){	SetTrailStop( @"LE3", CalculationMode.Ticks, ((double)cStopLoss_Ticks), true); }
-			if (pEntry_3_Qty							> 0){	SetTrailStop( @"TLE3", CalculationMode.Ticks, ((double)cStopLoss_Ticks), true); }
-			if (pEntry_3_Qty							> 0){    SetTrailStop( @"LM_E3", CalculationMode.Ticks, ((double)cStopLoss_Ticks), true); }	
-			if (pEntry_3_Qty							> 0){    SetTrailStop( "LE3H", CalculationMode.Ticks, ((double)cStopLoss_Ticks), true); } 
+			if (pEntry_3_Qty							> 0){	SetTrailStop( @"LE3", CalculationMode.Ticks, cStopLoss_Ticks, true); }
+			if (pEntry_3_Qty							> 0){	SetTrailStop( @"TLE3", CalculationMode.Ticks, cStopLoss_Ticks, true); }
+			if (pEntry_3_Qty							> 0){    SetTrailStop( @"LM_E3", CalculationMode.Ticks, cStopLoss_Ticks, true); }	
+			if (pEntry_3_Qty							> 0){    SetTrailStop( "LE3H", CalculationMode.Ticks, cStopLoss_Ticks, true); } 
 			}
 		}
 		else if (cStopLoss_Type						== vQUARANOLorraVel_StopLoss_Type.ParabolicStop && cStopLoss_Ticks > 1)
 		{
-            if (pEntry_3_Qty							> 0){    SetParabolicStop( @"LE3", CalculationMode.Ticks, ((double)cStopLoss_Ticks), true, cParabStop_cAccel, cParabStop_cAccelMax, cParabStop_cAccelStep); }
-            if (pEntry_3_Qty							> 0){    SetParabolicStop( @"TLE3", CalculationMode.Ticks, ((double)cStopLoss_Ticks), true, cParabStop_cAccel, cParabStop_cAccelMax, cParabStop_cAccelStep); }
-            if (pEntry_3_Qty							> 0){    SetParabolicStop( @"LM_E3", CalculationMode.Ticks, ((double)cStopLoss_Ticks), true, cParabStop_cAccel, cParabStop_cAccelMax, cParabStop_cAccelStep); }
-            if (pEntry_3_Qty							> 0){    SetParabolicStop( @"LE3H", CalculationMode.Ticks, ((double)cStopLoss_Ticks), true, cParabStop_cAccel, cParabStop_cAccelMax, cParabStop_cAccelStep); }
+            if (pEntry_3_Qty							> 0){    SetParabolicStop( @"LE3", CalculationMode.Ticks, cStopLoss_Ticks, true, cParabStop_cAccel, cParabStop_cAccelMax, cParabStop_cAccelStep); }
+            if (pEntry_3_Qty							> 0){    SetParabolicStop( @"TLE3", CalculationMode.Ticks, cStopLoss_Ticks, true, cParabStop_cAccel, cParabStop_cAccelMax, cParabStop_cAccelStep); }
+            if (pEntry_3_Qty							> 0){    SetParabolicStop( @"LM_E3", CalculationMode.Ticks, cStopLoss_Ticks, true, cParabStop_cAccel, cParabStop_cAccelMax, cParabStop_cAccelStep); }
+            if (pEntry_3_Qty							> 0){    SetParabolicStop( @"LE3H", CalculationMode.Ticks, cStopLoss_Ticks, true, cParabStop_cAccel, cParabStop_cAccelMax, cParabStop_cAccelStep); }
 		}
 		
 		if (ProfT_4_Currency							== vQUARANOLorraVel_ProfTrgt_Type.Ticks && pProfTrgt_4_Ticks > 1)
@@ -806,28 +805,28 @@ if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe =
 		{
 		if (eStopLoss_Ticks							> 1)
 			{
-			if (pEntry_4_Qty							> 0){	SetStopLoss( @"LE4", CalculationMode.Ticks, ((double)eStopLoss_Ticks), false); }
-			if (pEntry_4_Qty							> 0){	SetStopLoss( @"TLE4", CalculationMode.Ticks, ((double)eStopLoss_Ticks), false); }
-			if (pEntry_4_Qty							> 0){    SetStopLoss( @"LM_E4", CalculationMode.Ticks, ((double)eStopLoss_Ticks), false); }	
-			if (pEntry_4_Qty							> 0){    SetStopLoss( "LE4H", CalculationMode.Ticks, ((double)eStopLoss_Ticks), false); } 
+			if (pEntry_4_Qty							> 0){	SetStopLoss( @"LE4", CalculationMode.Ticks, eStopLoss_Ticks, false); }
+			if (pEntry_4_Qty							> 0){	SetStopLoss( @"TLE4", CalculationMode.Ticks, eStopLoss_Ticks, false); }
+			if (pEntry_4_Qty							> 0){    SetStopLoss( @"LM_E4", CalculationMode.Ticks, eStopLoss_Ticks, false); }	
+			if (pEntry_4_Qty							> 0){    SetStopLoss( "LE4H", CalculationMode.Ticks, eStopLoss_Ticks, false); } 
 			}
 		}
 		else if (eStopLoss_Type						== vQUARANOLorraVel_StopLoss_Type.TrailStop_Ticks)
 		{
 		if (eStopLoss_Ticks							> 1)
 			{
-			if (pEntry_4_Qty							> 0){	SetTrailStop( @"LE4", CalculationMode.Ticks, ((double)eStopLoss_Ticks), true); }
-			if (pEntry_4_Qty							> 0){	SetTrailStop( @"TLE4", CalculationMode.Ticks, ((double)eStopLoss_Ticks), true); }
-			if (pEntry_4_Qty							> 0){    SetTrailStop( @"LM_E4", CalculationMode.Ticks, ((double)eStopLoss_Ticks), true); }	
-			if (pEntry_4_Qty							> 0){    SetTrailStop( "LE4H", CalculationMode.Ticks, ((double)eStopLoss_Ticks), true); }
+			if (pEntry_4_Qty							> 0){	SetTrailStop( @"LE4", CalculationMode.Ticks, eStopLoss_Ticks, true); }
+			if (pEntry_4_Qty							> 0){	SetTrailStop( @"TLE4", CalculationMode.Ticks, eStopLoss_Ticks, true); }
+			if (pEntry_4_Qty							> 0){    SetTrailStop( @"LM_E4", CalculationMode.Ticks, eStopLoss_Ticks, true); }	
+			if (pEntry_4_Qty							> 0){    SetTrailStop( "LE4H", CalculationMode.Ticks, eStopLoss_Ticks, true); }
 			}
 		}
 		else if (eStopLoss_Type						== vQUARANOLorraVel_StopLoss_Type.ParabolicStop && eStopLoss_Ticks > 1)
 		{
-            if (pEntry_4_Qty							> 0){    SetParabolicStop( @"LE4", CalculationMode.Ticks, ((double)eStopLoss_Ticks), true, eParabStop_eAccel, eParabStop_eAccelMax, eParabStop_eAccelStep); }
-            if (pEntry_4_Qty							> 0){    SetParabolicStop( @"TLE4", CalculationMode.Ticks, ((double)eStopLoss_Ticks), true, eParabStop_eAccel, eParabStop_eAccelMax, eParabStop_eAccelStep); }
-            if (pEntry_4_Qty							> 0){    SetParabolicStop( @"LM_E4", CalculationMode.Ticks, ((double)eStopLoss_Ticks), true, eParabStop_eAccel, eParabStop_eAccelMax, eParabStop_eAccelStep); }
-            if (pEntry_4_Qty							> 0){    SetParabolicStop( @"LE4H", CalculationMode.Ticks, ((double)eStopLoss_Ticks), true, eParabStop_eAccel, eParabStop_eAccelMax, eParabStop_eAccelStep); }
+            if (pEntry_4_Qty							> 0){    SetParabolicStop( @"LE4", CalculationMode.Ticks, eStopLoss_Ticks, true, eParabStop_eAccel, eParabStop_eAccelMax, eParabStop_eAccelStep); }
+            if (pEntry_4_Qty							> 0){    SetParabolicStop( @"TLE4", CalculationMode.Ticks, eStopLoss_Ticks, true, eParabStop_eAccel, eParabStop_eAccelMax, eParabStop_eAccelStep); }
+            if (pEntry_4_Qty							> 0){    SetParabolicStop( @"LM_E4", CalculationMode.Ticks, eStopLoss_Ticks, true, eParabStop_eAccel, eParabStop_eAccelMax, eParabStop_eAccelStep); }
+            if (pEntry_4_Qty							> 0){    SetParabolicStop( @"LE4H", CalculationMode.Ticks, eStopLoss_Ticks, true, eParabStop_eAccel, eParabStop_eAccelMax, eParabStop_eAccelStep); }
 		}
 ///// SHORT
         if (ProfT_1_Currency							== vQUARANOLorraVel_ProfTrgt_Type.Ticks && pProfTrgt_1_Ticks > 1)
@@ -849,28 +848,28 @@ if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe =
 		{
 		if (pStopLoss_Ticks							> 1)
 			{
-			if (pEntry_1_Qty							> 0){	SetStopLoss( @"SE1", CalculationMode.Ticks, ((double)pStopLoss_Ticks), false); }
-			if (pEntry_1_Qty							> 0){	SetStopLoss( @"TSE1", CalculationMode.Ticks, ((double)pStopLoss_Ticks), false); }
-			if (pEntry_1_Qty							> 0){    SetStopLoss( @"SM_E1", CalculationMode.Ticks, ((double)pStopLoss_Ticks), false); }	
-			if (pEntry_1_Qty							> 0){    SetStopLoss( "SE1H", CalculationMode.Ticks, ((double)pStopLoss_Ticks), false); }
+			if (pEntry_1_Qty							> 0){	SetStopLoss( @"SE1", CalculationMode.Ticks, pStopLoss_Ticks, false); }
+			if (pEntry_1_Qty							> 0){	SetStopLoss( @"TSE1", CalculationMode.Ticks, pStopLoss_Ticks, false); }
+			if (pEntry_1_Qty							> 0){    SetStopLoss( @"SM_E1", CalculationMode.Ticks, pStopLoss_Ticks, false); }	
+			if (pEntry_1_Qty							> 0){    SetStopLoss( "SE1H", CalculationMode.Ticks, pStopLoss_Ticks, false); }
 			}
 		}
 		else if (pStopLoss_Type						== vQUARANOLorraVel_StopLoss_Type.TrailStop_Ticks)
 		{
 		if (pStopLoss_Ticks							> 1)
 			{
-			if (pEntry_1_Qty							> 0){	SetTrailStop( @"SE1", CalculationMode.Ticks, ((double)pStopLoss_Ticks), true); }
-			if (pEntry_1_Qty							> 0){	SetTrailStop( @"TSE1", CalculationMode.Ticks, ((double)pStopLoss_Ticks), true); }
-			if (pEntry_1_Qty							> 0){    SetTrailStop( @"SM_E1", CalculationMode.Ticks, ((double)pStopLoss_Ticks), true); }	
-			if (pEntry_1_Qty							> 0){    SetTrailStop( "SE1H", CalculationMode.Ticks, ((double)pStopLoss_Ticks), true); }
+			if (pEntry_1_Qty							> 0){	SetTrailStop( @"SE1", CalculationMode.Ticks, pStopLoss_Ticks, true); }
+			if (pEntry_1_Qty							> 0){	SetTrailStop( @"TSE1", CalculationMode.Ticks, pStopLoss_Ticks, true); }
+			if (pEntry_1_Qty							> 0){    SetTrailStop( @"SM_E1", CalculationMode.Ticks, pStopLoss_Ticks, true); }	
+			if (pEntry_1_Qty							> 0){    SetTrailStop( "SE1H", CalculationMode.Ticks, pStopLoss_Ticks, true); }
 			}
 		}
 		else if (pStopLoss_Type						== vQUARANOLorraVel_StopLoss_Type.ParabolicStop && pStopLoss_Ticks > 1)
 		{
-            if (pEntry_1_Qty							> 0){    SetParabolicStop( @"SE1", CalculationMode.Ticks, ((double)pStopLoss_Ticks), true, pParabStop_Accel, pParabStop_AccelMax, pParabStop_AccelStep); }
-            if (pEntry_1_Qty							> 0){    SetParabolicStop( @"TSE1", CalculationMode.Ticks, ((double)pStopLoss_Ticks), true, pParabStop_Accel, pParabStop_AccelMax, pParabStop_AccelStep); }
-            if (pEntry_1_Qty							> 0){    SetParabolicStop( @"SM_E1", CalculationMode.Ticks, ((double)pStopLoss_Ticks), true, pParabStop_Accel, pParabStop_AccelMax, pParabStop_AccelStep); }
-            if (pEntry_1_Qty							> 0){    SetParabolicStop( @"SE1H", CalculationMode.Ticks, ((double)pStopLoss_Ticks), true, pParabStop_Accel, pParabStop_AccelMax, pParabStop_AccelStep); }
+            if (pEntry_1_Qty							> 0){    SetParabolicStop( @"SE1", CalculationMode.Ticks, pStopLoss_Ticks, true, pParabStop_Accel, pParabStop_AccelMax, pParabStop_AccelStep); }
+            if (pEntry_1_Qty							> 0){    SetParabolicStop( @"TSE1", CalculationMode.Ticks, pStopLoss_Ticks, true, pParabStop_Accel, pParabStop_AccelMax, pParabStop_AccelStep); }
+            if (pEntry_1_Qty							> 0){    SetParabolicStop( @"SM_E1", CalculationMode.Ticks, pStopLoss_Ticks, true, pParabStop_Accel, pParabStop_AccelMax, pParabStop_AccelStep); }
+            if (pEntry_1_Qty							> 0){    SetParabolicStop( @"SE1H", CalculationMode.Ticks, pStopLoss_Ticks, true, pParabStop_Accel, pParabStop_AccelMax, pParabStop_AccelStep); }
 		}
 		
 		if (ProfT_2_Currency							== vQUARANOLorraVel_ProfTrgt_Type.Ticks && pProfTrgt_2_Ticks > 1)
@@ -892,28 +891,28 @@ if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe =
 		{
 		if (bStopLoss_Ticks							> 1)
 			{
-			if (pEntry_2_Qty							> 0){	SetStopLoss( @"SE2", CalculationMode.Ticks, ((double)bStopLoss_Ticks), false); }
-			if (pEntry_2_Qty							> 0){	SetStopLoss( @"TSE2", CalculationMode.Ticks, ((double)bStopLoss_Ticks), false); }
-			if (pEntry_2_Qty							> 0){    SetStopLoss( @"SM_E2", CalculationMode.Ticks, ((double)bStopLoss_Ticks), false); }	
-			if (pEntry_2_Qty							> 0){    SetStopLoss( "SE2H", CalculationMode.Ticks, ((double)bStopLoss_Ticks), false); }	
+			if (pEntry_2_Qty							> 0){	SetStopLoss( @"SE2", CalculationMode.Ticks, bStopLoss_Ticks, false); }
+			if (pEntry_2_Qty							> 0){	SetStopLoss( @"TSE2", CalculationMode.Ticks, bStopLoss_Ticks, false); }
+			if (pEntry_2_Qty							> 0){    SetStopLoss( @"SM_E2", CalculationMode.Ticks, bStopLoss_Ticks, false); }	
+			if (pEntry_2_Qty							> 0){    SetStopLoss( "SE2H", CalculationMode.Ticks, bStopLoss_Ticks, false); }	
 			}
 		}
 		else if (bStopLoss_Type						== vQUARANOLorraVel_StopLoss_Type.TrailStop_Ticks)
 		{
 		if (bStopLoss_Ticks							> 1)
 			{
-			if (pEntry_2_Qty							> 0){	SetTrailStop( @"SE2", CalculationMode.Ticks, ((double)bStopLoss_Ticks), true); }
-			if (pEntry_2_Qty							> 0){	SetTrailStop( @"TSE2", CalculationMode.Ticks, ((double)bStopLoss_Ticks), true); }
-			if (pEntry_2_Qty							> 0){    SetTrailStop( @"SM_E2", CalculationMode.Ticks, ((double)bStopLoss_Ticks), true); }	
-			if (pEntry_2_Qty							> 0){    SetTrailStop( "SE2H", CalculationMode.Ticks, ((double)bStopLoss_Ticks), true); }	
+			if (pEntry_2_Qty							> 0){	SetTrailStop( @"SE2", CalculationMode.Ticks, bStopLoss_Ticks, true); }
+			if (pEntry_2_Qty							> 0){	SetTrailStop( @"TSE2", CalculationMode.Ticks, bStopLoss_Ticks, true); }
+			if (pEntry_2_Qty							> 0){    SetTrailStop( @"SM_E2", CalculationMode.Ticks, bStopLoss_Ticks, true); }	
+			if (pEntry_2_Qty							> 0){    SetTrailStop( "SE2H", CalculationMode.Ticks, bStopLoss_Ticks, true); }	
 			}
 		}
 		else if (bStopLoss_Type						== vQUARANOLorraVel_StopLoss_Type.ParabolicStop && bStopLoss_Ticks > 1)
 		{
-            if (pEntry_2_Qty							> 0){    SetParabolicStop( @"SE2", CalculationMode.Ticks, ((double)bStopLoss_Ticks), true, bParabStop_bAccel, bParabStop_bAccelMax, bParabStop_bAccelStep); }
-            if (pEntry_2_Qty							> 0){    SetParabolicStop( @"TSE2", CalculationMode.Ticks, ((double)bStopLoss_Ticks), true, bParabStop_bAccel, bParabStop_bAccelMax, bParabStop_bAccelStep); }
-            if (pEntry_2_Qty							> 0){    SetParabolicStop( @"SM_E2", CalculationMode.Ticks, ((double)bStopLoss_Ticks), true, bParabStop_bAccel, bParabStop_bAccelMax, bParabStop_bAccelStep); }
-            if (pEntry_2_Qty							> 0){    SetParabolicStop( @"SE2H", CalculationMode.Ticks, ((double)bStopLoss_Ticks), true, bParabStop_bAccel, bParabStop_bAccelMax, bParabStop_bAccelStep); } 
+            if (pEntry_2_Qty							> 0){    SetParabolicStop( @"SE2", CalculationMode.Ticks, bStopLoss_Ticks, true, bParabStop_bAccel, bParabStop_bAccelMax, bParabStop_bAccelStep); }
+            if (pEntry_2_Qty							> 0){    SetParabolicStop( @"TSE2", CalculationMode.Ticks, bStopLoss_Ticks, true, bParabStop_bAccel, bParabStop_bAccelMax, bParabStop_bAccelStep); }
+            if (pEntry_2_Qty							> 0){    SetParabolicStop( @"SM_E2", CalculationMode.Ticks, bStopLoss_Ticks, true, bParabStop_bAccel, bParabStop_bAccelMax, bParabStop_bAccelStep); }
+            if (pEntry_2_Qty							> 0){    SetParabolicStop( @"SE2H", CalculationMode.Ticks, bStopLoss_Ticks, true, bParabStop_bAccel, bParabStop_bAccelMax, bParabStop_bAccelStep); } 
 		}
 		
 		if (ProfT_3_Currency							== vQUARANOLorraVel_ProfTrgt_Type.Ticks && pProfTrgt_3_Ticks > 1)
@@ -936,28 +935,28 @@ if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe =
 		{
 		if (cStopLoss_Ticks							> 1)
 			{
-			if (pEntry_3_Qty							> 0){	SetStopLoss( @"SE3", CalculationMode.Ticks, ((double)cStopLoss_Ticks), false); }
-			if (pEntry_3_Qty							> 0){	SetStopLoss( @"TSE3", CalculationMode.Ticks, ((double)cStopLoss_Ticks), false); }
-			if (pEntry_3_Qty							> 0){    SetStopLoss( @"SM_E3", CalculationMode.Ticks, ((double)cStopLoss_Ticks), false); }	
-			if (pEntry_3_Qty							> 0){    SetStopLoss( "SE3H", CalculationMode.Ticks, ((double)cStopLoss_Ticks), false); }
+			if (pEntry_3_Qty							> 0){	SetStopLoss( @"SE3", CalculationMode.Ticks, cStopLoss_Ticks, false); }
+			if (pEntry_3_Qty							> 0){	SetStopLoss( @"TSE3", CalculationMode.Ticks, cStopLoss_Ticks, false); }
+			if (pEntry_3_Qty							> 0){    SetStopLoss( @"SM_E3", CalculationMode.Ticks, cStopLoss_Ticks, false); }	
+			if (pEntry_3_Qty							> 0){    SetStopLoss( "SE3H", CalculationMode.Ticks, cStopLoss_Ticks, false); }
 			}
 		}
 		else if (cStopLoss_Type						== vQUARANOLorraVel_StopLoss_Type.TrailStop_Ticks)
 		{
 		if (cStopLoss_Ticks							> 1)
 			{
-			if (pEntry_3_Qty							> 0){	SetTrailStop( @"SE3", CalculationMode.Ticks, ((double)cStopLoss_Ticks), true); }
-			if (pEntry_3_Qty							> 0){	SetTrailStop( @"TSE3", CalculationMode.Ticks, ((double)cStopLoss_Ticks), true); }
-			if (pEntry_3_Qty							> 0){    SetTrailStop( @"SM_E3", CalculationMode.Ticks, ((double)cStopLoss_Ticks), true); }	
-			if (pEntry_3_Qty							> 0){    SetTrailStop( "SE3H", CalculationMode.Ticks, ((double)cStopLoss_Ticks), true); } 
+			if (pEntry_3_Qty							> 0){	SetTrailStop( @"SE3", CalculationMode.Ticks, cStopLoss_Ticks, true); }
+			if (pEntry_3_Qty							> 0){	SetTrailStop( @"TSE3", CalculationMode.Ticks, cStopLoss_Ticks, true); }
+			if (pEntry_3_Qty							> 0){    SetTrailStop( @"SM_E3", CalculationMode.Ticks, cStopLoss_Ticks, true); }	
+			if (pEntry_3_Qty							> 0){    SetTrailStop( "SE3H", CalculationMode.Ticks, cStopLoss_Ticks, true); } 
 			}
 		}
 		else if (cStopLoss_Type						== vQUARANOLorraVel_StopLoss_Type.ParabolicStop && cStopLoss_Ticks > 1)
 		{
-            if (pEntry_3_Qty							> 0){    SetParabolicStop( @"SE3", CalculationMode.Ticks, ((double)cStopLoss_Ticks), true, cParabStop_cAccel, cParabStop_cAccelMax, cParabStop_cAccelStep); }
-            if (pEntry_3_Qty							> 0){    SetParabolicStop( @"TSE3", CalculationMode.Ticks, ((double)cStopLoss_Ticks), true, cParabStop_cAccel, cParabStop_cAccelMax, cParabStop_cAccelStep); }
-            if (pEntry_3_Qty							> 0){    SetParabolicStop( @"SM_E3", CalculationMode.Ticks, ((double)cStopLoss_Ticks), true, cParabStop_cAccel, cParabStop_cAccelMax, cParabStop_cAccelStep); }
-            if (pEntry_3_Qty							> 0){    SetParabolicStop( @"SE3H", CalculationMode.Ticks, ((double)cStopLoss_Ticks), true, cParabStop_cAccel, cParabStop_cAccelMax, cParabStop_cAccelStep); } 
+            if (pEntry_3_Qty							> 0){    SetParabolicStop( @"SE3", CalculationMode.Ticks, cStopLoss_Ticks, true, cParabStop_cAccel, cParabStop_cAccelMax, cParabStop_cAccelStep); }
+            if (pEntry_3_Qty							> 0){    SetParabolicStop( @"TSE3", CalculationMode.Ticks, cStopLoss_Ticks, true, cParabStop_cAccel, cParabStop_cAccelMax, cParabStop_cAccelStep); }
+            if (pEntry_3_Qty							> 0){    SetParabolicStop( @"SM_E3", CalculationMode.Ticks, cStopLoss_Ticks, true, cParabStop_cAccel, cParabStop_cAccelMax, cParabStop_cAccelStep); }
+            if (pEntry_3_Qty							> 0){    SetParabolicStop( @"SE3H", CalculationMode.Ticks, cStopLoss_Ticks, true, cParabStop_cAccel, cParabStop_cAccelMax, cParabStop_cAccelStep); } 
 		}
 		
 		if (ProfT_4_Currency							== vQUARANOLorraVel_ProfTrgt_Type.Ticks && pProfTrgt_4_Ticks > 1)
@@ -979,145 +978,145 @@ if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe =
 		{
 		if (eStopLoss_Ticks							> 1)
 			{
-			if (pEntry_4_Qty							> 0){	SetStopLoss( @"SE4", CalculationMode.Ticks, ((double)eStopLoss_Ticks), false); }
-			if (pEntry_4_Qty							> 0){	SetStopLoss( @"TSE4", CalculationMode.Ticks, ((double)eStopLoss_Ticks), false); }
-			if (pEntry_4_Qty							> 0){    SetStopLoss( @"SM_E4", CalculationMode.Ticks, ((double)eStopLoss_Ticks), false); }	
-			if (pEntry_4_Qty							> 0){    SetStopLoss( "SE4H", CalculationMode.Ticks, ((double)eStopLoss_Ticks), false); }
+			if (pEntry_4_Qty							> 0){	SetStopLoss( @"SE4", CalculationMode.Ticks, eStopLoss_Ticks, false); }
+			if (pEntry_4_Qty							> 0){	SetStopLoss( @"TSE4", CalculationMode.Ticks, eStopLoss_Ticks, false); }
+			if (pEntry_4_Qty							> 0){    SetStopLoss( @"SM_E4", CalculationMode.Ticks, eStopLoss_Ticks, false); }	
+			if (pEntry_4_Qty							> 0){    SetStopLoss( "SE4H", CalculationMode.Ticks, eStopLoss_Ticks, false); }
 			}
 		}
 		else if (eStopLoss_Type						== vQUARANOLorraVel_StopLoss_Type.TrailStop_Ticks)
 		{
 		if (eStopLoss_Ticks							> 1)
 			{
-			if (pEntry_4_Qty							> 0){	SetTrailStop( @"SE4", CalculationMode.Ticks, ((double)eStopLoss_Ticks), true); }
-			if (pEntry_4_Qty							> 0){	SetTrailStop( @"TSE4", CalculationMode.Ticks, ((double)eStopLoss_Ticks), true); }
-			if (pEntry_4_Qty							> 0){    SetTrailStop( @"SM_E4", CalculationMode.Ticks, ((double)eStopLoss_Ticks), true); }	
-			if (pEntry_4_Qty							> 0){    SetTrailStop( "SE4H", CalculationMode.Ticks, ((double)eStopLoss_Ticks), true); }
+			if (pEntry_4_Qty							> 0){	SetTrailStop( @"SE4", CalculationMode.Ticks, eStopLoss_Ticks, true); }
+			if (pEntry_4_Qty							> 0){	SetTrailStop( @"TSE4", CalculationMode.Ticks, eStopLoss_Ticks, true); }
+			if (pEntry_4_Qty							> 0){    SetTrailStop( @"SM_E4", CalculationMode.Ticks, eStopLoss_Ticks, true); }	
+			if (pEntry_4_Qty							> 0){    SetTrailStop( "SE4H", CalculationMode.Ticks, eStopLoss_Ticks, true); }
 			}
 		}
 		else if (eStopLoss_Type						== vQUARANOLorraVel_StopLoss_Type.ParabolicStop && eStopLoss_Ticks > 1)
 		{
-            if (pEntry_4_Qty							> 0){    SetParabolicStop( @"SE4", CalculationMode.Ticks, ((double)eStopLoss_Ticks), true, eParabStop_eAccel, eParabStop_eAccelMax, eParabStop_eAccelStep); }
-            if (pEntry_4_Qty							> 0){    SetParabolicStop( @"TSE4", CalculationMode.Ticks, ((double)eStopLoss_Ticks), true, eParabStop_eAccel, eParabStop_eAccelMax, eParabStop_eAccelStep); }
-            if (pEntry_4_Qty							> 0){    SetParabolicStop( @"SM_E4", CalculationMode.Ticks, ((double)eStopLoss_Ticks), true, eParabStop_eAccel, eParabStop_eAccelMax, eParabStop_eAccelStep); }
-            if (pEntry_4_Qty							> 0){    SetParabolicStop( @"SE4H", CalculationMode.Ticks, ((double)eStopLoss_Ticks), true, eParabStop_eAccel, eParabStop_eAccelMax, eParabStop_eAccelStep); } 
+            if (pEntry_4_Qty							> 0){    SetParabolicStop( @"SE4", CalculationMode.Ticks, eStopLoss_Ticks, true, eParabStop_eAccel, eParabStop_eAccelMax, eParabStop_eAccelStep); }
+            if (pEntry_4_Qty							> 0){    SetParabolicStop( @"TSE4", CalculationMode.Ticks, eStopLoss_Ticks, true, eParabStop_eAccel, eParabStop_eAccelMax, eParabStop_eAccelStep); }
+            if (pEntry_4_Qty							> 0){    SetParabolicStop( @"SM_E4", CalculationMode.Ticks, eStopLoss_Ticks, true, eParabStop_eAccel, eParabStop_eAccelMax, eParabStop_eAccelStep); }
+            if (pEntry_4_Qty							> 0){    SetParabolicStop( @"SE4H", CalculationMode.Ticks, eStopLoss_Ticks, true, eParabStop_eAccel, eParabStop_eAccelMax, eParabStop_eAccelStep); } 
 		}
 
 		// The pips variants follow the tick variants and use the same value fields, read as pips.
 		if (pStopLoss_Type							== vQUARANOLorraVel_StopLoss_Type.StopLoss_Pips && pStopLoss_Ticks					> 1)
 		{
-			if (pEntry_1_Qty							> 0){    SetStopLoss( @"LE1", CalculationMode.Pips, ((double)pStopLoss_Ticks), false); }
-			if (pEntry_1_Qty							> 0){    SetStopLoss( @"TLE1", CalculationMode.Pips, ((double)pStopLoss_Ticks), false); }
-			if (pEntry_1_Qty							> 0){    SetStopLoss( @"LM_E1", CalculationMode.Pips, ((double)pStopLoss_Ticks), false); }	
-			if (pEntry_1_Qty							> 0){    SetStopLoss( "LE1H", CalculationMode.Pips, ((double)pStopLoss_Ticks), false); }
+			if (pEntry_1_Qty							> 0){    SetStopLoss( @"LE1", CalculationMode.Pips, pStopLoss_Ticks, false); }
+			if (pEntry_1_Qty							> 0){    SetStopLoss( @"TLE1", CalculationMode.Pips, pStopLoss_Ticks, false); }
+			if (pEntry_1_Qty							> 0){    SetStopLoss( @"LM_E1", CalculationMode.Pips, pStopLoss_Ticks, false); }	
+			if (pEntry_1_Qty							> 0){    SetStopLoss( "LE1H", CalculationMode.Pips, pStopLoss_Ticks, false); }
 		}
 		if (bStopLoss_Type							== vQUARANOLorraVel_StopLoss_Type.StopLoss_Pips && bStopLoss_Ticks					> 1)
 		{
-			if (pEntry_2_Qty							> 0){    SetStopLoss( @"LE2", CalculationMode.Pips, ((double)bStopLoss_Ticks), false); }
-			if (pEntry_2_Qty							> 0){    SetStopLoss( @"TLE2", CalculationMode.Pips, ((double)bStopLoss_Ticks), false); }
-			if (pEntry_2_Qty							> 0){    SetStopLoss( @"LM_E2", CalculationMode.Pips, ((double)bStopLoss_Ticks), false); }	
-			if (pEntry_2_Qty							> 0){    SetStopLoss( "LE2H", CalculationMode.Pips, ((double)bStopLoss_Ticks), false); }
+			if (pEntry_2_Qty							> 0){    SetStopLoss( @"LE2", CalculationMode.Pips, bStopLoss_Ticks, false); }
+			if (pEntry_2_Qty							> 0){    SetStopLoss( @"TLE2", CalculationMode.Pips, bStopLoss_Ticks, false); }
+			if (pEntry_2_Qty							> 0){    SetStopLoss( @"LM_E2", CalculationMode.Pips, bStopLoss_Ticks, false); }	
+			if (pEntry_2_Qty							> 0){    SetStopLoss( "LE2H", CalculationMode.Pips, bStopLoss_Ticks, false); }
 		}
 		if (cStopLoss_Type							== vQUARANOLorraVel_StopLoss_Type.StopLoss_Pips && cStopLoss_Ticks					> 1)
 		{
-			if (pEntry_3_Qty							> 0){    SetStopLoss( @"LE3", CalculationMode.Pips, ((double)cStopLoss_Ticks), false); }
-			if (pEntry_3_Qty							> 0){    SetStopLoss( @"TLE3", CalculationMode.Pips, ((double)cStopLoss_Ticks), false); }
-			if (pEntry_3_Qty							> 0){    SetStopLoss( @"LM_E3", CalculationMode.Pips, ((double)cStopLoss_Ticks), false); }	
-			if (pEntry_3_Qty							> 0){    SetStopLoss( "LE3H", CalculationMode.Pips, ((double)cStopLoss_Ticks), false); }
+			if (pEntry_3_Qty							> 0){    SetStopLoss( @"LE3", CalculationMode.Pips, cStopLoss_Ticks, false); }
+			if (pEntry_3_Qty							> 0){    SetStopLoss( @"TLE3", CalculationMode.Pips, cStopLoss_Ticks, false); }
+			if (pEntry_3_Qty							> 0){    SetStopLoss( @"LM_E3", CalculationMode.Pips, cStopLoss_Ticks, false); }	
+			if (pEntry_3_Qty							> 0){    SetStopLoss( "LE3H", CalculationMode.Pips, cStopLoss_Ticks, false); }
 		}
 		if (eStopLoss_Type							== vQUARANOLorraVel_StopLoss_Type.StopLoss_Pips && eStopLoss_Ticks					> 1)
 		{
-			if (pEntry_4_Qty							> 0){    SetStopLoss( @"LE4", CalculationMode.Pips, ((double)eStopLoss_Ticks), false); }
-			if (pEntry_4_Qty							> 0){    SetStopLoss( @"TLE4", CalculationMode.Pips, ((double)eStopLoss_Ticks), false); }
-			if (pEntry_4_Qty							> 0){    SetStopLoss( @"LM_E4", CalculationMode.Pips, ((double)eStopLoss_Ticks), false); }	
-			if (pEntry_4_Qty							> 0){    SetStopLoss( "LE4H", CalculationMode.Pips, ((double)eStopLoss_Ticks), false); }
+			if (pEntry_4_Qty							> 0){    SetStopLoss( @"LE4", CalculationMode.Pips, eStopLoss_Ticks, false); }
+			if (pEntry_4_Qty							> 0){    SetStopLoss( @"TLE4", CalculationMode.Pips, eStopLoss_Ticks, false); }
+			if (pEntry_4_Qty							> 0){    SetStopLoss( @"LM_E4", CalculationMode.Pips, eStopLoss_Ticks, false); }	
+			if (pEntry_4_Qty							> 0){    SetStopLoss( "LE4H", CalculationMode.Pips, eStopLoss_Ticks, false); }
 		}
 		if (pStopLoss_Type							== vQUARANOLorraVel_StopLoss_Type.StopLoss_Pips && pStopLoss_Ticks					> 1)
 		{
-			if (pEntry_1_Qty							> 0){    SetStopLoss( @"SE1", CalculationMode.Pips, ((double)pStopLoss_Ticks), false); }
-			if (pEntry_1_Qty							> 0){    SetStopLoss( @"TSE1", CalculationMode.Pips, ((double)pStopLoss_Ticks), false); }
-			if (pEntry_1_Qty							> 0){    SetStopLoss( @"SM_E1", CalculationMode.Pips, ((double)pStopLoss_Ticks), false); }	
-			if (pEntry_1_Qty							> 0){    SetStopLoss( "SE1H", CalculationMode.Pips, ((double)pStopLoss_Ticks), false); }
+			if (pEntry_1_Qty							> 0){    SetStopLoss( @"SE1", CalculationMode.Pips, pStopLoss_Ticks, false); }
+			if (pEntry_1_Qty							> 0){    SetStopLoss( @"TSE1", CalculationMode.Pips, pStopLoss_Ticks, false); }
+			if (pEntry_1_Qty							> 0){    SetStopLoss( @"SM_E1", CalculationMode.Pips, pStopLoss_Ticks, false); }	
+			if (pEntry_1_Qty							> 0){    SetStopLoss( "SE1H", CalculationMode.Pips, pStopLoss_Ticks, false); }
 		}
 		if (bStopLoss_Type							== vQUARANOLorraVel_StopLoss_Type.StopLoss_Pips && bStopLoss_Ticks					> 1)
 		{
-			if (pEntry_2_Qty							> 0){    SetStopLoss( @"SE2", CalculationMode.Pips, ((double)bStopLoss_Ticks), false); }
-			if (pEntry_2_Qty							> 0){    SetStopLoss( @"TSE2", CalculationMode.Pips, ((double)bStopLoss_Ticks), false); }
-			if (pEntry_2_Qty							> 0){    SetStopLoss( @"SM_E2", CalculationMode.Pips, ((double)bStopLoss_Ticks), false); }	
-			if (pEntry_2_Qty							> 0){    SetStopLoss( "SE2H", CalculationMode.Pips, ((double)bStopLoss_Ticks), false); }
+			if (pEntry_2_Qty							> 0){    SetStopLoss( @"SE2", CalculationMode.Pips, bStopLoss_Ticks, false); }
+			if (pEntry_2_Qty							> 0){    SetStopLoss( @"TSE2", CalculationMode.Pips, bStopLoss_Ticks, false); }
+			if (pEntry_2_Qty							> 0){    SetStopLoss( @"SM_E2", CalculationMode.Pips, bStopLoss_Ticks, false); }	
+			if (pEntry_2_Qty							> 0){    SetStopLoss( "SE2H", CalculationMode.Pips, bStopLoss_Ticks, false); }
 		}
 		if (cStopLoss_Type							== vQUARANOLorraVel_StopLoss_Type.StopLoss_Pips && cStopLoss_Ticks					> 1)
 		{
-			if (pEntry_3_Qty							> 0){    SetStopLoss( @"SE3", CalculationMode.Pips, ((double)cStopLoss_Ticks), false); }
-			if (pEntry_3_Qty							> 0){    SetStopLoss( @"TSE3", CalculationMode.Pips, ((double)cStopLoss_Ticks), false); }
-			if (pEntry_3_Qty							> 0){    SetStopLoss( @"SM_E3", CalculationMode.Pips, ((double)cStopLoss_Ticks), false); }	
-			if (pEntry_3_Qty							> 0){    SetStopLoss( "SE3H", CalculationMode.Pips, ((double)cStopLoss_Ticks), false); }
+			if (pEntry_3_Qty							> 0){    SetStopLoss( @"SE3", CalculationMode.Pips, cStopLoss_Ticks, false); }
+			if (pEntry_3_Qty							> 0){    SetStopLoss( @"TSE3", CalculationMode.Pips, cStopLoss_Ticks, false); }
+			if (pEntry_3_Qty							> 0){    SetStopLoss( @"SM_E3", CalculationMode.Pips, cStopLoss_Ticks, false); }	
+			if (pEntry_3_Qty							> 0){    SetStopLoss( "SE3H", CalculationMode.Pips, cStopLoss_Ticks, false); }
 		}
 		if (eStopLoss_Type							== vQUARANOLorraVel_StopLoss_Type.StopLoss_Pips && eStopLoss_Ticks					> 1)
 		{
-			if (pEntry_4_Qty							> 0){    SetStopLoss( @"SE4", CalculationMode.Pips, ((double)eStopLoss_Ticks), false); }
-			if (pEntry_4_Qty							> 0){    SetStopLoss( @"TSE4", CalculationMode.Pips, ((double)eStopLoss_Ticks), false); }
-			if (pEntry_4_Qty							> 0){    SetStopLoss( @"SM_E4", CalculationMode.Pips, ((double)eStopLoss_Ticks), false); }	
-			if (pEntry_4_Qty							> 0){    SetStopLoss( "SE4H", CalculationMode.Pips, ((double)eStopLoss_Ticks), false); }
+			if (pEntry_4_Qty							> 0){    SetStopLoss( @"SE4", CalculationMode.Pips, eStopLoss_Ticks, false); }
+			if (pEntry_4_Qty							> 0){    SetStopLoss( @"TSE4", CalculationMode.Pips, eStopLoss_Ticks, false); }
+			if (pEntry_4_Qty							> 0){    SetStopLoss( @"SM_E4", CalculationMode.Pips, eStopLoss_Ticks, false); }	
+			if (pEntry_4_Qty							> 0){    SetStopLoss( "SE4H", CalculationMode.Pips, eStopLoss_Ticks, false); }
 		}
         if (pStopLoss_Type							== vQUARANOLorraVel_StopLoss_Type.TrailStop_Pips && pStopLoss_Ticks					> 1)
 		{
             // The trailing stops in pips pass false for the simulated flag, unlike the trailing
             // stops in ticks, which pass true.
-            if (pEntry_1_Qty							> 0){    SetTrailStop( @"LE1", CalculationMode.Pips, ((double)pStopLoss_Ticks), false); }	
-            if (pEntry_1_Qty							> 0){    SetTrailStop( @"TLE1", CalculationMode.Pips, ((double)pStopLoss_Ticks), false); }	
-            if (pEntry_1_Qty							> 0){    SetTrailStop( @"LM_E1", CalculationMode.Pips, ((double)pStopLoss_Ticks), false); }
-			if (pEntry_1_Qty							> 0){    SetTrailStop( "LE1H", CalculationMode.Pips, ((double)pStopLoss_Ticks), false); } 
+            if (pEntry_1_Qty							> 0){    SetTrailStop( @"LE1", CalculationMode.Pips, pStopLoss_Ticks, false); }	
+            if (pEntry_1_Qty							> 0){    SetTrailStop( @"TLE1", CalculationMode.Pips, pStopLoss_Ticks, false); }	
+            if (pEntry_1_Qty							> 0){    SetTrailStop( @"LM_E1", CalculationMode.Pips, pStopLoss_Ticks, false); }
+			if (pEntry_1_Qty							> 0){    SetTrailStop( "LE1H", CalculationMode.Pips, pStopLoss_Ticks, false); } 
 		}
 		if (bStopLoss_Type							== vQUARANOLorraVel_StopLoss_Type.TrailStop_Pips && bStopLoss_Ticks					> 1)
 		{
-            if (pEntry_2_Qty							> 0){    SetTrailStop( @"LE2", CalculationMode.Pips, ((double)bStopLoss_Ticks), false); }	
-            if (pEntry_2_Qty							> 0){    SetTrailStop( @"TLE2", CalculationMode.Pips, ((double)bStopLoss_Ticks), false); }	
-            if (pEntry_2_Qty							> 0){    SetTrailStop( @"LM_E2", CalculationMode.Pips, ((double)bStopLoss_Ticks), false); }
-			if (pEntry_2_Qty							> 0){    SetTrailStop( "LE2H", CalculationMode.Pips, ((double)bStopLoss_Ticks), false); } 
+            if (pEntry_2_Qty							> 0){    SetTrailStop( @"LE2", CalculationMode.Pips, bStopLoss_Ticks, false); }	
+            if (pEntry_2_Qty							> 0){    SetTrailStop( @"TLE2", CalculationMode.Pips, bStopLoss_Ticks, false); }	
+            if (pEntry_2_Qty							> 0){    SetTrailStop( @"LM_E2", CalculationMode.Pips, bStopLoss_Ticks, false); }
+			if (pEntry_2_Qty							> 0){    SetTrailStop( "LE2H", CalculationMode.Pips, bStopLoss_Ticks, false); } 
 		}
 		if (cStopLoss_Type							== vQUARANOLorraVel_StopLoss_Type.TrailStop_Pips && cStopLoss_Ticks					> 1)
 		{
-            if (pEntry_3_Qty							> 0){    SetTrailStop( @"LE3", CalculationMode.Pips, ((double)cStopLoss_Ticks), false); }	
-            if (pEntry_3_Qty							> 0){    SetTrailStop( @"TLE3", CalculationMode.Pips, ((double)cStopLoss_Ticks), false); }	
-            if (pEntry_3_Qty							> 0){    SetTrailStop( @"LM_E3", CalculationMode.Pips, ((double)cStopLoss_Ticks), false); }
-			if (pEntry_3_Qty							> 0){    SetTrailStop( "LE3H", CalculationMode.Pips, ((double)cStopLoss_Ticks), false); }
+            if (pEntry_3_Qty							> 0){    SetTrailStop( @"LE3", CalculationMode.Pips, cStopLoss_Ticks, false); }	
+            if (pEntry_3_Qty							> 0){    SetTrailStop( @"TLE3", CalculationMode.Pips, cStopLoss_Ticks, false); }	
+            if (pEntry_3_Qty							> 0){    SetTrailStop( @"LM_E3", CalculationMode.Pips, cStopLoss_Ticks, false); }
+			if (pEntry_3_Qty							> 0){    SetTrailStop( "LE3H", CalculationMode.Pips, cStopLoss_Ticks, false); }
 		}
 		if (eStopLoss_Type							== vQUARANOLorraVel_StopLoss_Type.TrailStop_Pips && eStopLoss_Ticks					> 1)
 		{
-            if (pEntry_4_Qty							> 0){    SetTrailStop( @"LE4", CalculationMode.Pips, ((double)eStopLoss_Ticks), false); }	
-            if (pEntry_4_Qty							> 0){    SetTrailStop( @"TLE4", CalculationMode.Pips, ((double)eStopLoss_Ticks), false); }	
-            if (pEntry_4_Qty							> 0){    SetTrailStop( @"LM_E4", CalculationMode.Pips, ((double)eStopLoss_Ticks), false); }
-			if (pEntry_4_Qty							> 0){    SetTrailStop( "LE4H", CalculationMode.Pips, ((double)eStopLoss_Ticks), false); }
+            if (pEntry_4_Qty							> 0){    SetTrailStop( @"LE4", CalculationMode.Pips, eStopLoss_Ticks, false); }	
+            if (pEntry_4_Qty							> 0){    SetTrailStop( @"TLE4", CalculationMode.Pips, eStopLoss_Ticks, false); }	
+            if (pEntry_4_Qty							> 0){    SetTrailStop( @"LM_E4", CalculationMode.Pips, eStopLoss_Ticks, false); }
+			if (pEntry_4_Qty							> 0){    SetTrailStop( "LE4H", CalculationMode.Pips, eStopLoss_Ticks, false); }
 		}
 
         if (pStopLoss_Type							== vQUARANOLorraVel_StopLoss_Type.TrailStop_Pips && pStopLoss_Ticks					> 1)
 		{
-	        if (pEntry_1_Qty							> 0){    SetTrailStop( @"SE1", CalculationMode.Pips, ((double)pStopLoss_Ticks), false); }	
-		    if (pEntry_1_Qty							> 0){    SetTrailStop( @"TSE1", CalculationMode.Pips, ((double)pStopLoss_Ticks), false); }	
-		    if (pEntry_1_Qty							> 0){    SetTrailStop( @"SM_E1", CalculationMode.Pips, ((double)pStopLoss_Ticks), false); }
-			if (pEntry_1_Qty							> 0){    SetTrailStop( "SE1H", CalculationMode.Pips, ((double)pStopLoss_Ticks), false); }
+	        if (pEntry_1_Qty							> 0){    SetTrailStop( @"SE1", CalculationMode.Pips, pStopLoss_Ticks, false); }	
+		    if (pEntry_1_Qty							> 0){    SetTrailStop( @"TSE1", CalculationMode.Pips, pStopLoss_Ticks, false); }	
+		    if (pEntry_1_Qty							> 0){    SetTrailStop( @"SM_E1", CalculationMode.Pips, pStopLoss_Ticks, false); }
+			if (pEntry_1_Qty							> 0){    SetTrailStop( "SE1H", CalculationMode.Pips, pStopLoss_Ticks, false); }
 		}
 		if (bStopLoss_Type							== vQUARANOLorraVel_StopLoss_Type.TrailStop_Pips && bStopLoss_Ticks					> 1)
 		{
-	        if (pEntry_2_Qty							> 0){    SetTrailStop( @"SE2", CalculationMode.Pips, ((double)bStopLoss_Ticks), false); }	
-		    if (pEntry_2_Qty							> 0){    SetTrailStop( @"TSE2", CalculationMode.Pips, ((double)bStopLoss_Ticks), false); }	
-		    if (pEntry_2_Qty							> 0){    SetTrailStop( @"SM_E2", CalculationMode.Pips, ((double)bStopLoss_Ticks), false); }
-			if (pEntry_2_Qty							> 0){    SetTrailStop( "SE2H", CalculationMode.Pips, ((double)bStopLoss_Ticks), false); }
+	        if (pEntry_2_Qty							> 0){    SetTrailStop( @"SE2", CalculationMode.Pips, bStopLoss_Ticks, false); }	
+		    if (pEntry_2_Qty							> 0){    SetTrailStop( @"TSE2", CalculationMode.Pips, bStopLoss_Ticks, false); }	
+		    if (pEntry_2_Qty							> 0){    SetTrailStop( @"SM_E2", CalculationMode.Pips, bStopLoss_Ticks, false); }
+			if (pEntry_2_Qty							> 0){    SetTrailStop( "SE2H", CalculationMode.Pips, bStopLoss_Ticks, false); }
 		}
 		if (cStopLoss_Type							== vQUARANOLorraVel_StopLoss_Type.TrailStop_Pips && cStopLoss_Ticks					> 1)
 		{
-	        if (pEntry_3_Qty							> 0){    SetTrailStop( @"SE3", CalculationMode.Pips, ((double)cStopLoss_Ticks), false); }	
-		    if (pEntry_3_Qty							> 0){    SetTrailStop( @"TSE3", CalculationMode.Pips, ((double)cStopLoss_Ticks), false); }	
-		    if (pEntry_3_Qty							> 0){    SetTrailStop( @"SM_E3", CalculationMode.Pips, ((double)cStopLoss_Ticks), false); }
-			if (pEntry_3_Qty							> 0){    SetTrailStop( "SE3H", CalculationMode.Pips, ((double)cStopLoss_Ticks), false); }
+	        if (pEntry_3_Qty							> 0){    SetTrailStop( @"SE3", CalculationMode.Pips, cStopLoss_Ticks, false); }	
+		    if (pEntry_3_Qty							> 0){    SetTrailStop( @"TSE3", CalculationMode.Pips, cStopLoss_Ticks, false); }	
+		    if (pEntry_3_Qty							> 0){    SetTrailStop( @"SM_E3", CalculationMode.Pips, cStopLoss_Ticks, false); }
+			if (pEntry_3_Qty							> 0){    SetTrailStop( "SE3H", CalculationMode.Pips, cStopLoss_Ticks, false); }
 		}
 		if (eStopLoss_Type							== vQUARANOLorraVel_StopLoss_Type.TrailStop_Pips && eStopLoss_Ticks					> 1)
 		{
-	        if (pEntry_4_Qty							> 0){    SetTrailStop( @"SE4", CalculationMode.Pips, ((double)eStopLoss_Ticks), false); }	
-		    if (pEntry_4_Qty							> 0){    SetTrailStop( @"TSE4", CalculationMode.Pips, ((double)eStopLoss_Ticks), false); }	
-		    if (pEntry_4_Qty							> 0){    SetTrailStop( @"SM_E4", CalculationMode.Pips, ((double)eStopLoss_Ticks), false); }
-			if (pEntry_4_Qty							> 0){    SetTrailStop( "SE4H", CalculationMode.Pips, ((double)eStopLoss_Ticks), false); }
+	        if (pEntry_4_Qty							> 0){    SetTrailStop( @"SE4", CalculationMode.Pips, eStopLoss_Ticks, false); }	
+		    if (pEntry_4_Qty							> 0){    SetTrailStop( @"TSE4", CalculationMode.Pips, eStopLoss_Ticks, false); }	
+		    if (pEntry_4_Qty							> 0){    SetTrailStop( @"SM_E4", CalculationMode.Pips, eStopLoss_Ticks, false); }
+			if (pEntry_4_Qty							> 0){    SetTrailStop( "SE4H", CalculationMode.Pips, eStopLoss_Ticks, false); }
 		}
 		
 		//StopTargetPips
@@ -1241,33 +1240,19 @@ if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe =
 							}
 							// The thirteen rows match the thirteen buttons placed in the grid
 							// below, one per row.
-							System.Windows.Controls.RowDefinition reversR = new System.Windows.Controls.RowDefinition();
-							System.Windows.Controls.RowDefinition betStop = new System.Windows.Controls.RowDefinition();
-							System.Windows.Controls.RowDefinition closeR1 = new System.Windows.Controls.RowDefinition();
-							System.Windows.Controls.RowDefinition closeR2 = new System.Windows.Controls.RowDefinition();
-							System.Windows.Controls.RowDefinition closeR3 = new System.Windows.Controls.RowDefinition();
-							System.Windows.Controls.RowDefinition closeR4 = new System.Windows.Controls.RowDefinition();
-							System.Windows.Controls.RowDefinition B_1 = new System.Windows.Controls.RowDefinition();
-							System.Windows.Controls.RowDefinition B_2 = new System.Windows.Controls.RowDefinition();
-							System.Windows.Controls.RowDefinition B_3 = new System.Windows.Controls.RowDefinition();
-							System.Windows.Controls.RowDefinition B_4 = new System.Windows.Controls.RowDefinition();
-							System.Windows.Controls.RowDefinition STW1 = new System.Windows.Controls.RowDefinition();
-							System.Windows.Controls.RowDefinition STW2 = new System.Windows.Controls.RowDefinition();
-							System.Windows.Controls.RowDefinition clR5 = new System.Windows.Controls.RowDefinition();
-
-							myGrid.RowDefinitions.Add(reversR);
-							myGrid.RowDefinitions.Add(betStop);
-							myGrid.RowDefinitions.Add(closeR1);
-							myGrid.RowDefinitions.Add(closeR2);
-							myGrid.RowDefinitions.Add(closeR3);
-							myGrid.RowDefinitions.Add(closeR4);
-							myGrid.RowDefinitions.Add(B_1);
-							myGrid.RowDefinitions.Add(B_2);
-							myGrid.RowDefinitions.Add(B_3);
-							myGrid.RowDefinitions.Add(B_4);
-							myGrid.RowDefinitions.Add(STW1);
-							myGrid.RowDefinitions.Add(STW2);
-							myGrid.RowDefinitions.Add(clR5);
+							myGrid.RowDefinitions.Add(new System.Windows.Controls.RowDefinition());
+							myGrid.RowDefinitions.Add(new System.Windows.Controls.RowDefinition());
+							myGrid.RowDefinitions.Add(new System.Windows.Controls.RowDefinition());
+							myGrid.RowDefinitions.Add(new System.Windows.Controls.RowDefinition());
+							myGrid.RowDefinitions.Add(new System.Windows.Controls.RowDefinition());
+							myGrid.RowDefinitions.Add(new System.Windows.Controls.RowDefinition());
+							myGrid.RowDefinitions.Add(new System.Windows.Controls.RowDefinition());
+							myGrid.RowDefinitions.Add(new System.Windows.Controls.RowDefinition());
+							myGrid.RowDefinitions.Add(new System.Windows.Controls.RowDefinition());
+							myGrid.RowDefinitions.Add(new System.Windows.Controls.RowDefinition());
+							myGrid.RowDefinitions.Add(new System.Windows.Controls.RowDefinition());
+							myGrid.RowDefinitions.Add(new System.Windows.Controls.RowDefinition());
+							myGrid.RowDefinitions.Add(new System.Windows.Controls.RowDefinition());
 
 							// The captions start as OFF. The click handlers are expected to switch
 							// the text and state.
@@ -1379,8 +1364,8 @@ if (D_TrendMode_Tyoe == vDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe =
 							chartWindow.MainMenu.Add(Daily_LOSS);
 							chartWindow.MainMenu.Add(Manually_trades);
 							chartWindow.MainMenu.Add(btnEntries);
-							// The grid is registered last. This keeps line 1144 from seeing a
-							// half-built panel.
+							// The grid is registered last. This keeps the Contains(myGrid) check at the
+							// top of this block from seeing a half-built panel.
 							UserControlCollection.Add(myGrid);
 
 						});
