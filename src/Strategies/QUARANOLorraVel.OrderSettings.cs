@@ -34,7 +34,6 @@ using SharpDX.Direct2D1;
 using SharpDX.DirectWrite;
 using Brush = System.Windows.Media.Brush;
 using Brushes = System.Windows.Media.Brushes;
-using LineStyle = NinjaTrader.Cbi.LineStyle;
 
 using NinjaTrader.Gui.Chart;
 using NinjaTrader.NinjaScript.Indicators;

@@ -10,7 +10,6 @@ namespace NinjaTrader.Cbi
 	public enum ErrorCode { }
 	public enum AccountItem { RealizedProfitLoss }
 	public enum PerformanceUnit { Currency }
-	public enum LineStyle { }
 
 	public class Position
 	{
